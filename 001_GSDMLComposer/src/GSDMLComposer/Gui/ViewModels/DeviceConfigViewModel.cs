@@ -1,0 +1,18 @@
+using DejaVu;
+using GsdmlComposer.Application.PleaseWait;
+using GsdmlComposer.DeviceConfiguration;
+using GsdmlComposer.DeviceConfiguration.Configuration;
+using GsdmlComposer.DeviceConfiguration.Enums;
+using GsdmlComposer.DeviceConfiguration.Extensions;
+using GsdmlComposer.DeviceConfiguration.Interfaces;
+using GsdmlComposer.DeviceConfiguration.Util;
+using GsdmlComposer.Gui.CustomControls;
+using GsdmlComposer.Utilities;
+using GsdmlComposer.Utilities.Localization;
+
+namespace GsdmlComposer.Gui.ViewModels
+{
+    class DeviceConfigControlViewModel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GsdmlComposer.Gui.ViewModels {
+    internal class TreeNavigationViewModelHelper {
+        public TreeNavigationViewModelHelper()  {
+        }
+    }
+}
