@@ -1,6 +1,5 @@
 using System.IO;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
-using GsdmComposer.Utilities;
 
 namespace GsdmlComposer.DeviceConfiguration.IniFile
 {
