@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 
@@ -76,6 +77,27 @@ namespace GsdmlComposer.Utilities.Miscellaneous
             if (parse != null)
                 binding.Parse += parse;
             component.DataBindings.Add(binding);
+            if (controlUpdateMode == ControlUpdateMode.OnPropertyChanged)
+                FollowPropertyChanged(component, binding, dataSource as INotifyPropertyChanged, dataMember);
+        }
+
+        /// <summary>
+        /// Reads the value again when the source reports a change of the member. Mono's Windows Forms follows only
+        /// "XxxChanged" events, not INotifyPropertyChanged; on .NET this repeats what the binding does itself.
+        /// </summary>
+        private static void FollowPropertyChanged(IBindableComponent component, Binding binding, INotifyPropertyChanged source, string dataMember)
+        {
+            if (source == null)
+                return;
+            PropertyChangedEventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                if (binding.BindableComponent != component)
+                    source.PropertyChanged -= handler; // the binding was removed
+                else if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == dataMember)
+                    binding.ReadValue();
+            };
+            source.PropertyChanged += handler;
         }
     }
 }
