@@ -200,13 +200,28 @@ namespace GsdmlComposer.Utilities
                 ListViewChanged?.Invoke(null, EventArgs.Empty);
         }
 
-        /// <summary>Rewrites a text file so that every line ends with CR LF.</summary>
+        /// <summary>Rewrites a text file so that every line ends with CR LF (byte-wise, so any ASCII-based encoding stays as it is).</summary>
         public static void RewriteFileWithCRLF(string path)
         {
-            string text = File.ReadAllText(path);
-            string normalized = text.Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", "\r\n");
-            if (normalized != text)
-                File.WriteAllText(path, normalized);
+            byte[] data = File.ReadAllBytes(path);
+            var result = new List<byte>(data.Length + data.Length / 16);
+            for (int i = 0; i < data.Length; i++)
+            {
+                byte b = data[i];
+                if (b == '\r' || b == '\n')
+                {
+                    result.Add((byte)'\r');
+                    result.Add((byte)'\n');
+                    if (b == '\r' && i + 1 < data.Length && data[i + 1] == '\n')
+                        i++;
+                }
+                else
+                {
+                    result.Add(b);
+                }
+            }
+            if (result.Count != data.Length)
+                File.WriteAllBytes(path, result.ToArray());
         }
 
         private static void Add(EntryType type, string text, object data)

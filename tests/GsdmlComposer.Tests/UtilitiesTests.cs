@@ -109,9 +109,9 @@ namespace GsdmlComposer.Tests
                 Assert.EndsWith("\tError\t" + m, lines[0]);
 
                 string eds = Path.Combine(dir, "x.eds");
-                File.WriteAllText(eds, "[FileInfo]\nFileName=x.eds\r\nFileVersion=1\n");
+                File.WriteAllBytes(eds, new byte[] { (byte)'a', 0xE4, (byte)'\n', (byte)'b', (byte)'\r', (byte)'\n', (byte)'c', (byte)'\r' });
                 IxnedexLogger.RewriteFileWithCRLF(eds);
-                Assert.Equal("[FileInfo]\r\nFileName=x.eds\r\nFileVersion=1\r\n", File.ReadAllText(eds));
+                Assert.Equal(new byte[] { (byte)'a', 0xE4, 13, 10, (byte)'b', 13, 10, (byte)'c', 13, 10 }, File.ReadAllBytes(eds));
             }
             finally
             {
