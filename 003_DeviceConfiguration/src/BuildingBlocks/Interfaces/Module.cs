@@ -1,10 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using Dejavu;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.MandatoryObjects;
-using GsdmlComposer.DeviceConfiguration.ObjectDatabase;
-using Microsoft.Contracts;
+using System.Diagnostics.Contracts;
 
 namespace GsdmlComposer.DeviceConfiguration.Interfaces
 {

@@ -1,4 +1,3 @@
-using GsdmlComposer.Utilities;
 using System.Diagnostics.Contracts;
 
 namespace GsdmlComposer.DeviceConfiguration.Interfaces

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
-using GsdmlComposer.Utilities;
 
 namespace GsdmlComposer.DeviceConfiguration.Interfaces
 {

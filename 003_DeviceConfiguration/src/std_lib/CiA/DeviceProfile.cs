@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.ObjectDatabase;
-using Microsoft.Contracts;
+using System.Diagnostics.Contracts;
 
 namespace GsdmlComposer.DeviceConfiguration.Interfaces
 {

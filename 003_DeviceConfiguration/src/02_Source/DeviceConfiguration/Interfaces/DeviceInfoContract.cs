@@ -3,7 +3,7 @@ using System.Diagnostics.Contracts;
 namespace GsdmlComposer.DeviceConfiguration.Interfaces
 {
 [ContractClass(typeof(DeviceInfoContract))]
-interface IDeviceInfo : IConfigSection
+public interface IDeviceInfo : IConfigSection
 {
 bool BaudRate10 { get; set; }
 bool BaudRate1000 { get; set; }

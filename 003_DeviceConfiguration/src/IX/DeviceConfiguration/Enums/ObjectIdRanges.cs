@@ -14,7 +14,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
 
         public static readonly ObjectIdRanges[] RestrictedCobIds =
         {
-            new ObjectIdRanges(0x0000),
+            new ObjectIdRanges(0x0000u),
             new ObjectIdRanges(0x0001),
             new ObjectIdRanges(0x06E0),
             new ObjectIdRanges(0x101, 0x180),

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace GsdmlComposer.DeviceConfiguration.Interfaces
+{
+    /// <summary>
+    /// A section that lists names.
+    /// </summary>
+    public interface IEntryNamesListing : IEntryListing
+    {
+        IEnumerable<string> Names { get; }
+    }
+}
