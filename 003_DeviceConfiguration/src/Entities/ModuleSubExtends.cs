@@ -8,7 +8,7 @@ namespace GsdmlComposer.DeviceConfiguration.Entities
     using System.Runtime.Serialization;
 
     [Serializable]
-    public class ModuleSubExtends : ConfigSection, IModuleSubExtends
+    public class ModuleSubExtends : ConfigSection, IModuleSubExtends, ISerializable
     {
         private readonly List<IObjectEntity> _subExtends;
 

@@ -31,7 +31,7 @@ namespace GsdmlComposer.DeviceConfiguration.Entities
         protected SupportedModules(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-            Contract.Requires<System.ArgumentNullException>(info != null);
+            if (info == null) throw new System.ArgumentNullException("info");
 
             this._modules = new List<IModule>();
 

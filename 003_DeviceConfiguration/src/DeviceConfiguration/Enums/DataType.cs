@@ -27,7 +27,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// </summary>
         /// <param name="entity">the entity to check</param>
         /// <returns>true if the input instance is RealNumber, false otherwise</returns>
-        public static bool IsFloatingPoint(IObjectEntity entity)
+        public static bool IsFloatingPoint(this IObjectEntity entity)
         {
             return IsFloatingPoint(entity.DataType);
         }
@@ -77,7 +77,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// </summary>
         /// <param name="obj">the object to check</param>
         /// <returns>true if the input instance is Signed, false otherwise</returns>
-        public static bool IsSigned(IObjectEntity obj)
+        public static bool IsSigned(this IObjectEntity obj)
         {
             DataTypes[] dataTypes = new[]
                                         {
@@ -98,7 +98,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// </summary>
         /// <param name="obj">the object to check</param>
         /// <returns>true if the input instance is Unsigned, false otherwise</returns>
-        public static bool IsUnsigned(IObjectEntity obj)
+        public static bool IsUnsigned(this IObjectEntity obj)
         {
             DataTypes[] dataTypes = new[]
                                         {
@@ -119,7 +119,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// </summary>
         /// <param name="entity">the entity to check</param>
         /// <returns>true if the input instance is String, false otherwise</returns>
-        public static bool IsString(IObjectEntity entity)
+        public static bool IsString(this IObjectEntity entity)
         {
             DataTypes[] strings = new[] { DataTypes.BitString, DataTypes.VisibleString, DataTypes.UnicodeString, DataTypes.OctetString };
             return strings.Contains(entity.DataType);
@@ -130,7 +130,7 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// </summary>
         /// <param name="entity">the entity to check</param>
         /// <returns>true if the input instance is Boolean, false otherwise</returns>
-        public static bool IsBoolean(IObjectEntity entity)
+        public static bool IsBoolean(this IObjectEntity entity)
         {
             return entity.DataType == DataTypes.Boolean;
         }

@@ -90,7 +90,7 @@ namespace GsdmlComposer.DeviceConfiguration.IniFile
             }
             else if ( IsKeyValue( line ) )
             {
-                var pair = line.Split( '=' );
+                var pair = line.Split( new[] { '=' }, 2 );
                 var key = string.Intern(pair[0].Trim());
                 var value = pair[1].Trim();
                 _currentSection.Add( key, value );

@@ -115,7 +115,7 @@ namespace GsdmlComposer.DeviceConfiguration.Util
             if ( Entity.ParameterValue.StartsWith( "$INDEX_", StringComparison.InvariantCultureIgnoreCase ) )
             {
                 uint dummy;
-                isValid = Entity.IsUnsigned() && EdsValueParser.TryParseUnsignedInteger32( Entity.ParameterValue.Substring( 8 ), out dummy );
+                isValid = Entity.IsUnsigned() && EdsValueParser.TryParseUnsignedInteger32( Entity.ParameterValue.Substring( 7 ), out dummy );
             }
             else if ( Entity.IsSigned() )
             {

@@ -58,6 +58,7 @@ namespace GsdmlComposer.DeviceConfiguration.Util
             to.BaudRate250 = from.BaudRate250;
             to.BaudRate50 = from.BaudRate50;
             to.BaudRate500 = from.BaudRate500;
+            to.BaudRate800 = from.BaudRate800;
             to.CompactPdo = from.CompactPdo;
             to.DynamicChannelsSupported = from.DynamicChannelsSupported;
             to.Granularity = from.Granularity;
@@ -72,6 +73,7 @@ namespace GsdmlComposer.DeviceConfiguration.Util
             to.SimpleBootUpSlave = from.SimpleBootUpSlave;
             to.VendorName = from.VendorName;
             to.VendorNumber = from.VendorNumber;
+            to.ProductRevision = from.ProductRevision;
         }
         /// <summary>
         /// Copies the FileInfo properties of one entity into another.

@@ -41,6 +41,8 @@ namespace GsdmlComposer.DeviceConfiguration.ComplexDataTypes
         protected string GetParameterValueOrDefault(byte parameterIndex)
         {
             var o = GetEntryObject(parameterIndex);
+            if (o == null)
+                return string.Empty;
             return string.IsNullOrEmpty(o.ParameterValue)  && !string.IsNullOrEmpty(o.DefaultValue) ? o.DefaultValue : o.ParameterValue;
         }
 

@@ -255,7 +255,7 @@ namespace GsdmlComposer.DeviceConfiguration.ComplexDataTypes
             :base(tpdoCommunicationObject)
         {
             if (!ObjectIdRanges.TpdoCommuncicationParameter.IsInRange(tpdoCommunicationObject.ObjectIndex))
-                throw new ArgumentOutOfRangeException("Transmit_PdoCommunicationParameter_ObjectEntries_ObjectID_1400_to_15FF " + tpdoCommunicationObject.ObjectIndex.ToString("X4") + " is out of Range!");
+                throw new ArgumentOutOfRangeException("Transmit_PdoCommunicationParameter_ObjectEntries_ObjectID_1800_to_19FF " + tpdoCommunicationObject.ObjectIndex.ToString("X4") + " is out of Range!");
         }
     }
 }

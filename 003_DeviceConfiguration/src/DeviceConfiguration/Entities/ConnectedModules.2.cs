@@ -1,0 +1,10 @@
+namespace GsdmlComposer.DeviceConfiguration.Entities
+{
+    internal partial class ConnectedModules
+    {
+        private ConnectedModules()
+            : base("ConnectedModules")
+        {
+        }
+    }
+}

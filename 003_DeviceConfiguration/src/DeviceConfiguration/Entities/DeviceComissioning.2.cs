@@ -1,0 +1,10 @@
+namespace GsdmlComposer.DeviceConfiguration.Entities
+{
+    public partial class DeviceComissioning
+    {
+        private DeviceComissioning()
+            : base("DeviceComissioning")
+        {
+        }
+    }
+}
