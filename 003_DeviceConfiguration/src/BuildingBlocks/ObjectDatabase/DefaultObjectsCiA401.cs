@@ -1,6 +1,5 @@
 using System;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.MandatoryObjects;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase

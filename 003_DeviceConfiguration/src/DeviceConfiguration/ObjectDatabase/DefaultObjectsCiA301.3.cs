@@ -5,7 +5,7 @@ using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
-    internal class DefaultObjectsCiA301 : IDefaultObjectDataBase
+    internal partial class DefaultObjectsCiA301 : IDefaultObjectDataBase
     {
         #region Private methods
 

@@ -1,6 +1,5 @@
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
-using Microsoft.Contracts;
 using System;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase

@@ -1,8 +1,6 @@
 using System;
-using GsdmlComposer.DeviceConfiguration.DataContainer;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.Command;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {

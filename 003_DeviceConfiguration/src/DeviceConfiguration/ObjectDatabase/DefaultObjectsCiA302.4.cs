@@ -1,7 +1,6 @@
 using System;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.Accessor;
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
 	public partial class DefaultObjectsCiA302 : IDefaultObjectDataBase

@@ -1,6 +1,5 @@
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.Types;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {

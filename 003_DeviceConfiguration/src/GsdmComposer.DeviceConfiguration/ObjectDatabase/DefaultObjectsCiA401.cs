@@ -1,7 +1,6 @@
 using System;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
-using GsdmlComposer.DeviceConfiguration.DeviceData;
 using GsdmlComposer.DeviceConfiguration.Enums;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase

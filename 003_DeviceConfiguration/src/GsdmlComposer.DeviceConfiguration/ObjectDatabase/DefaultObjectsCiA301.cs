@@ -11,7 +11,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         {
             get
             {
-                return XG6NUairGy;
+                return VOProvider;
             }
         }
 
@@ -25,7 +25,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 
         public static IDefaultObjectDataBase DefaultObjects
         {
-            get { return M7rNQh2Byl.Value; }
+            get { return _instance.Value; }
         }
 
         private DefaultObjectsCiA301()

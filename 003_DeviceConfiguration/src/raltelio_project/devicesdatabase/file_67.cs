@@ -1,4 +1,3 @@
-using GsdmlComposer.DeviceConfiguration.EDSDocument.Fields;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using System;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
-using Microsoft.Contracts;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.Data;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase {
     public partial class DefaultObjectsCiA401 : IDefaultObjectDataBase {

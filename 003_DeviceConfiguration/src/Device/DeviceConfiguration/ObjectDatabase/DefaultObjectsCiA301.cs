@@ -2,8 +2,6 @@ using System;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using ParameterLookupDatabase;
-using Utilities;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
@@ -113,8 +111,8 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
                     DefaultDataType = DataTypes.Unsigned8,
                     DefaultObjectType = ObjectTypes.Var,
                     DefaultDefaultValue = "2",
-                    DefaultHighLimit = StringConstants.MinPortNumber,
-                    DefaultLowLimit = StringConstants.MaxPortNumber,
+                    DefaultHighLimit = StringConstants.MaxPortNumber,
+                    DefaultLowLimit = StringConstants.MinPortNumber,
                     DefaultMapable = false,
                     DefaultMaxElements = null,
                     DefaultMinElements = null,

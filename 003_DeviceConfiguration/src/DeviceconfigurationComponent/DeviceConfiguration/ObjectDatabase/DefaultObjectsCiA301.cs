@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Contracts;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 

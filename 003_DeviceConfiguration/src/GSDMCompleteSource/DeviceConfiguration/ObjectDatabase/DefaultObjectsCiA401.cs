@@ -1,10 +1,8 @@
 using System;
-using Parsing;
 
 using GsdmlComposer.Utilities;
 
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
-using CV = GsdmlComposer.DeviceConfiguration.EDSDocument.Entries.ConstValues;
 
 using GsdmlComposer.DeviceConfiguration.Enums;
 

@@ -1,7 +1,6 @@
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
     using System;
-    using GsdmlComposer.DeviceConfiguration.EDSDocument.EDSProperties;
     using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
     using GsdmlComposer.DeviceConfiguration.Enums;
 

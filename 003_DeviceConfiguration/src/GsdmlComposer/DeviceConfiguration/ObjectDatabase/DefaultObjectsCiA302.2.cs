@@ -1,7 +1,6 @@
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
     using System;
-    using Microsoft.Contracts;
     using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
     using GsdmlComposer.DeviceConfiguration.Enums;
 

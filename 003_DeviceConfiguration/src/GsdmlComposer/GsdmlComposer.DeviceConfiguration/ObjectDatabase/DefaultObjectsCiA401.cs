@@ -4,9 +4,6 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     using System.Windows;
     using Enums;
     using EDSDocument.Validation;
-    using EDSDocument.Categories;
-    using Diagnostic.MessageClient;
-    using Diagnostic.MessageClient.Client;
 
     /// <summary>Default objects needed by the CANopen device (CiA 401).</summary>
     public partial class DefaultObjectsCiA401 : IDefaultObjectDataBase

@@ -7,14 +7,18 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
 	public partial class DefaultObjectsCiA401 : IDefaultObjectDataBase
     {
+        private static readonly Dictionary<uint, Func<ValidationObject>> objectFactories;
+
+        private static GsdmlComposer.Utilities.Miscellaneous.Lazy<IDefaultObjectDataBase> instance;
+
 		private DefaultObjectsCiA401() {
 		}
 
-        public static Dictionary<uint, Func<ValidationObject>> Objects => UMx77p55AE;
+        public static Dictionary<uint, Func<ValidationObject>> Objects => objectFactories;
 
-        Dictionary<uint, Func<ValidationObject>> IDefaultObjectDataBase.Objects => UMx77p55AE;
+        Dictionary<uint, Func<ValidationObject>> IDefaultObjectDataBase.Objects => objectFactories;
 
-        public static IDefaultObjectDataBase DefaultObjects => Svf7d2ODEi.Value;
+        public static IDefaultObjectDataBase DefaultObjects => instance.Value;
 
     }
 }

@@ -3,7 +3,6 @@ using System;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
 
-using Dejavu;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Log = GsdmComposer.Utilities.Log;
 
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 

@@ -2,7 +2,6 @@ using System;
 
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.ManualValueInputValidation;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {

@@ -2,7 +2,6 @@ using System;
 
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
-using GsdmlComposer.DeviceConfiguration.EDSDocument.Indexes;
 using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 
 namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase

@@ -1,4 +1,3 @@
-using Microsoft.Contracts;
 using System;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
