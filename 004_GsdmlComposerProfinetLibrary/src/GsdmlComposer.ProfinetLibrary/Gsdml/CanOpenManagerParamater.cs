@@ -23,6 +23,24 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
 
         private readonly bool _isPn2;
 
+        public CanOpenManagerParameter(ParameterRecordDataT record, bool isPn2) : base(record)
+        {
+            _isPn2 = isPn2;
+            _userData = record.UserData ?? (record.UserData = new CanOpenManagerParameterUserData());
+            _bitrate = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "Bitrate"), ConstData);
+            _canOpenManager = new RefEntryBit(GetRefFromTextId(RecordStructure + "CanOpenManager"), ConstData);
+            _configureHeartbeat = new RefEntryBit(GetRefFromTextId(RecordStructure + "ConfigureHeartbeat"), ConstData);
+            _configureNodeguarding = new RefEntryBit(GetRefFromTextId(RecordStructure + "ConfigureNodeguarding"), ConstData);
+            _configureSync = new RefEntryBit(GetRefFromTextId(RecordStructure + "ConfigureSync"), ConstData);
+            _configurePdo = new RefEntryBit(GetRefFromTextId(RecordStructure + "ConfigurePdo"), ConstData);
+            _shutdownAtProfinetFailure = new RefEntryBit(GetRefFromTextId(RecordStructure + "ShutdownAtProfinetFailure"), ConstData);
+            _shutdownCommand = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "ShutdownCommand"), ConstData);
+            _bootTime = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "BootTime"), ConstData);
+            // the compatibility bit is only written on the CANopen-PN/2
+            if (isPn2)
+                _pNCompatibilityMode = new RefEntryBit(GetRefFromTextId(RecordStructure + "PNCompatibilityMode"), ConstData);
+        }
+
         private static void SetBrowsable(bool browsableState, object anObject, string propertyName)
         {
             var editor = TypeDescriptor.GetProperties(anObject.GetType())[propertyName];

@@ -20,6 +20,20 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         private readonly RefEntryUnsigned8 _syncCounter;
         private readonly RefEntryUnsigned16 _bootDelay;
 
+        public NodeConfigurationParameterBase(ParameterRecordDataT record) : base(record)
+        {
+            _networkId = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "NetworkId"), ConstData);
+            _nodeId = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "NodeId"), ConstData);
+            _producerHeartbeatTime = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "ProducerHeartbeatTime"), ConstData);
+            _consumerHeartbeatTime = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "ConsumerHeartbeatTime"), ConstData);
+            _guardTime = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "GuardTime"), ConstData);
+            _lifeTimeFactor = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "LifeTimeFactor"), ConstData);
+            _synchronousWindowLength = new RefEntryUnsigned32(GetRefFromTextId(RecordStructure + "SynchronousWindowLength"), ConstData);
+            _communicationCyclePeriod = new RefEntryUnsigned32(GetRefFromTextId(RecordStructure + "CommunicationCyclePeriod"), ConstData);
+            _syncCounter = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "SyncCounter"), ConstData);
+            _bootDelay = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "BootDelay"), ConstData);
+        }
+
         [PropertyOrder(20)]
         [ReadOnly(true)]
         [Browsable(false)]
@@ -122,6 +136,19 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         private readonly RefEntryBit _rxPdoValidationDisabled;
         private readonly RefEntryUnsigned8 _emergencyReturnTime;
         private readonly RefEntryBit _enableHeartbeatConsumer;
+
+        public NodeConfigurationParameter(ParameterRecordDataT record) : base(record)
+        {
+            _mandatorySlave = new RefEntryBit(GetRefFromTextId(RecordStructure + "MandatorySlave"), ConstData);
+            _sdoTimeOut = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "SdoTimeOut"), ConstData);
+            _emergencyCobId = new RefEntryUnsigned32(GetRefFromTextId(RecordStructure + "EmergencyCobID"), ConstData);
+            _alarmDisabled = new RefEntryBit(GetRefFromTextId(RecordStructure + "AlarmDisabled"), ConstData);
+            _emcyDisabled = new RefEntryBit(GetRefFromTextId(RecordStructure + "EmcyDisabled"), ConstData);
+            _nodeStateValidationDisabled = new RefEntryBit(GetRefFromTextId(RecordStructure + "NodeStateValidationDisabled"), ConstData);
+            _rxPdoValidationDisabled = new RefEntryBit(GetRefFromTextId(RecordStructure + "RxPdoValidationDisabled"), ConstData);
+            _emergencyReturnTime = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "EmergencyReturnTime"), ConstData);
+            _enableHeartbeatConsumer = new RefEntryBit(GetRefFromTextId(RecordStructure + "EnableHeartbeatConsumer"), ConstData);
+        }
 
         public bool MandatorySlave
         {

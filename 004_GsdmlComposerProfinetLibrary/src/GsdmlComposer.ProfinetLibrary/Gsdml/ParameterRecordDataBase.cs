@@ -9,6 +9,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         private readonly ParameterRecordDataT _parameterRecord;
         protected readonly ConstEntry ConstData;
         private readonly RefEntryUnsigned8 _gsdmlVersion;
+        protected const string RecordStructure = "ParameterRecordDataItem.ParameterRecordDataStructure.";
 
         public ParameterRecordDataBase(ParameterRecordDataT parameterRecord)
         {

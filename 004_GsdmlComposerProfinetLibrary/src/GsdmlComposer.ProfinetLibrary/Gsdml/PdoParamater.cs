@@ -1,3 +1,5 @@
+using GsdmlComposer.ProfinetLibrary.Gsdml.DeviceProfile.V220;
+
 namespace GsdmlComposer.ProfinetLibrary.Gsdml
 {
     public class PdoParameter : ParameterRecordDataBase
@@ -9,6 +11,18 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         private readonly RefEntryUnsigned16 _inhibitTime;
         private readonly RefEntryUnsigned16 _eventTimer;
         private readonly RefEntryUnsigned8 _syncStartValue;
+
+        public PdoParameter(ParameterRecordDataT record) : base(record)
+        {
+            // Rx and Tx transmission type share one TextId: the first Ref is Rx, the second Tx
+            _rxPdoCanId = new RefEntryUnsigned32(GetRefFromTextId(RecordStructure + "RxPdoCanId"), ConstData);
+            _rxTransmissionType = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "TransmissionType", 0), ConstData);
+            _txPdoCanId = new RefEntryUnsigned32(GetRefFromTextId(RecordStructure + "TxPdoCanId"), ConstData);
+            _txTransmissionType = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "TransmissionType", 1), ConstData);
+            _inhibitTime = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "InhibitTime"), ConstData);
+            _eventTimer = new RefEntryUnsigned16(GetRefFromTextId(RecordStructure + "EventTimer"), ConstData);
+            _syncStartValue = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "SyncStartValue"), ConstData);
+        }
 
         public uint RxPdoCanId
         {

@@ -4,6 +4,7 @@ namespace DeviceProfileRecords {
     using System.Text;
     using GsdmlComposer.ProfinetLibrary.Gsdml;
     using GsdmlComposer.ProfinetLibrary.Gsdml.DeviceProfile.V220;
+    using WnyiIYvf2T7GKb9NGE;
 
     /// <summary>
     /// Builds the parameter record data of the device profile

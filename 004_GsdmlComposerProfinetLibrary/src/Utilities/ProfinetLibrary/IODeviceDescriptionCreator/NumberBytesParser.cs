@@ -5,7 +5,7 @@ namespace ByteParsing
 {
     internal static class NumberBytesParser
     {
-        internal static bool TryParseInt64Bytes(string text, int length, out byte[] bytes)
+        internal static bool TryParseIntegerBytes(string text, int length, out byte[] bytes)
         {
             bytes = new byte[length];
             try
