@@ -110,14 +110,14 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                     // real32
                     case DataTypes.REAL32:
                         float f;
-                        success = float.TryParse(value, out f);
+                        success = float.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f);
                         ret = success ? BitConverter.GetBytes(f) : new byte[4];
                         //According to 'CiA 301 (Version 4.1.0)' Page 33 implies that every data field must stored in LSB before Network
                         Array.Reverse(ret);
                         break;
                     case DataTypes.REAL64:
                         double d;
-                        success = Double.TryParse(value, out d);
+                        success = Double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d);
                         ret = success ? BitConverter.GetBytes(d) : new byte[8];
                         //According to 'CiA 301 (Version 4.1.0)' Page 33 implies that every data field must stored in LSB before Network
                         Array.Reverse(ret);
@@ -654,7 +654,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                                 payload += ObjectSize.GetBits(o.DataType);
                             }
                             var cobid = pdo.ParseCommunicationObjectId(device.NodeId);
-                            var rtrBit = (cobid & 0x10000000) != 0;
+                            var rtrBit = (cobid & 0x40000000) != 0;
                             if (sync_time != 0 && pdo.TransmissionType > 0 && pdo.TransmissionType <= 240)
                             {
                                 busload_pdo_sync += getTelegramtimeInUs(sync_time * pdo.TransmissionType, rtrBit, payload / 8);
@@ -683,7 +683,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                                 payload += ObjectSize.GetBits(o.DataType);
                             }
                             var cobid = pdo.ParseCommunicationObjectId(device.NodeId);
-                            var rtrBit = (cobid & 0x10000000) != 0;
+                            var rtrBit = (cobid & 0x40000000) != 0;
                             if (sync_time != 0 && pdo.TransmissionType > 0 && pdo.TransmissionType <= 240)
                             {
                                 busload_pdo_sync += getTelegramtimeInUs(sync_time * pdo.TransmissionType, rtrBit, payload / 8);
@@ -698,7 +698,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                 }
                 if (device.MonitoringParameter.Guarding.Available && device.MonitoringParameter.Guarding.GuardTime != 0 && device.MonitoringParameter.Guarding.LifeTimeFactor != 0)
                 {
-                    busload_guard += getTelegramtimeInUs(device.MonitoringParameter.Guarding.GuardTime * device.MonitoringParameter.Guarding.LifeTimeFactor / 1000.0, false, 1);
+                    busload_guard += getTelegramtimeInUs(device.MonitoringParameter.Guarding.GuardTime / 1000.0, false, 1);
                 }
                 if (device.MonitoringParameter.ProducerHeartbeat.Available && device.MonitoringParameter.ProducerHeartbeat.HeartbeatTime != 0)
                 {
@@ -1249,7 +1249,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                 GuardTime                   = parameter.GuardingParameter.GuardTime,
                 LifeTimeFactor              = parameter.GuardingParameter.LifeTimeFactor,
                 MandatorySlave              = parameter.Device.IsMandatory,
-                SdoTimeOut                  = (byte)parameter.Device.SdoTimeout,
+                SdoTimeOut                  = parameter.Device.SdoTimeout,
                 BootDelay                   = parameter.Device.BootDelay,
                 EnableHeartbeatConsumer     = parameter.Device.EnableHeartbeatConsumer,
                 EmergencyReturnTime         = parameter.Device.EmergencyReturnTime,

@@ -44,7 +44,7 @@ namespace XmlDocumentTools
                 string line = templateLines[index];
                 if (line.StartsWith("<DeviceIdentity"))
                 {
-                    lines[index] = line;
+                    while (!lines[index].TrimStart().StartsWith("<DeviceIdentity")) lines.RemoveAt(index);
                     found = 1;
                     break;
                 }
