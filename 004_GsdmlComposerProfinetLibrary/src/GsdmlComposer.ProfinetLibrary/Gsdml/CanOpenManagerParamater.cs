@@ -101,37 +101,37 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
             {
                 switch (Bitrate)
                 {
-                    case CanBaudrates.CANOpenBaudrate10K:
+                    case CanBaudrates.bps10:
                         return 10000;
-                    case CanBaudrates.CANOpenBaudrate12K:
+                    case CanBaudrates.bps12:
                         return 12500;
-                    case CanBaudrates.CANOpenBaudrate20K:
+                    case CanBaudrates.bps20:
                         return 20000;
-                    case CanBaudrates.CANOpenBaudrate33K:
+                    case CanBaudrates.bps33:
                         return 33300;
-                    case CanBaudrates.CANOpenBaudrate50K:
+                    case CanBaudrates.bps50:
                         return 50000;
-                    case CanBaudrates.CANOpenBaudrate66K:
+                    case CanBaudrates.bps66:
                         return 66600;
-                    case CanBaudrates.CANOpenBaudrate83K:
+                    case CanBaudrates.bps83:
                         return 83300;
-                    case CanBaudrates.CANOpenBaudrate100K:
+                    case CanBaudrates.bps100:
                         return 100000;
-                    case CanBaudrates.CANOpenBaudrate125K:
+                    case CanBaudrates.bps125:
                         return 125000;
-                    case CanBaudrates.CANOpenBaudrate250K:
+                    case CanBaudrates.bps250:
                         return 250000;
-                    case CanBaudrates.CANOpenBaudrate166K:
+                    case CanBaudrates.bps166:
                         return 166600;
-                    case CanBaudrates.CANOpenBaudrate333K:
+                    case CanBaudrates.bps333:
                         return 333300;
-                    case CanBaudrates.CANOpenBaudrate500K:
+                    case CanBaudrates.bps500:
                         return 500000;
-                    case CanBaudrates.CANOpenBaudrate800K:
+                    case CanBaudrates.bps800:
                         return 800000;
-                    case CanBaudrates.CANOpenBaudrate1000K:
+                    case CanBaudrates.bps1000:
                         return 1000000;
-                    case CanBaudrates.CANOpenBaudrate666K:
+                    case CanBaudrates.bps666:
                         return 666600;
                 }
                 return 0;

@@ -130,7 +130,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         protected override void SetValue(object value)
         {
             ConstEntry.SetData1(this.ByteOffset, ((int)BitOffset), ((bool)value));
-            SetDefaultValue(((bool)value) ? "true" : "false");
+            SetDefaultValue(((bool)value) ? "1" : "0");
         }
     }
 }
