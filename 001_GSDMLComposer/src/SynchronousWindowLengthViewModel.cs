@@ -4,6 +4,13 @@ namespace GsdmlComposer.Gui.ViewModels {
 
         private readonly GroupItemViewModel _owner;
 
+        public SynchronousWindowLengthViewModel(GroupItemViewModel owner, DeviceConfiguration.ConfigurationParameter.SyncParameter content)
+            : base("SynchronousWindowLengthViewModel", owner.UndoRedoArea) {
+            _owner = owner;
+            _content = content;
+            SetValueFactor(content.SynchronousWindowLengthMaximum);
+        }
+
         public override string RowHeader => Utilities.Localization.Main.SynchronousWindowLength_RowHeader;
 
         public override string RowFooter => Utilities.Localization.Main.SynchronousWindowLength_RowFooter;

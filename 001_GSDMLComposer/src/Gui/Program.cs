@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GsdmlComposer.Utilities;
 using GsdmlComposer.Application.DeviceLibrary;
 using System.Globalization;
-using GsdmlComposer.Application.Project.Workspace;
+using GsdmlComposer.Application.Project;
 using Localization = GsdmlComposer.Utilities.Localization.Main;
 using System.Threading;
 

@@ -25,7 +25,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         private readonly HScrollBar _horizontalScrollBar;
 
-        private readonly ObjectLinkingControl _objectLinkingControl = new ObjectLinkingControl { AutomaticallyFindAddress = true };
+        private readonly ObjectLinkingControl _objectLinkingControl;
 
         // Models
 
@@ -51,6 +51,29 @@ namespace GsdmlComposer.Gui.ViewModels
         private int _horizontalPos;
 
         private int _verticalPos;
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Creates the grid logic for the given linking control and wires its grid, address lists and scroll bars.
+        /// </summary>
+        internal GridViewModel(ObjectLinkingControl control)
+        {
+            _objectLinkingControl = control;
+            _gridPanel = control.gridPanel1;
+            _horizontalAddresses = control.flpHorizontal;
+            _verticalAddresses = control.flpVertical;
+            _verticalScrollBar = control.vScrollBar1;
+            _horizontalScrollBar = control.hScrollBar1;
+
+            _gridPanel.CurrentGridCellChanged += GridCellClickEvent;
+            _gridPanel.SizeChanged += ControlStateChanged;
+            _gridPanel.VisibleChanged += OnVisibleStateChanged;
+            _verticalScrollBar.Scroll += OnVerticalSroll;
+            _horizontalScrollBar.Scroll += OnHorizontalScroll;
+        }
 
         #endregion
 

@@ -14,6 +14,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public LifteTimeFactorViewModel(GroupItemViewModel owner, GuardingParameter model)
+            : base("LifteTimeFactorViewModel", owner.UndoRedoArea)
+        {
+            guardingParameter = model;
+        }
+
         #region Properties
 
         public static UInt16 ObjectIndex

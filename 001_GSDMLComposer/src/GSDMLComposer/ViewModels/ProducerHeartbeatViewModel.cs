@@ -16,6 +16,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public ProducerHeartbeatViewModel(GroupItemViewModel owner, ProducerHeartbeat model)
+            : base("ProducerHeartbeatViewModel", owner.UndoRedoArea)
+        {
+            producerHeartbeat = model;
+        }
+
         #region Properties
 
         public bool Enabled

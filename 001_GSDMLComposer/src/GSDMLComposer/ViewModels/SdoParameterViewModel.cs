@@ -15,6 +15,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public SdoParameterViewModel(GroupItemViewModel owner)
+            : base("SdoParameterViewModel", owner.UndoRedoArea)
+        {
+            currentGroupItem = owner;
+        }
+
         #region Properties
 
         public string ControlCaption

@@ -268,7 +268,7 @@ namespace GsdmlComposer.Gui.CustomControls
                 _viewModel = value;
                 this.canComponentLibrary.ViewModel = value;
                 this.DataBindings.Clear();
-                var Binding = new Binding(nameof(ViewModel), _viewModel, nameof(ViewModel))
+                var Binding = new Binding(nameof(SelectedDeviceLibraryEntry), _viewModel, nameof(SelectedDeviceLibraryEntry))
                 {
                     DataSourceUpdateMode = DataSourceUpdateMode.Never,
                     ControlUpdateMode = ControlUpdateMode.OnPropertyChanged,

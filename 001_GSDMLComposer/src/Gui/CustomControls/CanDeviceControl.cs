@@ -10,7 +10,7 @@ namespace GsdmlComposer.Gui.CustomControls {
   using Application.DeviceLibrary;
   using Utilities;
   using Utilities.Localization;
-  using Utilities.Logger;
+  using Properties;
 
 
   [DebuggerDisplay("CanDeviceControl for {_viewModel.DeviceName}")]
@@ -19,6 +19,10 @@ namespace GsdmlComposer.Gui.CustomControls {
     readonly DragDropHandler mDragDrop;
 
     public CanDeviceControl() {
+      // text sizes by control width (100 px at zoom 100 %); must be set before the first Resize
+      this.mLargeWidth = 100; this.mMediumWidth = 70; this.mSmallWidth = 50;
+      this.mLargeFontSize = 8.25f; this.mMediumFontSize = 7f; this.mSmallFontSize = 6f;
+      this.mContextMenuImage = Resources.context_menu;
       this.InitializeComponent();
     }
 

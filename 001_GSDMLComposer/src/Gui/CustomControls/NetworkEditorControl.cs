@@ -10,13 +10,11 @@ using System.Windows.Forms;
 
 using GsdmlComposer.Application.DeviceLibrary;
 using GsdmlComposer.Application.Project;
-using GsdmlComposer.Gui.Controllers;
 using GsdmlComposer.Gui.Properties;
 using GsdmlComposer.Gui.ViewModels;
 
 using GsdmlComposer.Utilities.Localization;
 
-using Dejavu;
 #endregion
 
 namespace GsdmlComposer.Gui.CustomControls
@@ -80,6 +78,27 @@ namespace GsdmlComposer.Gui.CustomControls
         private PointF _dragOriginalPosition;
 
         #region "Constructors"
+
+        public NetworkEditorControl()
+        {
+            _drawList = new List<ViewModels.GroupItemViewModel>();
+            InitializeComponent();
+            gridColor = Color.DimGray;
+            InitialDvPos = new PointF(GRIDSPACING, GRIDSPACING);
+            img_always_visible_w70_h96 = Resources.img_always_visible_w70_h96;
+            img_dynamic_size_default = Resources.img_dynamic_size_default;
+            img_pdo_icon_15_10 = Resources.img_pdo_icon_15_10;
+            ddhDragSink = new DragDropHandler(panelDesignerCanvas, panelDesignerCanvas_DragEnter, panelDesignerCanvas_DragOver,
+                panelDesignerCanvas_DragDrop, panelDesignerCanvas_DragLeave);
+            KeyDown += NetworkEditorControl_KeyDown;
+            labelDragInfo.Text = "";
+            labelNoNodesHint.Text = "Drag devices from the device library here.";
+
+            _settings = ViewModelManager.GetInstance().Workspace.OtherSettings;
+            cbAutoLayout.DataBindings.Add("Checked", _settings, "NetworkEditorAutoPosition", false, DataSourceUpdateMode.OnPropertyChanged);
+            trackBarZoom.DataBindings.Add("Value", _settings, "NetworkEditorZoomlevel", false, DataSourceUpdateMode.OnPropertyChanged);
+            SetZoom(Math.Max(trackBarZoom.Minimum, Math.Min(trackBarZoom.Maximum, _settings.NetworkEditorZoomlevel)));
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -22,7 +22,7 @@ namespace GsdmlComposer.Gui
     using Application = System.Windows.Forms.Application;
     using GsdmlComposer.Application;
 
-    public class MainForm : Form
+    public partial class MainForm : Form
     {
         #region Designer Fields
         /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GsdmlComposer.Application.DeviceLibrary;
 using GsdmlComposer.Gui.Helper.Views;
 using GsdmlComposer.Utilities.Miscellaneous;
-using GsdmlComposer.Utilities.Miscellaneous.WeifenLuo;
 namespace GsdmlComposer.Gui.ViewModels
 {
     /// <summary>
@@ -18,6 +17,12 @@ namespace GsdmlComposer.Gui.ViewModels
         DeviceLibraryEntry _selectedEntry;
 
         #endregion
+
+        public DeviceLibraryViewModel(DeviceLibraryManager libraryManager)
+            : base("DeviceLibraryViewModel")
+        {
+            _libraryManager = libraryManager;
+        }
 
         #region Properties
 

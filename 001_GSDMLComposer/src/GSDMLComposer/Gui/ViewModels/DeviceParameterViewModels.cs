@@ -1,7 +1,6 @@
 using GsdmlComposer.DeviceConfiguration.Configuration;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
-using GsdmlComposer.Gui.Helper.ViewModels;
 using DejaVu;
 using GsdmlComposer.Utilities.Localization;
 using GsdmlComposer.DeviceConfiguration.ConfigurationParameter;
@@ -52,7 +51,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 return _receivePdoCommunicationViewViewModel ??
                        (_receivePdoCommunicationViewViewModel =
-                        new PdoCommunicationParameterViewModel(_groupItemViewModel));
+                        new PdoCommunicationParameterViewModel(_groupItemViewModel, true));
             }
         }
 
@@ -62,7 +61,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 return _transmitdoCommunicationViewViewModel ??
                        (_transmitdoCommunicationViewViewModel =
-                        new PdoCommunicationParameterViewModel(_groupItemViewModel));
+                        new PdoCommunicationParameterViewModel(_groupItemViewModel, false));
             }
         }
 

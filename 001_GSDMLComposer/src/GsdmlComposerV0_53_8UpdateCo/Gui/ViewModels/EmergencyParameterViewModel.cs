@@ -13,6 +13,12 @@ namespace GsdmlComposer.Gui.ViewModels
     {
         private readonly EmergencyParameter _model;
 
+        public EmergencyParameterViewModel(GroupItemViewModel owner, EmergencyParameter model)
+            : base("EmergencyParameterViewModel", owner.UndoRedoArea)
+        {
+            _model = model;
+        }
+
         public string ControlCaption
         {
             get { return String.Format(Localization.Main.EmcyObjects_Caption, EmergencyParameter.EmergencyObjectIndex, EmergencyParameter.InhibitTimeObjectIndex); }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GsdmlComposer.Utilities.Localization;
-using GsdmlComposer.Application.Project.Workspace;
+using static GsdmlComposer.Application.Project.Workspace;
 using System.IO;
 
 namespace GsdmlComposer.Gui.DummyForms

@@ -6,7 +6,7 @@ using GsdmlComposer.DeviceConfiguration.Api;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.DeviceConfiguration.Util;
 using GsdmlComposer.Utilities;
-using GsdmlComposer.Utilities.Localization;
+using Localization = GsdmlComposer.Utilities.Localization;
 using GsdmlComposer.Utilities.ViewModel;
 
 namespace GsdmlComposer.Gui.ViewModels
@@ -20,6 +20,13 @@ namespace GsdmlComposer.Gui.ViewModels
         private IDevice _device;
 
         private IList<ConnectedModuleEntry> _supportedModules;
+
+        public ModuleConfigurationViewModel(IDevice device, DejaVu.UndoRedoArea undoRedoArea)
+            : base("ModuleConfigurationViewModel", undoRedoArea)
+        {
+            _device = device;
+            _supportedModules = device.SupportedModules.Modules.Select((m, i) => new ConnectedModuleEntry((ushort)i, m)).ToList();
+        }
 
 
 

@@ -18,6 +18,16 @@ namespace GsdmlComposer.Gui.ViewModels
         private readonly SolutionViewModel _solutionViewModel;
         private TreeNode _selectedNode;
 
+        public SolutionExplorerViewModel(SolutionViewModel solutionViewModel)
+        {
+            _solutionViewModel = solutionViewModel;
+            InitializeTreeDictionary();
+            _solutionViewModel.DeviceAdded += OnGroupItemAdded;
+            _solutionViewModel.DeviceRemoved += OnGroupItemRemoved;
+            _solutionViewModel.DeviceAdded += (s, e) => RaisePropertyChanged(() => TreeContent);
+            _solutionViewModel.DeviceRemoved += (s, e) => RaisePropertyChanged(() => TreeContent);
+        }
+
         private void InitializeTreeDictionary()
         {
             Dictionary<Group, TreeNode> tempTreeDictionaryGroupGroup = new Dictionary<Group, TreeNode>();
@@ -119,7 +129,7 @@ namespace GsdmlComposer.Gui.ViewModels
         private int GetOrderIndex(DataBindingTreeNode node)
         {
             // get GroupItem
-            GroupItem devItem = ConvNodeToModel<GroupItem>(node.AssociatedObject);
+            GroupItemViewModel devItem = ConvNodeToModel<GroupItemViewModel>(node.AssociatedObject);
 
             // get Group
             Group group = ConvNodeToModel<Group>(node.AssociatedObject);

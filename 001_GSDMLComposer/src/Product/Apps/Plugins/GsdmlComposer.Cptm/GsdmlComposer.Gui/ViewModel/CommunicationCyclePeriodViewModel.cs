@@ -15,6 +15,13 @@ namespace GsdmlComposer.Gui.ViewModels
         /// </summary>
         private readonly SyncParameter model;
 
+        public CommunicationCyclePeriodViewModel(SyncParameter model, DejaVu.UndoRedoArea undoRedoArea)
+            : base("CommunicationCyclePeriodViewModel", undoRedoArea)
+        {
+            this.model = model;
+            SetValueFactor(model.CommunicationCyclePeriodMaximum);
+        }
+
         /// <summary>
         /// The communication cycle period of the model.
         /// </summary>

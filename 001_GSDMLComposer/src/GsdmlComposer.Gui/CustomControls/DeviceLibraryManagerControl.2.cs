@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using GsdmlComposer.DeviceConfiguration.EDSDocument;
+
+namespace GsdmlComposer.Gui.CustomControls
+{
+    public partial class DeviceLibraryManagerControl
+    {
+        public DeviceLibraryManagerControl()
+        {
+            InitializeComponent();
+            ParentChanged += DeviceLibraryControl_ParentChanged;
+        }
+
+        /// <summary>
+        /// "Add to library": imports a chosen EDS file as a new library entry (once per file content).
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.Filter = "EDS files (*.eds)|*.eds|All files (*.*)|*.*";
+            openFileDialog1.FileName = "";
+            openFileDialog1.Multiselect = false;
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            string edsFile = openFileDialog1.FileName;
+            string md5;
+            using (var stream = File.OpenRead(edsFile))
+            using (var hash = MD5.Create())
+                md5 = BitConverter.ToString(hash.ComputeHash(stream)).Replace("-", "");
+            if (_viewModel.edsIsAlreadyImported(md5))
+            {
+                MessageBox.Show(Path.GetFileName(edsFile), Localization.Main.errorMessage_Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            var eds = EdsDeviceConfig.CreateFromFile(edsFile);
+            string name = eds.DeviceInfo.ProductName;
+            if (string.IsNullOrEmpty(name))
+                name = Path.GetFileNameWithoutExtension(edsFile);
+            var deviceType = eds[0x1000];
+            uint profileNo = ParseEdsNumber(deviceType == null ? null : deviceType.ParameterValue) & 0xFFFF;
+            _viewModel.CreateNewLibraryEntry(name, edsFile, md5, null, profileNo, ParseEdsNumber(eds.DeviceInfo.VendorNumber));
+            _viewModel.PropagateChanges();
+        }
+
+        // EDS numbers are decimal, or hexadecimal with "0x"
+        private static uint ParseEdsNumber(string text)
+        {
+            uint value;
+            if (string.IsNullOrEmpty(text))
+                return 0;
+            text = text.Trim();
+            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                return uint.TryParse(text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out value) ? value : 0;
+            return uint.TryParse(text, out value) ? value : 0;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace GsdmlComposer.Gui
+{
+    using DummyForms;
+    using GsdmlComposer.Application.Project;
+    using GsdmlComposer.Gui.ViewModels;
+    using GsdmlComposer.Utilities.Miscellaneous;
+
+    public partial class MainForm
+    {
+        /// <summary>
+        /// Creates the main window for the given (opened and locked) workspace.
+        /// </summary>
+        /// <param name="parms">Command line arguments (gateway switch -1/-2, project file), may be null.</param>
+        /// <param name="ws">The workspace.</param>
+        internal MainForm(string[] parms, Workspace ws)
+        {
+            InitializeComponent();
+
+            // The workspace must be known before any window is created.
+            _viewModelManager = new ViewModelManager(this) { Workspace = ws };
+
+            _objectLinkingMatrix = new Lazy<DummyObjectLinkingMatrix>(createObjectLinkingMatrix);
+            _outputWindow = new Lazy<DummyOutputWindow>(createOutputWindow);
+            _propertyWindow = new Lazy<DummyPropertyWindow>(createPropertyWindow);
+            _solutionWindow = new Lazy<DummySolutionExplorer>(createSolutionExplorer);
+            _toolbox = new Lazy<DummyToolbox>(createToolbox);
+            _consumerProducer = new Lazy<DummyConsumerProducer>(createConsumerProducer);
+            _networkEditor = new Lazy<DummyNetworkEditor>(createNetworkEditor);
+            deserializeDockContent = GetContentFromPersistString;
+
+            args = parms ?? new string[0];
+            shouldPersistDockStates = true;
+
+            updateControlTexts();
+            updateMenuStrip();
+            updateFormText();
+        }
+    }
+}
