@@ -6,7 +6,6 @@ using GsdmlComposer.Gui.Helper;
 using GsdmlComposer.Gui.Properties;
 using GsdmlComposer.Gui.ViewModels;
 using GsdmlComposer.Utilities.Miscellaneous;
-using Microsoft.Contracts;
 
 namespace GsdmlComposer.Gui.CustomControls
 {

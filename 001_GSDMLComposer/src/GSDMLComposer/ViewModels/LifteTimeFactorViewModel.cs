@@ -59,7 +59,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionLifeTimeFactor, () => guardingParameter.LifeTimeFactor = (byte)value, this);
+                PerformUndoRedo(Main.ActionLifeTimeFactor, () => guardingParameter.LifeTimeFactor = (byte)value, this);
                 RaisePropertyChanged(() => Value);
                 RaisePropertyChanged(() => TextValue);
 

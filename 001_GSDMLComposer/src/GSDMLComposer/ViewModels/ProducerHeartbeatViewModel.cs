@@ -66,7 +66,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionHeartbeatProducer, () => producerHeartbeat.HeartbeatTime = (UInt16)value, this);
+                PerformUndoRedo(Main.ActionHeartbeatProducer, () => producerHeartbeat.HeartbeatTime = (UInt16)value, this);
                 RaisePropertyChanged(() => Value);
                 RaisePropertyChanged(() => TextValue);
 

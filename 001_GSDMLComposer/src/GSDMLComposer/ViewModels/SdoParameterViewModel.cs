@@ -124,7 +124,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.CobIdClientToServer = cobId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.CobIdClientToServer = cobId);
                 RaisePropertyChanged(() => CobIdClientToServer);
             }
         }
@@ -144,7 +144,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.CobIdServerToClient = cobId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.CobIdServerToClient = cobId);
                 RaisePropertyChanged(() => CobIdServerToClient);
             }
         }
@@ -164,7 +164,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.NodeIdSdoClient = nodeId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.NodeIdSdoClient = nodeId);
                 RaisePropertyChanged(() => AssociatedNodeId);
             }
         }

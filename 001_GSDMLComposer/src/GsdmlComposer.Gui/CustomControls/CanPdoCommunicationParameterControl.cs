@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GsdmlComposer.DeviceConfiguration.Enums;
 using GsdmlComposer.DeviceConfiguration.Util;
 using GsdmlComposer.Gui.CustomControls.BaseControls;
-using GsdmlComposer.Gui.Helper.ViewModels;
 using GsdmlComposer.Gui.ViewModels;
 using GsdmlComposer.Utilities.Miscellaneous;
 using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
@@ -54,6 +53,17 @@ namespace GsdmlComposer.Gui.CustomControls
 		private PdoCommunicationParameterViewModel _viewModel;
 
 		private PdoMappingViewModel _parentViewModel;
+
+		public CanPdoCommunicationParameterControl()
+		{
+			InitializeComponent();
+			OnLoad();
+			_bindingControls = new System.Windows.Forms.Control[]
+			{
+				_communicationObjectIdComboBox, _syncGroupIdCheckBox, _syncStartCheckBox, _eventTimerTextBox,
+				_inhibitTimeTextBox, _transmissionTypeTextBox, _syncStartTextBox, this
+			};
+		}
 
         protected override void Dispose(bool disposing)
         {

@@ -38,6 +38,16 @@ namespace GsdmlComposer.Gui.Helper
         private readonly GroupItemViewModel _groupItemViewModel;
 
         /// <summary>
+        /// Instantiate a new object of class GroupItemViewModelMessageSource
+        /// </summary>
+        /// <param name="name">The name of the message source</param>
+        /// <param name="groupItemViewModel">The device the messages belong to</param>
+        public GroupItemViewModelMessageSource(String name, GroupItemViewModel groupItemViewModel) : base(name)
+        {
+            _groupItemViewModel = groupItemViewModel;
+        }
+
+        /// <summary>
         /// Show the message source, in this case show the DeviceConfigurationDialog
         /// associated with the GroupItemViewModel
         /// </summary>

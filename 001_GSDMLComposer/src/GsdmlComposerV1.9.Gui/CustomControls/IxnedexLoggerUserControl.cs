@@ -56,6 +56,7 @@ namespace GsdmlComposer.Gui.CustomControls
 			{
 				components.Dispose();
 			}
+			IxnedexLogger.ListViewChanged -= IxnedexLogger_ListViewChanged;
 			base.Dispose(disposing);
 		}
 
@@ -131,7 +132,7 @@ namespace GsdmlComposer.Gui.CustomControls
 			//
 			// sharedImageList
 			//
-			sharedImageList.ImageStream = ((ImageListStreamer)(resources.GetObject("sharedImageList.ImageStream")));
+			for (int i = 0; i < 11; i++) sharedImageList.Images.Add(new Bitmap(16, 16)); // placeholder images (no .resx image stream)
 			sharedImageList.TransparentColor = Color.Transparent;
 			sharedImageList.Images.SetKeyName(0, "printerbug.png");
 			sharedImageList.Images.SetKeyName(1, "printinfo.png");
@@ -307,6 +308,13 @@ namespace GsdmlComposer.Gui.CustomControls
 				toolStripButtonShowWarning,
 				toolStripButtonShowErrors
 			};
+			toolStripButtonShowDebug.Tag = IxnedexLogger.EntryType.Debug;
+			toolStripButtonShowVerbose.Tag = IxnedexLogger.EntryType.Verbose;
+			toolStripButtonShowInfo.Tag = IxnedexLogger.EntryType.Info;
+			toolStripButtonShowWarning.Tag = IxnedexLogger.EntryType.Warning;
+			toolStripButtonShowErrors.Tag = IxnedexLogger.EntryType.Error;
+			IxnedexLogger.ListViewChanged += IxnedexLogger_ListViewChanged;
+			checkBoxShowEvent_Click(null, null);
 		}
 
 		internal event EventHandler<EntryToColumnArgs> GetUserColumn1Text;

@@ -26,7 +26,7 @@ namespace GsdmlComposer.Gui.DummyForms
         /// <summary>
         /// Persist string of the dock layout: type name and the settings of the log view.
         /// </summary>
-        protected override string GetPersistString()
+        public override string GetPersistString()
         {
             return GetType().ToString() + "," + ixnedexLoggerUserControl1.SaveSettings();
         }

@@ -108,7 +108,6 @@ namespace GsdmlComposer.Gui.ViewModels
             PerformUndoRedo("Add device", () =>
             {
                 DropDestinationGroup.Add(item);
-                _networkManager.Devices.Add(item);
             });
             GroupItemViewModel viewModel = CreateViewModel(item);
             _devices.Add(viewModel);
@@ -169,7 +168,6 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 Group group = item.Group;
                 group.Remove(item.GroupItem);
-                _networkManager.Devices.Remove(item.GroupItem);
                 foreach (GroupItem other in group.Devices.Where(d => d.Index > item.Index))
                     other.Index--;
             });
@@ -192,7 +190,6 @@ namespace GsdmlComposer.Gui.ViewModels
             PerformUndoRedo("Clone device", () =>
             {
                 source.Group.Add(item);
-                _networkManager.Devices.Add(item);
             });
             GroupItemViewModel viewModel = CreateViewModel(item);
             _devices.Add(viewModel);
@@ -258,8 +255,27 @@ namespace GsdmlComposer.Gui.ViewModels
 
         protected override void OnUndoRedoCommandDone(object sender, CommandDoneEventArgs e)
         {
-            if (e.CommandDoneType != CommandDoneType.Commit)
-                RaisePropertyChanged(() => Devices);
+            if (e.CommandDoneType == CommandDoneType.Commit)
+                return;
+            SyncDevices();
+            RaisePropertyChanged(() => Devices);
+        }
+
+        // after undo/redo: the view models follow the devices of the network
+        private void SyncDevices()
+        {
+            IList<GroupItem> items = _networkManager.Devices;
+            foreach (GroupItemViewModel removed in _devices.Where(d => !items.Contains(d.GroupItem)).ToList())
+            {
+                _devices.Remove(removed);
+                OnDeviceRemoved(removed);
+            }
+            foreach (GroupItem added in items.Where(i => _devices.All(d => d.GroupItem != i)).ToList())
+            {
+                GroupItemViewModel viewModel = added.GetViewModel<GroupItemViewModel>() ?? CreateViewModel(added);
+                _devices.Add(viewModel);
+                OnDeviceAdded(viewModel);
+            }
         }
 
         private void SwapWithNeighbour(int direction)

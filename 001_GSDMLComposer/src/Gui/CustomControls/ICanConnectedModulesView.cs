@@ -1,0 +1,12 @@
+using GsdmlComposer.Gui.ViewModels;
+
+namespace GsdmlComposer.Gui.CustomControls
+{
+    /// <summary>
+    /// View of the modules connected to a modular device.
+    /// </summary>
+    public interface ICanConnectedModulesView
+    {
+        ModuleConfigurationViewModel ViewModel { get; set; }
+    }
+}
