@@ -14,6 +14,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public LifteTimeFactorViewModel(GroupItemViewModel owner, GuardingParameter model)
+            : base("LifteTimeFactorViewModel", owner.UndoRedoArea)
+        {
+            guardingParameter = model;
+        }
+
         #region Properties
 
         public static UInt16 ObjectIndex
@@ -53,7 +59,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionLifeTimeFactor, () => guardingParameter.LifeTimeFactor = (byte)value, this);
+                PerformUndoRedo(Main.ActionLifeTimeFactor, () => guardingParameter.LifeTimeFactor = (byte)value, this);
                 RaisePropertyChanged(() => Value);
                 RaisePropertyChanged(() => TextValue);
 

@@ -16,6 +16,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public ProducerHeartbeatViewModel(GroupItemViewModel owner, ProducerHeartbeat model)
+            : base("ProducerHeartbeatViewModel", owner.UndoRedoArea)
+        {
+            producerHeartbeat = model;
+        }
+
         #region Properties
 
         public bool Enabled
@@ -60,7 +66,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionHeartbeatProducer, () => producerHeartbeat.HeartbeatTime = (UInt16)value, this);
+                PerformUndoRedo(Main.ActionHeartbeatProducer, () => producerHeartbeat.HeartbeatTime = (UInt16)value, this);
                 RaisePropertyChanged(() => Value);
                 RaisePropertyChanged(() => TextValue);
 

@@ -15,6 +15,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         #endregion Fields
 
+        public SdoParameterViewModel(GroupItemViewModel owner)
+            : base("SdoParameterViewModel", owner.UndoRedoArea)
+        {
+            currentGroupItem = owner;
+        }
+
         #region Properties
 
         public string ControlCaption
@@ -118,7 +124,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.CobIdClientToServer = cobId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.CobIdClientToServer = cobId);
                 RaisePropertyChanged(() => CobIdClientToServer);
             }
         }
@@ -138,7 +144,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.CobIdServerToClient = cobId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.CobIdServerToClient = cobId);
                 RaisePropertyChanged(() => CobIdServerToClient);
             }
         }
@@ -158,7 +164,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     return;
                 }
-                PerformUndoRedo(Localization.ActionParameterChange, () => parameterRecord.NodeIdSdoClient = nodeId);
+                PerformUndoRedo(Main.ActionParameterChange, () => parameterRecord.NodeIdSdoClient = nodeId);
                 RaisePropertyChanged(() => AssociatedNodeId);
             }
         }
