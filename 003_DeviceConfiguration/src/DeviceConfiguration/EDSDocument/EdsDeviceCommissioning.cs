@@ -12,6 +12,17 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
     [System.Diagnostics.CodeAnalysis.SuppressMessage("StyleCop.CSharp.MaintainabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "All the classes are part of the same file and has to be, unfortunately.")]
     internal class EdsDeviceCommissioning : EdsSection, IDeviceComissioning
     {
+        public EdsDeviceCommissioning(string sectionName, SectionCollection sectionCollection)
+            : base(sectionName, sectionCollection)
+        {
+        }
+
+        public EdsDeviceCommissioning(string sectionName, SectionCollection sectionCollection, IDeviceComissioning deviceComissioning)
+            : base(sectionName, sectionCollection, deviceComissioning)
+        {
+            CanEntityCopier.CopyValues(deviceComissioning, (IDeviceComissioning)this);
+        }
+
         /// <summary>Gets or sets the NodeId as a string.</summary>
         private string NodeId
         {
@@ -87,7 +98,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         {
             get
             {
-                int result = EdsValueParser.TryParseInt(this.NetNumber, out int parseCanopenManager) ? parseCanopenManager : throw new FormatException("Error parsing CANopenManager from Eds file:" + this.Name);
+                int result = EdsValueParser.TryParseInt(this.NetNumber, out int parseCanopenManager) ? parseCanopenManager : throw new FormatException("Error parsing NetNumber from Eds file:" + this.Name);
                 return result;
             }
 
@@ -109,7 +120,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         {
             get
             {
-                int result = EdsValueParser.TryParseInt(this.LSS_SerialNumber, out int parsedLsSserialNumber) ? parsedLsSserialNumber : throw new FormatException("Error parsing Baudrate from Eds file:" + this.Name);
+                int result = EdsValueParser.TryParseInt(this.LSS_SerialNumber, out int parsedLsSserialNumber) ? parsedLsSserialNumber : throw new FormatException("Error parsing LSS_SerialNumber from Eds file:" + this.Name);
                 return result;
             }
 

@@ -21,9 +21,6 @@ namespace GsdmlComposer.DeviceConfiguration.Interfaces
         IDeviceComissioning DeviceComissioning { get; }
         IComments Comments { get; }
         IDummyUsage DummyUsage { get; }
-        IObjectDictionary MandatoryObjects { get; }
-        IObjectDictionary OptionalObjects { get; }
-        IObjectDictionary ManufacturerObjects { get; }
         ISupportedModules SupportedModules { get; }
         IConnectedModules ConnectedModules { get; }
         IModuleFixedObjects ExtendedObjects { get; }

@@ -18,6 +18,25 @@ private readonly List<IObjectEntity> m_objects;
 private readonly string m_sectionName;
 #endregion
 
+#region Constructors
+
+public EdsModuleFixedObjects(SectionCollection sectionCollection, IModuleFixedObjects fixedObjects, string moduleName)
+	: base(EdsValueFormatter.ModuleSectionName(moduleName, "FixedObjects"), sectionCollection, fixedObjects)
+{
+	this.m_sectionName = moduleName;
+	this.m_objects = new List<IObjectEntity>();
+	this.Objects = fixedObjects.Objects;
+}
+
+public EdsModuleFixedObjects(string moduleName, SectionCollection sectionCollection)
+	: base(EdsValueFormatter.ModuleSectionName(moduleName, "FixedObjects"), sectionCollection)
+{
+	this.m_sectionName = moduleName;
+	this.m_objects = this.GetEnumeratorCore().ToList();
+}
+
+#endregion
+
 #region Implementation of IModuleFixedObjects
 
 public IEnumerable<IObjectEntity> Objects

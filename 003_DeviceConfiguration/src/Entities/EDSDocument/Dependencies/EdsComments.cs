@@ -6,6 +6,22 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
 
     internal class EdsComments : EdsSection, IComments
     {
+        public EdsComments(SectionCollection sectionCollection, IComments comments, string moduleName)
+            : base(SectionName(moduleName), sectionCollection, comments)
+        {
+            CanEntityCopier.CopyValues(comments, (IComments)this);
+        }
+
+        public EdsComments(SectionCollection sectionCollection, string moduleName)
+            : base(SectionName(moduleName), sectionCollection)
+        {
+        }
+
+        private static string SectionName(string moduleName)
+        {
+            return string.IsNullOrEmpty(moduleName) ? "Comments" : EdsValueFormatter.ModuleSectionName(moduleName, "Comments");
+        }
+
         /// <summary>
         /// Gets or sets the lines number.
         /// </summary>
@@ -44,6 +60,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
                 Attributes.Clear();
                 for (int i = 1; i <= value.Count(); i++)
                     Attributes.Add(EdsLiterals.Comment + i, value.ElementAt(i - 1));
+                LineCount = value.Count().ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }

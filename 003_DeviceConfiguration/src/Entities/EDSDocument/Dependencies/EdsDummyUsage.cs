@@ -8,6 +8,17 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
 
     internal class EdsDummyUsage : EdsSection, IDummyUsage
     {
+        public EdsDummyUsage(string sectionName, SectionCollection sectionCollection)
+            : base(sectionName, sectionCollection)
+        {
+        }
+
+        public EdsDummyUsage(string sectionName, SectionCollection sectionCollection, IDummyUsage dummyUsage)
+            : base(sectionName, sectionCollection, dummyUsage)
+        {
+            Dummies = dummyUsage.Dummies;
+        }
+
         /// <summary>
         /// Gets or sets the dummy usage.
         /// </summary>

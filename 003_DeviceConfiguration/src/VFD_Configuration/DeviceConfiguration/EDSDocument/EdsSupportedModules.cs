@@ -16,6 +16,20 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         /// </summary>
         private readonly List<IModule> modules;
         #endregion
+        #region Constructors
+        public EdsSupportedModules(string sectionName, SectionCollection sectionCollection)
+            : base(sectionName, sectionCollection)
+        {
+            modules = CollectModules().ToList();
+        }
+
+        public EdsSupportedModules(string sectionName, SectionCollection sectionCollection, ISupportedModules supportedModules)
+            : base(sectionName, sectionCollection, supportedModules)
+        {
+            modules = new List<IModule>();
+            Modules = supportedModules.Modules;
+        }
+        #endregion
         #region Properties
         /// <summary>
         /// Gets the number of module entries held in this section. Setting
