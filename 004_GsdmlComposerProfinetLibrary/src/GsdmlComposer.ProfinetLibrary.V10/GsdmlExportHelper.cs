@@ -35,7 +35,7 @@ namespace DeviceConfigMapping
                 case DataTypes.Unsigned32:
                     return DataItemTypeEnumT.Unsigned32;
                 //(Float32)
-                case DataTypes.Float32:
+                case DataTypes.Real32:
                     return DataItemTypeEnumT.Float32;
                 //(VisibleString)
                 case DataTypes.VisibleString:
@@ -58,7 +58,7 @@ namespace DeviceConfigMapping
                 case DataTypes.Integer24:
                     return DataItemTypeEnumT.Integer32;
                 //(Float64)
-                case DataTypes.Float64:
+                case DataTypes.Real64:
                     return DataItemTypeEnumT.Float64;
                 case DataTypes.Integer40:
                     return DataItemTypeEnumT.Integer64;
@@ -81,7 +81,7 @@ namespace DeviceConfigMapping
                 case DataTypes.Unsigned64:
                     return DataItemTypeEnumT.Unsigned64;
                 case DataTypes.None:
-                case DataTypes.Reserved14:
+                case DataTypes.Reserved1:
                 case DataTypes.Reserved23:
                 case DataTypes.Byte:
                 case DataTypes.UInt64:

@@ -12,6 +12,7 @@ using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.DeviceConfiguration.Util;
 using GsdmlComposer.ProfinetLibrary.Gsdml.DeviceProfile.V220;
 using GsdmlComposer.Utilities;
+using Localization = GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.ProfinetLibrary.Gsdml
 {
@@ -60,62 +61,62 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                 switch (o.DataType)
                 {
                     // Bool
-                    case DataTypes.BOOLEAN:
+                    case DataTypes.Boolean:
                         ret = new byte[1] { (byte)((value == "0") ? 0u : 1u) };
                         success = true;
                         break;
                     // (U)Int8
-                    case DataTypes.INTEGER8:
-                    case DataTypes.UNSIGNED8:
+                    case DataTypes.Integer8:
+                    case DataTypes.Unsigned8:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 1, out ret);
                         break;
                     // (U)Int16
-                    case DataTypes.INTEGER16:
-                    case DataTypes.UNSIGNED16:
+                    case DataTypes.Integer16:
+                    case DataTypes.Unsigned16:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 2, out ret);
                         break;
                     // (U)Int24
-                    case DataTypes.INTEGER24:
-                    case DataTypes.UNSIGNED24:
+                    case DataTypes.Integer24:
+                    case DataTypes.Unsigned24:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 3, out ret);
                         break;
                     // (U)Int32
-                    case DataTypes.INTEGER32:
-                    case DataTypes.UNSIGNED32:
+                    case DataTypes.Integer32:
+                    case DataTypes.Unsigned32:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 4, out ret);
                         break;
                     // (U)Int40
-                    case DataTypes.INTEGER40:
-                    case DataTypes.UNSIGNED40:
+                    case DataTypes.Integer40:
+                    case DataTypes.Unsigned40:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 5, out ret);
                         break;
                     // (U)Int48
-                    case DataTypes.INTEGER48:
-                    case DataTypes.UNSIGNED48:
+                    case DataTypes.Integer48:
+                    case DataTypes.Unsigned48:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 6, out ret);
                         break;
                     // (U)Int56
-                    case DataTypes.INTEGER56:
-                    case DataTypes.UNSIGNED56:
+                    case DataTypes.Integer56:
+                    case DataTypes.Unsigned56:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 7, out ret);
                         break;
                     // Int64
-                    case DataTypes.INTEGER64:
+                    case DataTypes.Integer64:
                         success = ByteParsing.NumberBytesParser.TryParseIntegerBytes(value, 8, out ret);
                         break;
                     // UInt64
-                    case DataTypes.UNSIGNED64:
+                    case DataTypes.Unsigned64:
                         success = ByteParsing.NumberBytesParser.TryParseUInt64Bytes(value, 8, out ret);
                         break;
                     // real32
-                    case DataTypes.REAL32:
+                    case DataTypes.Real32:
                         float f;
                         success = float.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out f);
                         ret = success ? BitConverter.GetBytes(f) : new byte[4];
                         //According to 'CiA 301 (Version 4.1.0)' Page 33 implies that every data field must stored in LSB before Network
                         Array.Reverse(ret);
                         break;
-                    case DataTypes.REAL64:
+                    case DataTypes.Real64:
                         double d;
                         success = Double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d);
                         ret = success ? BitConverter.GetBytes(d) : new byte[8];
@@ -123,18 +124,18 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                         Array.Reverse(ret);
                         break;
                     // Visible string
-                    case DataTypes.VISIBLE_STRING:
+                    case DataTypes.VisibleString:
                         ret = System.Text.Encoding.ASCII.GetBytes(value);
                         success = true;
                         break;
                     // Unicode string
-                    case DataTypes.UNICODE_STRING:
+                    case DataTypes.UnicodeString:
                         ret = System.Text.Encoding.Unicode.GetBytes(value);
                         success = true;
                         break;
                     // Octet string
-                    case DataTypes.OCTET_STRING:
-                    case DataTypes.DOMAIN:
+                    case DataTypes.OctetString:
+                    case DataTypes.Domain:
                         ret = new byte[value.Length / 2];
                         for (int i = 0; i < ret.Length; i++)
                         {
@@ -143,8 +144,8 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                         success = true;
                         break;
                     // TimeOfDay / TimeDifference
-                    case DataTypes.TIMEOFDAY:
-                    case DataTypes.TIMEDIFFERENCE:
+                    case DataTypes.TimeOfDay:
+                    case DataTypes.TimeDifference:
                         string s = value;
                         while (s.Length < 12)
                         {
@@ -188,9 +189,9 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         private static bool ParameterIsSet(IObjectEntity o)
         {
             if (string.IsNullOrEmpty(o.ParameterValue))         return false;
-            if (o.AccessType == AccessTypes.CONSTANT ||
-                o.AccessType == AccessTypes.READ_ONLY ||
-                o.AccessType == AccessTypes.WRITE_ONLY)  return false;
+            if (o.AccessType == AccessTypes.Const ||
+                o.AccessType == AccessTypes.Ro ||
+                o.AccessType == AccessTypes.Wo)  return false;
             if (o.ParameterValue.Equals(o.DefaultValue))        return false;
             return true;
         }
