@@ -9,6 +9,7 @@ using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.DeviceConfiguration.Entities;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.Utilities;
+using Localization = GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Application.DeviceLibrary
 {
@@ -51,7 +52,7 @@ namespace GsdmlComposer.Application.DeviceLibrary
     }
     private string PathOfLibraryFile()
     {
-      return string.Format(@"{0}\{1}", this._folderPath, LibraryFileName);
+      return Path.Combine(this._folderPath, LibraryFileName);
     }
 
     public IEnumerable<DeviceLibraryEntry> GetDevices()
@@ -158,7 +159,7 @@ namespace GsdmlComposer.Application.DeviceLibrary
         }
       }
       //Check th physical folder existence in terms of library entries:
-      var dirs = Directory.GetDirectories(_folderPath, "{????????-????-????-????-????????????}");
+      var dirs = Directory.GetDirectories(_folderPath, "????????-????-????-????-????????????");
       foreach (var directory in dirs)
       {
         var exists = false;
@@ -200,16 +201,18 @@ namespace GsdmlComposer.Application.DeviceLibrary
     public void Remove(DeviceLibraryEntry entry)
     {
       _entries.Remove(entry);
+      // only the copy in the library is removed, never the file the entry was made from
+      var edsFullFilename = GetEdsFullFilename(entry);
 
       // the file and folder should be physically removed in SaveToXml() method.
       //So here just add them to a "deleted" queue! Nothing else.
-      if (File.Exists(entry.EdsFullFilename))
+      if (File.Exists(edsFullFilename))
       {
-        _filesToBeDeleted.Add(entry.EdsFullFilename);
+        _filesToBeDeleted.Add(edsFullFilename);
       }
-      if (Directory.Exists(Path.GetDirectoryName(entry.EdsFullFilename)))
+      if (Directory.Exists(Path.GetDirectoryName(edsFullFilename)))
       {
-        _directoriesToBeDeleted.Add(Path.GetDirectoryName(entry.EdsFullFilename));
+        _directoriesToBeDeleted.Add(Path.GetDirectoryName(edsFullFilename));
       }
     }
 
@@ -231,10 +234,10 @@ namespace GsdmlComposer.Application.DeviceLibrary
       // This is not a problem, as long as we can delete/overwrite the subfolders when a device is imported
       try
       {
-        var subdirs = Directory.GetDirectories(DefaultLibraryFilePath, "{????????-????-????-????-????????????}");
+        var subdirs = Directory.GetDirectories(DefaultLibraryFilePath, "????????-????-????-????-????????????");
         foreach (var dir in subdirs)
         {
-          var subDirFilesEds = Directory.GetFiles(dir, "*.eds");
+          var subDirFilesEds = Directory.GetFiles(dir).Where(f => Path.GetExtension(f).Equals(".eds", StringComparison.OrdinalIgnoreCase));
           foreach (var subDirFileEds in subDirFilesEds)
           {
             if (Path.GetExtension(subDirFileEds).Length == 4)

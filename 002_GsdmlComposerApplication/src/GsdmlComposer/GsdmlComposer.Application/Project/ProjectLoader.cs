@@ -49,7 +49,7 @@ namespace GsdmlComposer.Application.Project
         {
             var xDoc = XDocument.Load(fileName);
 
-            var groups = xDoc.Descendants("Group").Select(e => new Group((int)e.Attribute("Id"), (int)e.Attribute("Index"), (string)e.Attribute("Name"))).ToArray();
+            var groups = xDoc.Descendants("Group").Select(e => new Group((int)e.Attribute("Id"), (int)e.Attribute("Index"), (string)e.Attribute("Name")) { Description = e.Value }).ToArray();
 
             var networkManager = new NetworkManager(groups);
 
@@ -128,11 +128,6 @@ namespace GsdmlComposer.Application.Project
 
         public void Save(NetworkManager networkManager, Workspace workspace)
         {
-            if (networkManager.Devices.Count == 0)
-            {
-            }
-            else
-
             {
                 var deviceFile = new XElement("DeviceFile",
                     from d in networkManager.Devices.OrderBy(e => e.Index)

@@ -21,8 +21,8 @@ namespace GsdmlComposer.Application.Project
     {
         ISO15745Profile _Iso15745ProfilePNTemplate = null;
 
-        public readonly _OtherSettings OtherSettings;
-        public readonly ProjectSettings CurrentProjectsSettings;
+        public readonly _OtherSettings OtherSettings = new _OtherSettings();
+        public readonly ProjectSettings CurrentProjectsSettings = new ProjectSettings();
 
         public ISO15745Profile Iso15745ProfileProjectWorkCopy { get; private set; }
 
@@ -33,7 +33,7 @@ namespace GsdmlComposer.Application.Project
             _Iso15745ProfilePNTemplate = ISO15745Profile.LoadFromFile(Path.BaseGsdmlFile);
 
             // CANOpen Manager parameters are defaults
-            var canOpenManager = _Iso15745ProfilePNTemplate.ProfileBody.ApplicationProcess.ModuleList.SingleOrDefault(t => t.ID == "M_CANopenManager");
+            var canOpenManager = _Iso15745ProfilePNTemplate.ProfileBody.ApplicationProcess.ModuleList.SingleOrDefault(t => t.ID == "DAP1.Module.IDENTIFIER.1");
             if (canOpenManager != null)
             {
                 CanOpenManagerParameter parameter = new CanOpenManagerParameter(canOpenManager.VirtualSubmoduleList[0].RecordDataList.ParameterRecordDataItem[0], WorkspaceMode == WorkspaceModes.wsmCANopenPN2);
@@ -55,7 +55,7 @@ namespace GsdmlComposer.Application.Project
         {
             get
             {
-                var canOpenManager = Iso15745ProfileProjectWorkCopy.ProfileBody.ApplicationProcess.ModuleList.SingleOrDefault(t => t.ID == "M_CANopenManager");
+                var canOpenManager = Iso15745ProfileProjectWorkCopy.ProfileBody.ApplicationProcess.ModuleList.SingleOrDefault(t => t.ID == "DAP1.Module.IDENTIFIER.1");
                 if (canOpenManager != null)
                 {
                     return new CanOpenManagerParameter(canOpenManager.VirtualSubmoduleList[0].RecordDataList.ParameterRecordDataItem[0], WorkspaceMode == WorkspaceModes.wsmCANopenPN2);
@@ -104,7 +104,7 @@ namespace GsdmlComposer.Application.Project
         public void SaveDcf(IEnumerable<IDevice> devices)
         {
             List<string> filenames = new List<string>();
-            string path = System.IO.Path.Combine(CurrentProjectsSettings.ExportDirectory, "DCF-Export_" + System.DateTime.Now.ToString("ddMMyyyy_hhmmss"));
+            string path = System.IO.Path.Combine(CurrentProjectsSettings.ExportDirectory, "DCF-Export_" + System.DateTime.Now.ToString("ddMMyyyy_HHmmss"));
             System.IO.Directory.CreateDirectory(path);
             string fileName;
             foreach (var device in devices)
