@@ -10,24 +10,38 @@ namespace GsdmlComposer.Gui.DummyForms
 {
     /// <summary>
     /// Document window with the configuration pages of one device (identity, SDO, predefined objects,
-    /// heartbeat, PDO communication, modules, master settings). A page is built when it is first shown.
+    /// heartbeat, PDO communication, modules, master settings): a tree of pages on the left, the page on the right.
+    /// A page is built when it is first selected.
     /// </summary>
     public class DummyDeviceConfig : DockContent, IUndoRedoAble
     {
-        private readonly TabControl tabControl;
-        private readonly Dictionary<TabPage, Func<Control>> _pageFactories = new Dictionary<TabPage, Func<Control>>();
+        private readonly System.ComponentModel.IContainer components = new System.ComponentModel.Container();
+        private readonly SplitContainer splitContainer;
+        private readonly TreeView treeView;
+        private readonly TreeNavigationViewModel _navigation;
+        private readonly Dictionary<TreeNode, Func<Control>> _pageFactories = new Dictionary<TreeNode, Func<Control>>();
         private GroupItemViewModel _groupItemViewModel;
 
         internal DummyDeviceConfig()
         {
-            tabControl = new TabControl { Dock = DockStyle.Fill, Name = "tabControl" };
-            tabControl.SelectedIndexChanged += (s, e) => FillPage(tabControl.SelectedTab);
+            splitContainer = new SplitContainer { Dock = DockStyle.Fill, Name = "splitContainer", SplitterDistance = 180 };
+            treeView = new TreeView { Dock = DockStyle.Fill, Name = "treeView", HideSelection = false };
+            treeView.AfterSelect += (s, e) => FillPage(e.Node);
+            splitContainer.Panel1.Controls.Add(treeView);
+            _navigation = new TreeNavigationViewModel(splitContainer.Panel2, components);
             SuspendLayout();
-            ClientSize = new System.Drawing.Size(600, 450);
-            Controls.Add(tabControl);
+            ClientSize = new System.Drawing.Size(700, 450);
+            Controls.Add(splitContainer);
             Name = "DummyDeviceConfig";
             ShowHint = DockState.Document;
             ResumeLayout(false);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         public GroupItemViewModel GroupItemViewModel
@@ -36,7 +50,7 @@ namespace GsdmlComposer.Gui.DummyForms
             set
             {
                 _groupItemViewModel = value;
-                tabControl.TabPages.Clear();
+                treeView.Nodes.Clear();
                 _pageFactories.Clear();
                 if (value == null)
                     return;
@@ -58,7 +72,7 @@ namespace GsdmlComposer.Gui.DummyForms
                     ViewModel = parameters.TransmitPdoCommunicationParameterViewModel
                 });
                 AddPage("Modules", () => new CanConnectedModules { ViewModel = parameters.ModuleConfigurationViewModel });
-                FillPage(tabControl.SelectedTab);
+                treeView.SelectedNode = treeView.Nodes[0];
             }
         }
 
@@ -88,20 +102,22 @@ namespace GsdmlComposer.Gui.DummyForms
 
         private void AddPage(string caption, Func<Control> factory)
         {
-            var page = new TabPage(caption) { AutoScroll = true };
-            _pageFactories.Add(page, factory);
-            tabControl.TabPages.Add(page);
+            var node = new TreeNode(caption);
+            _pageFactories.Add(node, factory);
+            treeView.Nodes.Add(node);
         }
 
-        private void FillPage(TabPage page)
+        private void FillPage(TreeNode node)
         {
             Func<Control> factory;
-            if (page == null || !_pageFactories.TryGetValue(page, out factory))
-                return;
-            _pageFactories.Remove(page);
-            Control control = factory();
-            control.Dock = DockStyle.Fill;
-            page.Controls.Add(control);
+            if (node != null && _pageFactories.TryGetValue(node, out factory))
+            {
+                _pageFactories.Remove(node);
+                Control control = factory();
+                control.Dock = DockStyle.Fill;
+                _navigation.AddView(node, control);
+            }
+            _navigation.SelectedNode = node;
         }
     }
 }

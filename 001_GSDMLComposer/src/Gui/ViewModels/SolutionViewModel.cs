@@ -5,6 +5,9 @@ using System.Linq;
 using DejaVu;
 using GsdmlComposer.Application.DeviceLibrary;
 using GsdmlComposer.Application.Project;
+using GsdmlComposer.DeviceConfiguration.CanGuiEntities;
+using GsdmlComposer.DeviceConfiguration.EDSDocument;
+using GsdmlComposer.DeviceConfiguration.Entities;
 using GsdmlComposer.Gui.DummyForms;
 
 namespace GsdmlComposer.Gui.ViewModels

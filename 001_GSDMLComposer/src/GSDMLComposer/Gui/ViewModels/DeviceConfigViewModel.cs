@@ -1,9 +1,7 @@
 using DejaVu;
-using GsdmlComposer.Application.PleaseWait;
 using GsdmlComposer.DeviceConfiguration;
 using GsdmlComposer.DeviceConfiguration.Configuration;
 using GsdmlComposer.DeviceConfiguration.Enums;
-using GsdmlComposer.DeviceConfiguration.Extensions;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.DeviceConfiguration.Util;
 using GsdmlComposer.Gui.CustomControls;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GsdmlComposer.Api;
 using GsdmlComposer.DeviceConfiguration.Api;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.DeviceConfiguration.Util;
 using GsdmlComposer.Utilities;
 using Localization = GsdmlComposer.Utilities.Localization;
-using GsdmlComposer.Utilities.ViewModel;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
