@@ -25,10 +25,10 @@ namespace XmlDocumentTools
                 XmlNodeList accessPointLists = document.DocumentElement.SelectNodes("//pnio:DeviceAccessPointList", namespaceManager);
                 foreach (XmlNode accessPointList in accessPointLists)
                 {
-                    XmlElement item = document.CreateElement(null, "pnio:DeviceAccessPointItem", namespaceManager.LookupNamespace("pnio"));
+                    XmlElement item = document.CreateElement("pnio:DeviceAccessPointItem", namespaceManager.LookupNamespace("pnio"));
                     item.Attributes.Append(document.CreateAttribute("ID")).Value = "v2dot4";
                     item.Attributes.Append(document.CreateAttribute("PNIO_Version")).Value = "V2.4";
-                    XmlElement moduleInfo = document.CreateElement(null, "pnio:ModuleInfo", namespaceManager.LookupNamespace("pnio"));
+                    XmlElement moduleInfo = document.CreateElement("pnio:ModuleInfo", namespaceManager.LookupNamespace("pnio"));
                     moduleInfo.AppendChild(item);
                     accessPointList.AppendChild(moduleInfo);
                 }
