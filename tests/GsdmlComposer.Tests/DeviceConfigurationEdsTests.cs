@@ -15,7 +15,7 @@ namespace GsdmlComposer.Tests
     /// <summary>
     /// Reading EDS files into devices, writing DCF files and compressed device images (part 003).
     /// </summary>
-    [Collection("DeviceConfiguration")]
+    [Collection("GlobalState")]
     public sealed class DeviceConfigurationEdsTests : IDisposable
     {
         private const string DeviceInfo401 = @"[FileInfo]
