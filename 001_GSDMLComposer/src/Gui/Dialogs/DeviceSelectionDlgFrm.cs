@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GsdmlComposer.Application.Project;
+using GsdmlComposer.Application;
 
 namespace GsdmlComposer.Gui
 {

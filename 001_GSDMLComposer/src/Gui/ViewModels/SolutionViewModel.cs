@@ -146,7 +146,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public bool IsPN2()
         {
-            return ViewModelManager.GetInstance().Workspace.WorkspaceMode == WorkspaceBase.WorkspaceModes.wmProfinetIO_IOLinkDevice;
+            return ViewModelManager.GetInstance().Workspace.WorkspaceMode == GsdmlComposer.Application.WorkspaceBase.WorkspaceModes.wmProfinetIO_IOLinkDevice;
         }
 
         /// <summary>
