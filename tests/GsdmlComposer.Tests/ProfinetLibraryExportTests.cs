@@ -156,6 +156,7 @@ namespace GsdmlComposer.Tests
             Assert.Equal(1, data[19] & 1);                                         // mandatory slave
             Assert.Equal(new byte[] { 0x01, 0x2C }, data.Skip(20).Take(2));      // SDO timeout 300 ms
             Assert.Equal((uint)data.Length, (uint)record.Attribute("Length"));
+            Assert.Equal("1", (string)record.Elements(Ns + "Ref").Single(r => ((string)r.Attribute("TextId")).EndsWith("MandatorySlave")).Attribute("DefaultValue"));
             // the changed manufacturer object 0x2100 (REAL32 1.5) follows the 48 fixed bytes
             Assert.Equal(new byte[] { 0x21, 0x00, 0, 0, 0, 0, 4, 0x3F, 0xC0, 0, 0 }, data.Skip(48));
             var bData = ConstBytes(modules[3].Descendants(Ns + "ParameterRecordDataItem").First());
@@ -174,7 +175,7 @@ namespace GsdmlComposer.Tests
         public void ExportRefusesTwoPdosWithOneCobId()
         {
             var a = Device(2, "IO_A", "$NODEID+0x180", true);
-            var b = Device(5, "IO_B", "0x182", true);
+            var b = Device(5, "IO_B", "0x40000182", true);   // same id, with the no-RTR flag
             var dest = Path.Combine(dir, "clash.xml");
             Assert.Throws<GsdmlExport.MessageBoxException>(() => new GsdmlExport(dest, BaseProfile(), new[] { a, b }, BaseGsdml, false).Export());
             Assert.False(File.Exists(dest));
@@ -193,6 +194,16 @@ namespace GsdmlComposer.Tests
             Manager(profile).Bitrate = CanBaudrates.bps10;
             Assert.True(GsdmlExport.checkBusload(true, profile, devices, false, ref recommendations) >= 90);
             Assert.True(recommendations);
+        }
+
+        [Fact]
+        public void ManagerSettingsOfTheProgramAreSharedPerRecord()
+        {
+            var record = BaseProfile().ProfileBody.ApplicationProcess.ModuleList[1].VirtualSubmoduleList[0].RecordDataList.ParameterRecordDataItem[0];
+            new CanOpenManagerParameter(record, true) { PNCompatibilityModeLoadedFromProject = true, PNCompatibilityMode = true };
+            var other = new CanOpenManagerParameter(record, true);
+            Assert.True(other.PNCompatibilityModeLoadedFromProject && other.PNCompatibilityMode && other.IsPN2());
+            Assert.Equal(0x5F, new ConstEntry(record.Const[0]).Data[19]);   // the PN/2 writes the compatibility bit (bit 6)
         }
     }
 }
