@@ -86,7 +86,7 @@ namespace GsdmlComposer.Application.Project
                 string message = string.Format("{0}: {1}", GsdmlComposer.Utilities.Localization.Main.errorMessage_GSDMLExport, e.Message);
                 if ((!(e is GsdmlExport.MessageBoxException))) message = message + "\n\nStackTrace\n\n" + e.StackTrace;
                 System.Windows.Forms.MessageBox.Show(message, GsdmlComposer.Utilities.Localization.Main.errorMessage_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                IxnedexLogger.AddError(message, (e is GsdmlExport.MessageBoxException) ? ((GsdmlExport.MessageBoxException)e).Data : null);
+                IxnedexLogger.AddError(message, (e is GsdmlExport.MessageBoxException) ? ((GsdmlExport.MessageBoxException)e).MessageData : null);
             }
         }
 
