@@ -178,14 +178,12 @@ namespace GsdmlComposer.Tests
             var opened = NewWorkspace();
             var loaded = new ProjectLoader().Load(file, opened);
 
-            Func<NetworkManager, object> groups = n => n.Groups.Select(g => new { g.Id, g.Index, g.Name, g.Description, g.Count }).ToList();
-            Func<NetworkManager, object> devices = n => n.Devices.Select(d => new
-            {
+            Func<NetworkManager, string[]> groups = n => n.Groups.Select(g => string.Join("|", g.Id, g.Index, g.Name, g.Description, g.Count)).ToArray();
+            Func<NetworkManager, string[]> devices = n => n.Devices.Select(d => string.Join("|",
                 d.Group.Id, d.Index, d.EdsGuid, d.DeviceConfig.Name, d.DeviceConfig.NodeId, d.DeviceConfig.DisplayPos,
-                d.DeviceConfig.BootDelay, d.DeviceConfig.IsMandatory, d.DeviceConfig[0x1017].ParameterValue
-            }).ToList();
-            Assert.Equal(groups(network).ToString(), groups(loaded).ToString());
-            Assert.Equal(devices(network).ToString(), devices(loaded).ToString());
+                d.DeviceConfig.BootDelay, d.DeviceConfig.IsMandatory, d.DeviceConfig[0x1017].ParameterValue)).ToArray();
+            Assert.Equal(groups(network), groups(loaded));
+            Assert.Equal(devices(network), devices(loaded));
             Assert.Equal(5, opened.CanOpenManager.NodeId);
             Assert.Equal(150, opened.OtherSettings.NetworkEditorZoomlevel);
             Assert.Equal(_dir, opened.CurrentProjectsSettings.ExportDirectory);
@@ -222,7 +220,46 @@ namespace GsdmlComposer.Tests
             ClosingMessageBoxes(() => ws.ExportGsdml("Line1"));
 
             var file = Directory.GetFiles(_dir, "GSDML-*MyDevice_Line1*.xml").Single();
-            Assert.NotNull(ISO15745Profile.LoadFromFile(file).ProfileBody.ApplicationProcess.ModuleList);
+            // the two modules of the base GSDML and one per device
+            Assert.Equal(5, ISO15745Profile.LoadFromFile(file).ProfileBody.ApplicationProcess.ModuleList.Length);
+        }
+
+        private sealed class UndoRedoTestViewModel : GsdmlComposer.Gui.ViewModels.UndoRedoViewModel
+        {
+            public readonly System.Collections.Generic.List<bool> UpdateWhenDone = new System.Collections.Generic.List<bool>();
+
+            public UndoRedoTestViewModel() : base("test")
+            {
+            }
+
+            protected override void OnUndoRedoCommandDone(object sender, DejaVu.CommandDoneEventArgs e)
+            {
+                UpdateWhenDone.Add(Update);
+            }
+        }
+
+        [Fact]
+        public void ViewModelChangesOfTheNetworkAreUndoSteps()
+        {
+            var vm = new UndoRedoTestViewModel();
+            var group = new Group(0, 0, "G");
+            var item = new GroupItem(new Device(EdsDeviceConfig.CreateFromFile(WriteEds("io.eds", "IO"))), group, 0, Guid.NewGuid(), null);
+            group.Add(item);
+
+            vm.PerformUndoRedo("rename", () => group.Name = "H");
+            vm.PerformUndoRedoInvisible("move", () => item.Index = 3);
+            vm.PerformUndoRedo("remove", () =>
+            {
+                group.Remove(item);
+                vm.PerformUndoRedoInvisible("detach", () => item.Group = null);
+            });
+            Assert.Equal(new[] { "remove", "rename" }, vm.UndoRedoArea.UndoCommands);
+
+            vm.UndoRedoArea.Undo();
+            Assert.Equal(new object[] { 1, group, 3 }, new object[] { group.Count, item.Group, item.Index });
+            vm.UndoRedoArea.Undo();
+            Assert.Equal("G", group.Name);
+            Assert.Equal(new[] { true, true, true, true }, vm.UpdateWhenDone);
         }
 
         private const string Eds = @"[FileInfo]
