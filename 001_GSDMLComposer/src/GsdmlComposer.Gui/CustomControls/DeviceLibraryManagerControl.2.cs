@@ -3,6 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
+using Localization = GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.CustomControls
 {

@@ -21,7 +21,7 @@ namespace GsdmlComposer.Gui.ViewModels
         {
             var configuration = owner.PdoConfiguration;
             _selected = (receive
-                ? configuration.ReceivePdoCommunicationParameters.FirstOrDefault()
+                ? (PdoCommunicationParameter)configuration.ReceivePdoCommunicationParameters.FirstOrDefault()
                 : configuration.TransmitPdoCommunicationParameters.FirstOrDefault()) ?? PdoCommunicationParameter.Empty;
         }
 
