@@ -108,6 +108,7 @@ namespace GsdmlComposer.Tests
             var b = Device(5, "IO_B", "$NODEID+0x180", false);
             a.Device.SdoTimeout = 300;
             a.Device.IsMandatory = true;
+            a.Device.VerifyDeviceType = true;
             var dest = Path.Combine(dir, "out", "export.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(dest));
 
@@ -155,6 +156,7 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new byte[] { 1, 1, 2, 0, 10 }, data.Take(5));           // version, network, node id, producer heartbeat 10 ms
             Assert.Equal(1, data[19] & 1);                                         // mandatory slave
             Assert.Equal(new byte[] { 0x01, 0x2C }, data.Skip(20).Take(2));      // SDO timeout 300 ms
+            Assert.Equal(new byte[] { 0, 0, 0x01, 0x91 }, data.Skip(24).Take(4)); // device type to verify, from the EDS default
             Assert.Equal((uint)data.Length, (uint)record.Attribute("Length"));
             Assert.Equal("1", (string)record.Elements(Ns + "Ref").Single(r => ((string)r.Attribute("TextId")).EndsWith("MandatorySlave")).Attribute("DefaultValue"));
             // the changed manufacturer object 0x2100 (REAL32 1.5) follows the 48 fixed bytes

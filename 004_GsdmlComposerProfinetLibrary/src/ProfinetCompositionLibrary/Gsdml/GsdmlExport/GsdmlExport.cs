@@ -1340,10 +1340,10 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                             if (objCookie == null)
                                 continue;
                         }
-                        if (objCookie.ParameterValue != null)
+                        if (objCookie.ParameterValue != null || objCookie.DefaultValue != null)
                         {
                             UInt32 val32;
-                            if (EdsValueParser.TryParseUnsignedInteger32(objCookie.ParameterValue, out val32))
+                            if (EdsValueParser.TryParseUnsignedInteger32(string.IsNullOrEmpty(objCookie.ParameterValue) ? CanConfigurator.GetDefaultValue(parameter.Device, objCookie) : objCookie.ParameterValue, out val32))
                             {
                                 con.SetData32((UInt32)i.Offset, val32);
                             }
