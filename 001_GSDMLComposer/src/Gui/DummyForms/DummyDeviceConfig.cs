@@ -16,7 +16,7 @@ namespace GsdmlComposer.Gui.DummyForms
     public class DummyDeviceConfig : DockContent, IUndoRedoAble
     {
         private readonly System.ComponentModel.IContainer components = new System.ComponentModel.Container();
-        private readonly SplitContainer splitContainer;
+        private readonly Panel pagePanel;
         private readonly TreeView treeView;
         private readonly TreeNavigationViewModel _navigation;
         private readonly Dictionary<TreeNode, Func<Control>> _pageFactories = new Dictionary<TreeNode, Func<Control>>();
@@ -24,14 +24,14 @@ namespace GsdmlComposer.Gui.DummyForms
 
         internal DummyDeviceConfig()
         {
-            splitContainer = new SplitContainer { Dock = DockStyle.Fill, Name = "splitContainer", SplitterDistance = 180 };
-            treeView = new TreeView { Dock = DockStyle.Fill, Name = "treeView", HideSelection = false };
+            pagePanel = new Panel { Dock = DockStyle.Fill, Name = "pagePanel" };
+            treeView = new TreeView { Dock = DockStyle.Left, Width = 180, Name = "treeView", HideSelection = false };
             treeView.AfterSelect += (s, e) => FillPage(e.Node);
-            splitContainer.Panel1.Controls.Add(treeView);
-            _navigation = new TreeNavigationViewModel(splitContainer.Panel2, components);
+            _navigation = new TreeNavigationViewModel(pagePanel, components);
             SuspendLayout();
             ClientSize = new System.Drawing.Size(700, 450);
-            Controls.Add(splitContainer);
+            Controls.Add(pagePanel);
+            Controls.Add(treeView);
             Name = "DummyDeviceConfig";
             ShowHint = DockState.Document;
             ResumeLayout(false);

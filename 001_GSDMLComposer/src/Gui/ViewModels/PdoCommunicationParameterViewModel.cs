@@ -48,7 +48,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public ushort? EventTimer
         {
-            get { return _selected.HasEventTimer ? _selected.EventTimer : (ushort?)null; }
+            get { return _selected.EventTimer; }
             set
             {
                 if (value.HasValue && value != EventTimer)
@@ -58,7 +58,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public ushort? InhibitTime
         {
-            get { return _selected.HasInhibitTime ? _selected.InhibitTime : (ushort?)null; }
+            get { return _selected.InhibitTime; }
             set
             {
                 if (value.HasValue && value != InhibitTime)
@@ -68,7 +68,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public byte? TransmissionType
         {
-            get { return _selected.HasTransmissionType ? _selected.TransmissionType : (byte?)null; }
+            get { return _selected.TransmissionType; }
             set
             {
                 if (value.HasValue && value != TransmissionType)
@@ -78,7 +78,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public byte? SyncStart
         {
-            get { return _selected.HasSyncStart ? _selected.SyncStart : (byte?)null; }
+            get { return _selected.SyncStart; }
             set
             {
                 if (value.HasValue && value != SyncStart)
