@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GsdmlComposer.Application;
+using GsdmlComposer.Application.DeviceLibrary;
+using GsdmlComposer.Application.Project;
+using GsdmlComposer.Gui;
+using GsdmlComposer.Gui.DummyForms;
+using Xunit;
+
+namespace GsdmlComposer.Tests
+{
+    /// <summary>Program start: the /C switch, the main window and its default docking windows, the gateway switch.</summary>
+    [Collection("Gui")]
+    public class Gui001StartTests
+    {
+        [Fact]
+        public void SwitchC_DeletesTheDeviceLibraryAndOpensNoWindow()
+        {
+            string library = DeviceLibraryManager.DefaultLibraryFilePath;
+            string backup = library.TrimEnd(Path.DirectorySeparatorChar) + ".test-backup";
+            if (Directory.Exists(library))
+                Directory.Move(library, backup);
+            try
+            {
+                string entry = Directory.CreateDirectory(Path.Combine(library, Guid.NewGuid().ToString())).FullName;
+                File.WriteAllText(Path.Combine(entry, "device.eds"), "[FileInfo]");
+                File.WriteAllText(Path.Combine(library, "deviceLibrary.xml"), "<deviceLibrary />");
+
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "/C" } });
+
+                Assert.False(Directory.Exists(library));
+                Assert.Empty(System.Windows.Forms.Application.OpenForms.Cast<Form>().OfType<MainForm>());
+            }
+            finally
+            {
+                if (Directory.Exists(backup))
+                {
+                    if (Directory.Exists(library))
+                        Directory.Delete(library, true);
+                    Directory.Move(backup, library);
+                }
+            }
+        }
+
+        [Fact]
+        public void MainForm_DocksItsDefaultWindows_AndHandsTheGatewaySwitchToTheWorkspace()
+        {
+            var workspace = new Workspace();
+            workspace.Open();
+            using (var form = new MainForm(new[] { "-2" }, workspace))
+            {
+                form.Show();
+                for (int i = 0; i < 20; i++)
+                    System.Windows.Forms.Application.DoEvents();
+
+                var contents = form.MainFormDockPanel.Contents;
+                Assert.Single(contents.OfType<DummyNetworkEditor>());
+                Assert.Single(contents.OfType<DummyToolbox>());
+                Assert.Single(contents.OfType<DummyPropertyWindow>());
+                Assert.Single(contents.OfType<DummyOutputWindow>());
+                Assert.All(contents.Cast<WeifenLuo.WinFormsUI.Docking.DockContent>(), c => Assert.False(c.IsHidden));
+                Assert.Equal(WorkspaceBase.WorkspaceModes.wmProfinetIO_IOLinkDevice, workspace.WorkspaceMode);
+            }
+        }
+    }
+}
