@@ -7,12 +7,13 @@ using GsdmlComposer.Application.DeviceLibrary;
 using GsdmlComposer.Application.Project;
 using GsdmlComposer.Gui;
 using GsdmlComposer.Gui.DummyForms;
+using GsdmlComposer.Utilities;
 using Xunit;
 
 namespace GsdmlComposer.Tests
 {
     /// <summary>Program start: the /C switch, the main window and its default docking windows, the gateway switch.</summary>
-    [Collection("Gui")]
+    [Collection("GlobalState")]
     public class Gui001StartTests
     {
         [Fact]
@@ -22,6 +23,10 @@ namespace GsdmlComposer.Tests
             string backup = library.TrimEnd(Path.DirectorySeparatorChar) + ".test-backup";
             if (Directory.Exists(library))
                 Directory.Move(library, backup);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var uiCulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            string logFile = IxnedexLogger.LogFileName;
+            bool logToFile = IxnedexLogger.LogToFile;
             try
             {
                 string entry = Directory.CreateDirectory(Path.Combine(library, Guid.NewGuid().ToString())).FullName;
@@ -35,6 +40,10 @@ namespace GsdmlComposer.Tests
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = uiCulture;
+                IxnedexLogger.LogFileName = logFile;
+                IxnedexLogger.LogToFile = logToFile;
                 if (Directory.Exists(backup))
                 {
                     if (Directory.Exists(library))
