@@ -10,6 +10,10 @@ using GsdmlComposer.Gui.DummyForms;
 using GsdmlComposer.Utilities;
 using Xunit;
 
+// Windows Forms under Mono (X11, fontconfig) is not thread-safe: test classes that create forms or controls must not run
+// side by side on different threads, so the tests of this assembly run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GsdmlComposer.Tests
 {
     /// <summary>Program start: the /C switch, the main window and its default docking windows, the gateway switch.</summary>

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GsdmlComposer.Gui.DockingFormBase;
 using GsdmlComposer.Gui.ViewModels;
+using GsdmlComposer.Utilities.Localization;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace GsdmlComposer.Gui.DummyForms
@@ -25,6 +26,7 @@ namespace GsdmlComposer.Gui.DummyForms
             ClientSize = new System.Drawing.Size(220, 400);
             Controls.Add(treeView);
             Name = "DummySolutionExplorer";
+            TabText = Text = Main.menuItemSolutionExplorer.Replace("&", "");
             ResumeLayout(false);
         }
 

@@ -53,7 +53,9 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 _selectedGroup = value;
                 _selectedGroupItemViewModel = null;
-                SelectedObject = ViewModelManager.GetInstance().Workspace.CanOpenManager;
+                // the CANopen manager parameters exist once the gateway's device profile is loaded (after the gateway choice)
+                Workspace workspace = ViewModelManager.GetInstance().Workspace;
+                SelectedObject = workspace.Iso15745ProfileProjectWorkCopy == null ? null : workspace.CanOpenManager;
             }
         }
 

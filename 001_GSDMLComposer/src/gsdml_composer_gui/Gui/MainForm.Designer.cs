@@ -262,7 +262,7 @@ namespace GsdmlComposer.Gui
             MenuItemFile.Name = "MenuItemFile";
             MenuItemFile.Size = new System.Drawing.Size(37, 20);
             MenuItemFile.Text = "File";
-            MenuItemFile.DropDownOpening += OnMenuOpening_Window;
+            MenuItemView.DropDownOpening += OnMenuOpening_Window;
             // 
             // contextMenu_New_NW
             // 
@@ -1252,6 +1252,11 @@ namespace GsdmlComposer.Gui
                         continue;
                     if (content is DummySolutionExplorer)
                         continue;
+                    if (content.DockHandler.HideOnClose)
+                    {
+                        content.DockHandler.Hide();
+                        continue;
+                    }
                     content.DockHandler.Close();
                 }
             }
@@ -1348,7 +1353,6 @@ namespace GsdmlComposer.Gui
                     {
                     }
                     MessageBox.Show("Layout corrupt. Use default.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Application.Exit();
                 }
             }
             dockPanel.AllowEndUserDocking = !MySettings.LockDockLayout;
