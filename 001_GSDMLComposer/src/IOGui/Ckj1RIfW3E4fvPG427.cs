@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using GsdmlComposer.Application.ViewModelBase;
 using GsdmlComposer.DeviceConfiguration.Configuration;
 using GsdmlComposer.DeviceConfiguration.Util;
+using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
@@ -48,7 +49,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.SlaveIsMandatory != value)
                 {
-                    _dataModel.SlaveIsMandatory = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SlaveIsMandatory = value);
                     RaisePropertyChanged(() => IsMandatory);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -62,7 +63,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.BootDelay != value)
                 {
-                    _dataModel.BootDelay = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.BootDelay = value);
                     RaisePropertyChanged(() => BootDelay);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -76,7 +77,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.SdoTimeout != value)
                 {
-                    _dataModel.SdoTimeout = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SdoTimeout = value);
                     RaisePropertyChanged(() => SdoTimeout);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -90,7 +91,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyDeviceType != value)
                 {
-                    _dataModel.VerifyDeviceType = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyDeviceType = value);
                     RaisePropertyChanged(() => VerifyDeviceType);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -104,7 +105,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyVendorId != value)
                 {
-                    _dataModel.VerifyVendorId = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyVendorId = value);
                     RaisePropertyChanged(() => VerifyVendorId);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -118,7 +119,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyProdCode != value)
                 {
-                    _dataModel.VerifyProdCode = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyProdCode = value);
                     RaisePropertyChanged(() => VerifyProdCode);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -132,7 +133,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyRevNo != value)
                 {
-                    _dataModel.VerifyRevNo = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyRevNo = value);
                     RaisePropertyChanged(() => VerifyRevNo);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -146,7 +147,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifySerial != value)
                 {
-                    _dataModel.VerifySerial = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifySerial = value);
                     RaisePropertyChanged(() => VerifySerial);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -163,7 +164,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     if (_dataModel.SerialToVerify != serialToVerify)
                     {
-                        _dataModel.SerialToVerify = serialToVerify;
+                        _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SerialToVerify = serialToVerify);
                         RaisePropertyChanged(() => SerialToVerify);
                         ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                     }
@@ -178,7 +179,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.AlarmDisabled != value)
                 {
-                    _dataModel.AlarmDisabled = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.AlarmDisabled = value);
                     RaisePropertyChanged(() => AlarmDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -192,7 +193,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.EmcyDisabled != value)
                 {
-                    _dataModel.EmcyDisabled = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.EmcyDisabled = value);
                     RaisePropertyChanged(() => EmcyDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -206,7 +207,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.NodeStateValidationDisabled != value)
                 {
-                    _dataModel.NodeStateValidationDisabled = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.NodeStateValidationDisabled = value);
                     RaisePropertyChanged(() => NodeStateValidationDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -220,7 +221,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.RxPdoValidationDisabled != value)
                 {
-                    _dataModel.RxPdoValidationDisabled = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.RxPdoValidationDisabled = value);
                     RaisePropertyChanged(() => RxPdoValidationDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -234,7 +235,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.EmergencyReturnTime != value)
                 {
-                    _dataModel.EmergencyReturnTime = value;
+                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.EmergencyReturnTime = value);
                     RaisePropertyChanged(() => EmergencyReturnTime);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }

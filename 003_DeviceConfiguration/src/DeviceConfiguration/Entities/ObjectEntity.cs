@@ -14,6 +14,7 @@ namespace GsdmlComposer.DeviceConfiguration.Entities
     public class ObjectEntity : IObjectEntity
     {
         private readonly List<IObjectEntity> _subObjects = new List<IObjectEntity>();
+        private string _parameterValue;
 
         public ObjectEntity()
         {
@@ -44,7 +45,18 @@ namespace GsdmlComposer.DeviceConfiguration.Entities
         }
 
         public string Name { get; set; }
-        public string ParameterValue { get; set; }
+        public string ParameterValue
+        {
+            get { return _parameterValue; }
+            set
+            {
+                // an undo step of the command open at the time (the device configuration pages change values inside commands)
+                var member = new DejaVu.UndoRedo<string>(_parameterValue);
+                member.Changed += (s, e) => _parameterValue = member.Value;
+                member.Value = value;
+            }
+        }
+
         public ObjectEntityType ObjectEntityType { get; set; }
         public AccessTypes AccessType { get; set; }
         public CountEntry Count { get; set; }

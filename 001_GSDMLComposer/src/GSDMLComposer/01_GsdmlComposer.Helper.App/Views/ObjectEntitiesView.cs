@@ -18,13 +18,13 @@ namespace GsdmlComposer.Gui.Helper.Views
 
         public override void Show()
         {
-            BindingSource.DataSource = Entities();
+            BindingSource.DataSource = Entities().ToList();
             base.Show();
         }
 
         public void Show(IObjectEntity entity)
         {
-            BindingSource.DataSource = entity.FlatView();
+            BindingSource.DataSource = entity.FlatView().ToList();
             base.Show();
         }
 

@@ -5,7 +5,7 @@ namespace GsdmlComposer.Gui.Helper
     using System.Windows.Forms;
     using GsdmlComposer.DeviceConfiguration.Interfaces;
 
-    public class PredefinedTreeNodes
+    public partial class PredefinedTreeNodes
     {
         #region Members
 
