@@ -117,11 +117,7 @@ namespace GsdmlComposer.Gui.ViewModels
             GroupItemViewModel viewModel = CreateViewModel(item);
             _devices.Add(viewModel);
             OnDeviceAdded(viewModel);
-            if (index != item.Index)
-            {
-                viewModel.DestinationIndex = index;
-                viewModel.MoveToIndex();
-            }
+            MoveTo(viewModel, index);
             MainForm.ProjectChanged = true;
         }
 
@@ -130,17 +126,24 @@ namespace GsdmlComposer.Gui.ViewModels
         /// </summary>
         public void MoveGroupItem()
         {
-            GroupItemViewModel item = DropGroupItem;
-            int destination = Math.Min(DropDestinationIndex, item.Group.Count - 1);
-            while (item.Index < destination)
+            MoveTo(DropGroupItem, DropDestinationIndex);
+        }
+
+        // moves the device step by step to the position (or to the end), as far as its neighbours allow
+        private void MoveTo(GroupItemViewModel item, int destination)
+        {
+            destination = Math.Min(destination, item.Group.Count - 1);
+            int index = item.Index;
+            while (index != destination)
             {
                 SelectedGroupItemViewModel = item;
-                MoveDeviceRight();
-            }
-            while (item.Index > destination)
-            {
-                SelectedGroupItemViewModel = item;
-                MoveDeviceLeft();
+                if (index < destination)
+                    MoveDeviceRight();
+                else
+                    MoveDeviceLeft();
+                if (item.Index == index)
+                    break;
+                index = item.Index;
             }
         }
 
@@ -264,6 +267,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 return;
             SyncDevices();
             RaisePropertyChanged(() => Devices);
+            RaisePropertyChanged(() => SelectedObject);
         }
 
         // after undo/redo: the view models follow the devices of the network
@@ -300,6 +304,8 @@ namespace GsdmlComposer.Gui.ViewModels
                 item.DisplayPos = neighbour.DisplayPos;
                 neighbour.DisplayPos = position;
             });
+            // the network editor redraws its nodes and arrows on this notification
+            RaisePropertyChanged(() => SelectedObject);
             MainForm.ProjectChanged = true;
         }
 
