@@ -82,9 +82,10 @@ namespace GsdmlComposer.Tests
             // another process (Mono does not refuse its open file) shows up by the id in the lock file
             string lockFile = Path.Combine(MySettings.AppDataDirectory, "GsdmlComposer.lock");
             var ws = new Workspace();
-            File.WriteAllText(lockFile, System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+            var self = System.Diagnostics.Process.GetCurrentProcess();
+            File.WriteAllText(lockFile, self.Id + "@" + self.StartTime.Ticks);
             Assert.False(ws.TryLock());
-            File.WriteAllText(lockFile, int.MaxValue.ToString());
+            File.WriteAllText(lockFile, int.MaxValue + "@0");
             Assert.True(ws.TryLock());
             ws.Unlock();
         }

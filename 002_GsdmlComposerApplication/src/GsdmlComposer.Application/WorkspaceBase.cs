@@ -71,10 +71,10 @@ namespace GsdmlComposer.Application
                 return false;
             }
 
-            // Not every platform refuses a file opened by another process: the lock file names the process holding it.
+            // Not every platform refuses a file opened by another process: the lock file names the process holding it
+            // by its id and start time.
             var reader = new StreamReader(stream);
-            int holder;
-            if (int.TryParse(reader.ReadToEnd(), out holder) && IsRunning(holder))
+            if (IsRunning(reader.ReadToEnd()))
             {
                 stream.Dispose();
                 return false;
@@ -82,7 +82,7 @@ namespace GsdmlComposer.Application
 
             var writer = new StreamWriter(stream);
             stream.SetLength(0);
-            writer.Write(Process.GetCurrentProcess().Id);
+            writer.Write(LockHolder(Process.GetCurrentProcess()));
             writer.Flush();
             _lock = stream;
             return true;
@@ -99,11 +99,22 @@ namespace GsdmlComposer.Application
             _lock = null;
         }
 
-        private static bool IsRunning(int processId)
+        private static string LockHolder(Process process)
         {
+            return process.Id + "@" + process.StartTime.Ticks;
+        }
+
+        private static bool IsRunning(string holder)
+        {
+            string[] parts = holder.Split('@');
+            int processId;
+            long startTicks;
+            if (parts.Length != 2 || !int.TryParse(parts[0], out processId) || !long.TryParse(parts[1], out startTicks))
+                return false;
             try
             {
-                return Process.GetProcessById(processId).ProcessName == Process.GetCurrentProcess().ProcessName;
+                // a process id taken again by a later process does not hold the lock
+                return Math.Abs(Process.GetProcessById(processId).StartTime.Ticks - startTicks) < TimeSpan.TicksPerSecond;
             }
             catch (Exception e) when (e is ArgumentException || e is InvalidOperationException)
             {
