@@ -99,7 +99,8 @@ namespace GsdmlComposer.Tests
             IDeviceObject(device, 0x1017, null, "");
             undo.PerformButtonClick();
             IDeviceObject(device, 0x1600, 1, "");
-            Assert.Equal("", slots.Rows[0].Cells["ParameterValue"].Value);
+            Assert.Equal("", slots.Rows[0].Cells["ParameterValue"].FormattedValue);
+            Assert.Equal("Mapping entry 1", slots.Rows[0].Cells["ParameterName"].FormattedValue);
             redo.PerformButtonClick();
             IDeviceObject(device, 0x1600, 1, "0x62000208");
 
@@ -151,7 +152,7 @@ namespace GsdmlComposer.Tests
             solution.DropLibraryEntry = entry;
             solution.DropDestinationIndex = 0;
             solution.AddDropLibraryDevice();
-            return solution.Devices.Single();
+            return solution.Devices.Last();
         }
 
         internal static IEnumerable<T> Find<T>(Control parent) where T : Control

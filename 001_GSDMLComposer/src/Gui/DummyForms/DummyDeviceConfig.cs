@@ -43,7 +43,7 @@ namespace GsdmlComposer.Gui.DummyForms
             treeView = new TreeView { Dock = DockStyle.Left, Width = 220, Name = "treeView", HideSelection = false };
             treeView.AfterSelect += (s, e) => ShowPage(e.Node);
             _viewManager = new ViewManager(pagePanel);
-            captionLabel.DataBindings.Add("Text", _viewManager, "Caption");
+            _viewManager.PropertyChanged += (s, e) => captionLabel.Text = _viewManager.Caption;
             _propertyGrid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false, Name = "propertyGrid" };
             _objectSource = new BindingSource(components);
             _commentsBox = new RichTextBox { Dock = DockStyle.Fill, ReadOnly = true, Name = "commentsBox" };
@@ -96,7 +96,11 @@ namespace GsdmlComposer.Gui.DummyForms
                 AddView(nodes.Comments, new CommentsView(comments, () => device.Comments, () => nodes.Comments.Text));
                 AddView(nodes.MasterSettings, new PropertyGridDataView(propertyGrid, () => parameters.MasterSettingsViewModel, () => nodes.MasterSettings.Text));
                 AddPage(nodes.SdoParameter, CreateSdoPage);
-                AddPage(nodes.PredefinedObjects, () => new CanPredefinedObjectsControl { ViewModel = parameters.PredefinedObjectsViewModel });
+                AddPage(nodes.PredefinedObjects, () =>
+                {
+                    parameters.PredefinedObjectsViewModel.IsActive = true;
+                    return new CanPredefinedObjectsControl { ViewModel = parameters.PredefinedObjectsViewModel };
+                });
                 AddPage(nodes.MonitoringSettings, () => CreateMonitoringPage(parameters.MonitoringViewModel));
                 AddView(nodes.ReceivePdoMapping, CreatePdoView(parameters.ReceivePdoViewModel, parameters.ReceivePdoCommunicationParameterViewModel));
                 AddView(nodes.TransmitPdoMapping, CreatePdoView(parameters.TransmitPdoViewModel, parameters.TransmitPdoCommunicationParameterViewModel));
@@ -184,16 +188,15 @@ namespace GsdmlComposer.Gui.DummyForms
                 RowHeadersVisible = false, DataSource = source, BackgroundColor = SystemColors.Window
             };
             foreach (string property in new[] { "ObjectIndex", "SubIndex", "ParameterName", ValueColumn, "DefaultValue", "LowLimit", "HighLimit", "DataType", "AccessType" })
-                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property == ValueColumn ? null : property, HeaderText = property, Name = property, ReadOnly = property != ValueColumn });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = property, Name = property, ReadOnly = property != ValueColumn });
             grid.Columns["ObjectIndex"].DefaultCellStyle.Format = "X4";
-            grid.Columns["ParameterName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            // the value column is filled from the objects and hands an edit on as one command
-            Action fill = () =>
+            grid.Columns["ParameterName"].Width = 200;
+            // the cells show the objects (Mono shows no values of bound interface properties); an edit of the value is one command
+            grid.CellFormatting += (s, e) =>
             {
-                foreach (DataGridViewRow row in grid.Rows)
-                    row.Cells[ValueColumn].Value = ((IObjectEntity)row.DataBoundItem).ParameterValue;
+                if (e.RowIndex >= 0 && grid.Rows[e.RowIndex].DataBoundItem is IObjectEntity entity)
+                    e.Value = typeof(IObjectEntity).GetProperty(grid.Columns[e.ColumnIndex].Name).GetValue(entity, null);
             };
-            grid.DataBindingComplete += (s, e) => fill();
             grid.CellValueChanged += (s, e) =>
             {
                 var entity = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as IObjectEntity;
@@ -203,7 +206,7 @@ namespace GsdmlComposer.Gui.DummyForms
                 _groupItemViewModel.PerformUndoRedo("Change " + entity.ParameterName, () => entity.ParameterValue = text);
                 ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
             };
-            _refreshOnUndo.Add(fill);
+            _refreshOnUndo.Add(grid.Refresh);
             return grid;
         }
 
@@ -236,6 +239,7 @@ namespace GsdmlComposer.Gui.DummyForms
             var page = new FlowLayoutPanel { AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             ProducerHeartbeatViewModel producer = monitoring.ProducerHeartbeatViewModel;
             NodeGuardingViewModel guarding = monitoring.NodeGuardingViewModel;
+            monitoring.IsActive = true;
             page.Controls.Add(new CanConsumerHeartbeatControl { ViewModel = monitoring.ConsumerHeartbeatViewModel, Size = new Size(560, 150) });
             page.Controls.Add(CreateSliderGroup(producer.Caption, producer.Enabled, producer));
             page.Controls.Add(CreateSliderGroup(guarding.Caption, guarding.Enabled, guarding.GuardTimeViewModel, guarding.LifteTimeFactorViewModel));
@@ -257,7 +261,8 @@ namespace GsdmlComposer.Gui.DummyForms
         {
             var pdoSource = new BindingSource(components);
             var slotSource = new BindingSource(components);
-            var list = new ListBox { Dock = DockStyle.Left, Width = 200, DataSource = pdoSource, Name = "pdoList" };
+            var list = new ListBox { Dock = DockStyle.Left, Width = 160, DataSource = pdoSource, Name = "pdoList" };
+            communication.IsActive = true;
             var communicationControl = new CanPdoCommunicationParameterControl { Dock = DockStyle.Right, ParentViewModel = mappings, ViewModel = communication };
             var page = new Panel { Dock = DockStyle.Fill };
             page.Controls.Add(CreateObjectGrid(slotSource));
@@ -270,6 +275,7 @@ namespace GsdmlComposer.Gui.DummyForms
                 communication.SelectedPdoCommunicationParameter = mapping == null ? null : mapping.PdoCommunicationParameter;
                 slotSource.DataSource = mapping == null ? new List<IObjectEntity>() : mapping.Slots.ToList();
             };
+            pdoSource.DataSource = mappings.PdoMappings.ToList();
             return new BindingSourceView(new PanelView(page, null), pdoSource, () => mappings.PdoMappings.ToList());
         }
     }

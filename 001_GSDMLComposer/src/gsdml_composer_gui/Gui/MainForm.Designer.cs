@@ -2170,6 +2170,7 @@ namespace GsdmlComposer.Gui
         {
             return new DummyConsumerProducer
             {
+                TabText = "Consumer/producer",
                 HideOnClose = true,
                 ViewModelManager = _viewModelManager
             };

@@ -15,6 +15,8 @@ namespace GsdmlComposer.Gui
         internal MainForm(string[] parms, Workspace ws)
         {
             InitializeComponent();
+            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 1, new System.Windows.Forms.ToolStripMenuItem("Object linking matrix", null, menuItemObjectLinkingMatrix_Click));
+            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 2, new System.Windows.Forms.ToolStripMenuItem("Consumer/producer", null, menuItemConsumerProducer_Click));
 
             // The workspace must be known before any window is created.
             _viewModelManager = new ViewModelManager(this) { Workspace = ws };
