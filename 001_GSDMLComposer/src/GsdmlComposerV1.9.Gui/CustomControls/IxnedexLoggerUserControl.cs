@@ -313,6 +313,7 @@ namespace GsdmlComposer.Gui.CustomControls
 			toolStripButtonShowInfo.Tag = IxnedexLogger.EntryType.Info;
 			toolStripButtonShowWarning.Tag = IxnedexLogger.EntryType.Warning;
 			toolStripButtonShowErrors.Tag = IxnedexLogger.EntryType.Error;
+			DateFormat = "yyyy-MM-dd HH:mm:ss";
 			IxnedexLogger.ListViewChanged += IxnedexLogger_ListViewChanged;
 			checkBoxShowEvent_Click(null, null);
 		}
