@@ -284,6 +284,7 @@ namespace GsdmlComposer.Gui
             // 
             // MenuItemSaveProject
             // 
+            MenuItemSaveProject.Enabled = false;
             MenuItemSaveProject.Image = Properties.Resources.disk;
             MenuItemSaveProject.Name = "MenuItemSaveProject";
             MenuItemSaveProject.ShortcutKeys = Keys.Control | Keys.S;
@@ -1891,7 +1892,7 @@ namespace GsdmlComposer.Gui
                 return;
             }
             string explorer = @"explorer.exe";
-            string args = "\"" + _viewModelManager.Workspace.CurrentProjectsSettings.ExportDirectory;
+            string args = "\"" + _viewModelManager.Workspace.CurrentProjectsSettings.ExportDirectory + "\"";
             try
             {
                 Process.Start(explorer, args);
@@ -1931,7 +1932,7 @@ namespace GsdmlComposer.Gui
             {
                 try
                 {
-                    Process.Start(path0);
+                    shellStart(path0);
                     return;
                 }
                 catch (Exception ex)
@@ -1949,16 +1950,16 @@ namespace GsdmlComposer.Gui
                 if (IsPN2())
                 {
                     if (MySettings.Language == "en-US")
-                        Process.Start("https://support.vendor.example/page/PROFINET-Gateways-Manuals");
+                        shellStart("https://support.vendor.example/page/PROFINET-Gateways-Manuals");
                     else
-                        Process.Start("https://www.vendor.example/de/product/QA0022");
+                        shellStart("https://www.vendor.example/de/product/QA0022");
                 }
                 else
                 {
                     if (MySettings.Language == "en-US")
-                        Process.Start("https://support.vendor.example/page/PROFINET-IO-Gateways-Manual-Documentation");
+                        shellStart("https://support.vendor.example/page/PROFINET-IO-Gateways-Manual-Documentation");
                     else
-                        Process.Start("https://www.vendor.example/de/product/QA0024");
+                        shellStart("https://www.vendor.example/de/product/QA0024");
                 }
             }
             catch
