@@ -2171,6 +2171,7 @@ namespace GsdmlComposer.Gui
         {
             return new DummyConsumerProducer
             {
+                TabText = "Consumer/producer",
                 HideOnClose = true,
                 ViewModelManager = _viewModelManager
             };
