@@ -23,9 +23,15 @@ namespace GsdmlComposer.Gui.CustomControls
             openFileDialog1.Filter = "EDS files (*.eds)|*.eds|All files (*.*)|*.*";
             openFileDialog1.FileName = "";
             openFileDialog1.Multiselect = false;
-            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
-                return;
-            string edsFile = openFileDialog1.FileName;
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                ImportEdsFile(openFileDialog1.FileName);
+        }
+
+        /// <summary>
+        /// Adds the EDS file as a new library entry and selects it; a file whose content is already in the library is refused.
+        /// </summary>
+        internal void ImportEdsFile(string edsFile)
+        {
             string md5;
             using (var stream = File.OpenRead(edsFile))
             using (var hash = MD5.Create())

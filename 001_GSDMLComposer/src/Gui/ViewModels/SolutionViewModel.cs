@@ -106,7 +106,7 @@ namespace GsdmlComposer.Gui.ViewModels
             if (DropLibraryEntry == null || DropDestinationGroup == null)
                 return;
             DeviceLibraryManager library = ViewModelManager.GetInstance().DeviceLibraryViewModel.LibraryManager;
-            var device = new UndoRedoDevice(new Device(EdsDeviceConfig.CreateFromFile(DeviceLibraryManager.GetEdsFullFilename(DropLibraryEntry))));
+            var device = new UndoRedoDevice(new Device(EdsDeviceConfig.CreateFromFile(DropLibraryEntry.EdsFullFilename)));
             device.NodeId = NextFreeNodeId();
             int index = Math.Min(DropDestinationIndex, DropDestinationGroup.Count);
             var item = new GroupItem(device, DropDestinationGroup, DropDestinationGroup.Count, DropLibraryEntry.Guid, library.GetImageDataFromGuid(DropLibraryEntry.Guid));

@@ -1,0 +1,239 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GsdmlComposer.Application;
+using GsdmlComposer.Application.DeviceLibrary;
+using GsdmlComposer.Application.Project;
+using GsdmlComposer.Gui;
+using GsdmlComposer.Gui.CustomControls;
+using GsdmlComposer.Gui.DummyForms;
+using GsdmlComposer.Gui.ViewModels;
+using Xunit;
+
+namespace GsdmlComposer.Tests
+{
+    /// <summary>
+    /// Part 001, building a network from the main window: EDS import into the device library (kept in a temp folder),
+    /// drop onto the network editor, solution tree, moving, removing and undo.
+    /// </summary>
+    [Collection("GlobalState")]
+    public sealed class GuiNetworkTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "gui11-" + Guid.NewGuid().ToString("N"));
+        private readonly FieldInfo _libraryRoot = typeof(DeviceLibraryManager).GetField("DefaultLibraryFilePath");
+        private readonly object _userLibrary;
+        private readonly MainForm _form;
+        private readonly Timer _messageBoxCloser = new Timer { Interval = 50 };
+        private readonly System.Collections.Generic.List<string> _messages = new System.Collections.Generic.List<string>();
+
+        public GuiNetworkTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "library"));
+            _userLibrary = _libraryRoot.GetValue(null);
+            _libraryRoot.SetValue(null, Path.Combine(_dir, "library"));
+            var workspace = new Workspace();
+            workspace.Open();
+            // a message box would wait for a click: it is closed and its text kept for the test
+            _messageBoxCloser.Tick += (s, e) =>
+            {
+                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    _messages.Add((box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) ?? box.Text).ToString());
+                    Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        box.Close();
+                }
+            };
+            _messageBoxCloser.Start();
+            _form = new MainForm(new[] { "-1" }, workspace);
+            _form.Show();
+            Pump();
+        }
+
+        public void Dispose()
+        {
+            _messageBoxCloser.Dispose();
+            _form.Dispose();
+            _libraryRoot.SetValue(null, _userLibrary);
+            Directory.Delete(_dir, true);
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++)
+                System.Windows.Forms.Application.DoEvents();
+        }
+
+        private static void Hold()
+        {
+            var until = DateTime.Now.AddSeconds(double.Parse(Environment.GetEnvironmentVariable("GUI11_HOLD") ?? "0"));
+            while (DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static T Invoke<T>(object target, string method, params object[] args)
+        {
+            return (T)target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        private T Window<T>() where T : class
+        {
+            return _form.MainFormDockPanel.Contents.OfType<T>().Single();
+        }
+
+        private string WriteEds(string name)
+        {
+            string path = Path.Combine(_dir, name.Replace(" ", "") + ".eds");
+            File.WriteAllText(path, Eds.Replace("{0}", Path.GetFileName(path)).Replace("{1}", name));
+            return path;
+        }
+
+        private DeviceLibraryManagerControl OpenLibraryManager()
+        {
+            Invoke<object>(_form, "toolBarButtonDeviceLibraryManager_Click", null, EventArgs.Empty);
+            Pump();
+            return Window<DummyDeviceLibraryManager>().Controls.OfType<DeviceLibraryManagerControl>().Single();
+        }
+
+        /// <summary>Drags the entry from the toolbox onto the canvas of the network editor, entering it at <paramref name="at"/>.</summary>
+        private void Drop(DeviceLibraryEntry entry, System.Drawing.Point at)
+        {
+            var editor = Window<DummyNetworkEditor>().Controls.OfType<NetworkEditorControl>().Single();
+            Control canvas = editor.Controls["panelDesignerCanvas"];
+            System.Drawing.Point screen = canvas.PointToScreen(at);
+            var data = new DataObject(typeof(DeviceLibraryEntry).FullName, entry);
+            // as in Windows Forms, the effect chosen while dragging over is the one of the drop
+            var e = new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            foreach (string step in new[] { "OnDragEnter", "OnDragOver", "OnDragDrop" })
+                Invoke<object>(canvas, step, e);
+            Pump();
+        }
+
+        [Fact]
+        public void ImportedDevicesDroppedOnTheNetwork_AreListedInOrder_MovedRemovedAndRestoredByUndo()
+        {
+            DeviceLibraryManagerControl manager = OpenLibraryManager();
+            manager.ImportEdsFile(WriteEds("Valve Block"));
+            manager.ImportEdsFile(WriteEds("Servo Drive"));
+            Pump();
+
+            ListView library = Window<DummyToolbox>().Controls.OfType<CanComponentLibrary>().Single().Controls.OfType<ListView>().Single();
+            Assert.Equal(new[] { "Valve Block", "Servo Drive" }, library.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            var entries = library.Items.Cast<ListViewItem>().Select(i => (DeviceLibraryEntry)i.Tag).ToList();
+            Drop(entries[0], new System.Drawing.Point(5, 5));
+            Drop(entries[1], new System.Drawing.Point(5, 5));
+
+            SolutionViewModel network = ViewModelManager.GetInstance().SolutionViewModel;
+            var devices = network.Devices.OrderBy(d => d.Index).ToList();
+            Assert.Equal(new[] { "Valve Block", "Servo Drive" }, devices.Select(d => d.DeviceName));
+            Assert.Equal(2, devices.Select(d => d.NodeId).Distinct().Count());
+
+            Invoke<object>(_form, "MenuItemSolutionExplorer_Click", null, EventArgs.Empty);
+            Pump();
+            TreeView tree = Window<DummySolutionExplorer>().Controls.OfType<TreeView>().Single();
+            Assert.Equal(devices.Select(d => d.TreeNodeText), tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Empty(_messages);
+
+            // move the second node with the mouse, once auto positioning is off
+            Invoke<object>(_form, "menuItemNetworkEditor_Click", null, EventArgs.Empty);
+            Pump();
+            var editor = Window<DummyNetworkEditor>().Controls.OfType<NetworkEditorControl>().Single();
+            ((CheckBox)editor.Controls["cbAutoLayout"]).Checked = false;
+            Assert.False(ViewModelManager.GetInstance().Workspace.OtherSettings.NetworkEditorAutoPosition);
+            _form.ProjectChanged = false;
+            var node = (CanDeviceControl)devices[1].Tag;
+            System.Drawing.PointF before = devices[1].DisplayPos;
+            Control label = node.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).First(c => c.Name == "lblDevName");
+            Invoke<object>(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 5, 0));
+            Invoke<object>(label, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 110, 80, 0));
+            Invoke<object>(label, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 110, 80, 0));
+            Pump();
+            Assert.Equal(new System.Drawing.PointF(before.X + 100, before.Y + 75), devices[1].DisplayPos);
+            Assert.Equal(new System.Drawing.Point((int)before.X + 100, (int)before.Y + 75), node.Location);
+            Assert.True(_form.ProjectChanged);
+
+            // remove the first node through its context menu
+            _form.ProjectChanged = false;
+            var first = (CanDeviceControl)devices[0].Tag;
+            ContextMenuStrip menu = first.Controls.OfType<PictureBox>().Single().ContextMenuStrip;
+            menu.Items["mtmBtnRemove"].PerformClick();
+            Pump();
+            Assert.StartsWith("Valve Block (#1) ", Assert.Single(_messages));
+            Assert.Equal(new[] { "Servo Drive" }, network.Devices.Select(d => d.DeviceName));
+            Assert.Equal(0, devices[1].Index);
+            Assert.Equal(new[] { devices[1].TreeNodeText }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.DoesNotContain(first, editor.Controls["panelDesignerCanvas"].Controls.Cast<Control>());
+            Assert.True(_form.ProjectChanged);
+
+            Invoke<object>(_form, "OnUndoButtonClicked", null, EventArgs.Empty);
+            Pump();
+            Assert.Equal(new[] { "Valve Block", "Servo Drive" }, network.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
+            Assert.Equal(devices.Select(d => d.TreeNodeText), tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(2, editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Count());
+            Hold();
+        }
+
+        private const string Eds = @"[FileInfo]
+FileName={0}
+FileVersion=1
+EDSVersion=4.0
+
+[DeviceInfo]
+VendorName=Test
+VendorNumber=0xAB
+ProductName={1}
+ProductNumber=0x10
+RevisionNumber=0x1
+BaudRate_125=1
+SimpleBootUpSlave=1
+NrOfRXPDO=0
+NrOfTXPDO=0
+
+[MandatoryObjects]
+SupportedObjects=2
+1=0x1000
+2=0x1001
+
+[1000]
+ParameterName=Device type
+DataType=0x0007
+AccessType=ro
+DefaultValue=0x00000191
+PDOMapping=0
+
+[1001]
+ParameterName=Error register
+DataType=0x0005
+AccessType=ro
+DefaultValue=0
+PDOMapping=0
+
+[OptionalObjects]
+SupportedObjects=1
+1=0x1017
+
+[1017]
+ParameterName=Producer heartbeat time
+DataType=0x0006
+AccessType=rw
+DefaultValue=0
+PDOMapping=0
+
+[ManufacturerObjects]
+SupportedObjects=0
+";
+    }
+}
