@@ -219,11 +219,27 @@ AccessType=ro
 DefaultValue=0xAB
 
 [OptionalObjects]
-SupportedObjects=4
+SupportedObjects=5
 1=0x1017
 2=0x1400
 3=0x1600
 4=0x6200
+5=0x1016
+
+[1016]
+ParameterName=Consumer heartbeat time
+ObjectType=0x8
+SubNumber=2
+[1016sub0]
+ParameterName=Number of entries
+DataType=0x0005
+AccessType=ro
+DefaultValue=1
+[1016sub1]
+ParameterName=Consumer heartbeat time
+DataType=0x0007
+AccessType=rw
+DefaultValue=0
 
 [1017]
 ParameterName=Producer heartbeat time

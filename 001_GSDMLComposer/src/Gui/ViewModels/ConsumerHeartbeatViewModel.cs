@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DejaVu;
 using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
 using GsdmlComposer.DeviceConfiguration.Configuration;
@@ -29,7 +30,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public IEnumerable<ConsumerHeartbeat> Consumer
         {
-            get { return _model.Consumer; }
+            get { return _model.Consumer.ToList(); }
         }
 
         public bool Enabled
