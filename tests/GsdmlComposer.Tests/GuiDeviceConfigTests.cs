@@ -27,12 +27,15 @@ namespace GsdmlComposer.Tests
         private readonly FieldInfo _libraryRoot = typeof(DeviceLibraryManager).GetField("DefaultLibraryFilePath");
         private readonly object _defaultLibraryRoot;
         private readonly MainForm _form;
+        private readonly List<Exception> _uiErrors = new List<Exception>();
 
         public GuiDeviceConfigTests()
         {
             Directory.CreateDirectory(_dir);
             _defaultLibraryRoot = _libraryRoot.GetValue(null);
             _libraryRoot.SetValue(null, Path.Combine(_dir, "library"));
+            // an exception in an event of a page (e.g. painting) fails the test instead of opening Mono's exception dialog
+            System.Windows.Forms.Application.ThreadException += OnThreadException;
             var workspace = new Workspace();
             workspace.Open();
             _form = new MainForm(new[] { "-1" }, workspace);
@@ -44,6 +47,7 @@ namespace GsdmlComposer.Tests
         {
             _form.ProjectChanged = false;
             _form.Dispose();
+            System.Windows.Forms.Application.ThreadException -= OnThreadException;
             _libraryRoot.SetValue(null, _defaultLibraryRoot);
             Directory.Delete(_dir, true);
         }
@@ -58,13 +62,14 @@ namespace GsdmlComposer.Tests
             Assert.Same(window, _form.MainFormDockPanel.ActiveDocument);
             var tree = Find<TreeView>(window).Single();
             Assert.Equal(new[] { "Device information", "Master settings", "SDO parameter", "Predefined objects", "Monitoring",
-                                 "Receive PDO mapping", "Transmit PDO mapping", "Object dictionary" },
+                                 "Receive PDO mapping", "Transmit PDO mapping", "Connected modules", "Object dictionary" },
                          tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            foreach (TreeNode node in tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())))
+            foreach (TreeNode node in All(tree.Nodes))
             {
                 tree.SelectedNode = node;
                 Pump();
             }
+            Assert.Empty(_uiErrors);
             Assert.NotNull(Find<CanDeviceIdentityControl>(window).Single().ViewModel);
 
             // PDO mapping: the first slot of RPDO1 maps another object
@@ -109,6 +114,16 @@ namespace GsdmlComposer.Tests
             Enter(producer, "70000");
             Assert.Equal(0, producer.ViewModel.Value);
             IDeviceObject(device, 0x1017, null, "");
+        }
+
+        private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            _uiErrors.Add(e.Exception);
+        }
+
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
         }
 
         private static void IDeviceObject(GroupItemViewModel device, ushort index, int? subIndex, string value)
@@ -304,6 +319,28 @@ PDOMapping=1
 
 [ManufacturerObjects]
 SupportedObjects=0
+
+[SupportedModules]
+NrOfEntries=1
+
+[M1ModuleInfo]
+ProductName=16 DI
+ProductRevision=1
+OrderCode=DI16
+
+[M1FixedObjects]
+NrOfEntries=1
+1=0x6100
+
+[M1Fixed6100]
+ParameterName=Read input 16 bit
+DataType=0x0006
+AccessType=ro
+PDOMapping=1
+
+[M1Comments]
+Lines=1
+Line1=16 digital inputs
 ";
     }
 }

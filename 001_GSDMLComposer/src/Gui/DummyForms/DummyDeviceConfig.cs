@@ -157,15 +157,17 @@ namespace GsdmlComposer.Gui.DummyForms
         private void ShowPage(TreeNode node)
         {
             Func<Control> factory;
-            if (node != null && _pageFactories.TryGetValue(node, out factory))
+            if (node == null)
+                return;
+            // the page is on the window before its control is built (Mono paints lists filled off the window wrongly)
+            _viewManager.Show(node);
+            if (_pageFactories.TryGetValue(node, out factory))
             {
                 _pageFactories.Remove(node);
                 Control control = factory();
                 control.Dock = DockStyle.Fill;
                 _viewManager.Views[node].Control.Controls.Add(control);
             }
-            if (node != null)
-                _viewManager.Show(node);
         }
 
         // after undo and redo the pages show the values of the device again
