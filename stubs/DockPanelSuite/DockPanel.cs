@@ -163,7 +163,7 @@ namespace WeifenLuo.WinFormsUI.Docking
         internal void Hide(DockContentHandler handler)
         {
             handler.IsHidden = true;
-            handler.Page?.Parent?.Controls.Remove(handler.Page);
+            RemovePage(handler.Page);
             UpdateSides();
             CheckActiveDocument();
         }
@@ -176,7 +176,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                 return;
             if (handler.Page != null)
             {
-                handler.Page.Parent?.Controls.Remove(handler.Page);
+                RemovePage(handler.Page);
                 handler.Page.Controls.Remove(handler.Content);
                 handler.Page.Dispose();
                 handler.Page = null;
@@ -200,6 +200,18 @@ namespace WeifenLuo.WinFormsUI.Docking
             handler.DockPanel = this;
             contents.Add(handler.Content);
             ContentAdded?.Invoke(this, new DockContentEventArgs(handler.Content));
+        }
+
+        // Mono's TabControl fails when the selected page is removed while it holds the focus: select another page first
+        private static void RemovePage(TabPage page)
+        {
+            var tabs = page?.Parent as TabControl;
+            if (tabs == null)
+                return;
+            int index = tabs.TabPages.IndexOf(page);
+            if (tabs.SelectedIndex == index)
+                tabs.SelectedIndex = index > 0 ? index - 1 : (tabs.TabCount > 1 ? 1 : -1);
+            tabs.Controls.Remove(page);
         }
 
         private TabControl TabsOf(DockState state) => state == DockState.Document ? documents : sides[state].Tabs;

@@ -186,6 +186,33 @@ namespace GsdmlComposer.Tests
             Hold();
         }
 
+        [Fact]
+        public void LibraryManager_RemovesAnEntry_AndSavesTheLibraryWhenClosed()
+        {
+            DeviceLibraryManagerControl manager = OpenLibraryManager();
+            manager.ImportEdsFile(WriteEds("Valve Block"));
+            manager.ImportEdsFile(WriteEds("Servo Drive"));
+            manager.ImportEdsFile(WriteEds("Valve Block"));
+            Assert.Equal("ValveBlock.eds", Assert.Single(_messages)); // the same file twice is refused
+            Pump();
+            ListView list = manager.Controls.Find("canComponentLibrary", true).Single().Controls.OfType<ListView>().Single();
+            list.Items[0].Selected = true;
+            TextBox name = (TextBox)manager.Controls.Find("SlaveModelAddResult", true).Single();
+            Assert.Equal("Valve Block", name.Text);
+            name.Text = "Valve Block 2";
+            list.Items[1].Selected = true;
+            Assert.Equal("Servo Drive", name.Text);
+            ((Button)manager.Controls.Find("removeSlaveButton", true).Single()).PerformClick();
+
+            Window<DummyDeviceLibraryManager>().Close();
+            Pump();
+            var saved = new DeviceLibraryManager(Path.Combine(_dir, "library")).GetDevices().Single();
+            Assert.Equal(new object[] { "Valve Block 2", 0xABu, 401u }, new object[] { saved.DeviceName, saved.VendorId, saved.ProfileNo });
+            Assert.True(File.Exists(saved.EdsFullFilename));
+            ListView toolbox = Window<DummyToolbox>().Controls.OfType<CanComponentLibrary>().Single().Controls.OfType<ListView>().Single();
+            Assert.Equal(new[] { "Valve Block 2" }, toolbox.Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
         private const string Eds = @"[FileInfo]
 FileName={0}
 FileVersion=1

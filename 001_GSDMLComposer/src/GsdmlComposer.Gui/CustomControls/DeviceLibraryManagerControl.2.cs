@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
+using GsdmlComposer.Utilities.StringConversion;
 using Localization = GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.CustomControls
@@ -45,22 +47,11 @@ namespace GsdmlComposer.Gui.CustomControls
             string name = eds.DeviceInfo.ProductName;
             if (string.IsNullOrEmpty(name))
                 name = Path.GetFileNameWithoutExtension(edsFile);
-            var deviceType = eds[0x1000];
-            uint profileNo = ParseEdsNumber(deviceType == null ? null : deviceType.ParameterValue) & 0xFFFF;
-            _viewModel.CreateNewLibraryEntry(name, edsFile, md5, null, profileNo, ParseEdsNumber(eds.DeviceInfo.VendorNumber));
+            uint profileNo = new DeviceTypeEntry(eds).DeviceProfileNumber;
+            uint vendorId;
+            IntegerValueParser.TryParseUnsignedInteger32(eds.DeviceInfo.VendorNumber, out vendorId);
+            _viewModel.CreateNewLibraryEntry(name, edsFile, md5, null, profileNo, vendorId);
             _viewModel.PropagateChanges();
-        }
-
-        // EDS numbers are decimal, or hexadecimal with "0x"
-        private static uint ParseEdsNumber(string text)
-        {
-            uint value;
-            if (string.IsNullOrEmpty(text))
-                return 0;
-            text = text.Trim();
-            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                return uint.TryParse(text.Substring(2), System.Globalization.NumberStyles.HexNumber, null, out value) ? value : 0;
-            return uint.TryParse(text, out value) ? value : 0;
         }
     }
 }

@@ -277,11 +277,15 @@ namespace GsdmlComposer.Gui.CustomControls
                 };
                 Binding.Format += (a, b) => b.Value = b.Value ?? DeviceLibraryEntry.Empty;
                 this.DataBindings.Add(Binding);
+                // Mono's binding follows only "XxxChanged" events, not INotifyPropertyChanged
+                _viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(SelectedDeviceLibraryEntry)) Binding.ReadValue(); };
             }
         }
 
         private void ClearSlaveDataBindings()
         {
+            // Mono keeps a removed binding listening to the text box: it must not write into the former entry
+            foreach (Binding binding in this.SlaveModelAddResult.DataBindings) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             this.SlaveModelAddResult.DataBindings.Clear();
         }
 
@@ -317,7 +321,7 @@ namespace GsdmlComposer.Gui.CustomControls
             //SlaveModelAddResult
             var slaveNameStringBinding = new Binding("Text", 
                 this._viewModel.SelectedDeviceLibraryEntry, 
-                "Model")
+                "DeviceName")
             {
                 DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged,
                 ControlUpdateMode = ControlUpdateMode.OnPropertyChanged

@@ -566,6 +566,7 @@ namespace GsdmlComposer.Gui.CustomControls
 
         private void panelDesignerCanvas_DragEnter(object sender, DragEventArgs e)
         {
+            panelDesignerCanvas_DragOver(sender, e); // the dragged item, not the one of the drag before
             CanDeviceControl ctrlAByPoint = this.panelDesignerCanvas.GetChildAtPoint(this.panelDesignerCanvas.PointToClient(new Point(e.X, e.Y))) as CanDeviceControl;
             viewModel.DropDestinationIndex = ctrlAByPoint == null ? int.MaxValue : ctrlAByPoint.ViewModel.Index;
             if (ctrlAByPoint == null)

@@ -17,7 +17,10 @@ namespace GsdmlComposer.Gui.DummyForms
 
         internal DummyPropertyWindow()
         {
-            propertyGrid = new PropertyGrid { Dock = DockStyle.Fill, Name = "propertyGrid", ToolbarVisible = false };
+            // categorized, not alphabetical: the properties keep the order their type converter gives (PropertyOrder attributes)
+            propertyGrid = new PropertyGrid { Dock = DockStyle.Fill, Name = "propertyGrid", ToolbarVisible = false, PropertySort = PropertySort.Categorized };
+            // a value changed in the grid (network settings, device) is a change of the project
+            propertyGrid.PropertyValueChanged += (s, e) => ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
             SuspendLayout();
             ClientSize = new System.Drawing.Size(280, 400);
             Controls.Add(propertyGrid);

@@ -21,7 +21,7 @@ namespace GsdmlComposer.Gui.DummyForms
             treeView = new TreeView { Dock = DockStyle.Fill, Name = "treeView", LabelEdit = true, HideSelection = false };
             treeView.AfterSelect += (s, e) => { if (_viewModel != null) _viewModel.SelectedNode = e.Node; };
             treeView.NodeMouseDoubleClick += (s, e) => { if (_viewModel != null) _viewModel.OnNodeDoubleClick(e); };
-            treeView.AfterLabelEdit += (s, e) => { if (_viewModel != null && e.Label != null) _viewModel.OnNodeLabelEdit(e); };
+            treeView.AfterLabelEdit += OnAfterLabelEdit;
             SuspendLayout();
             ClientSize = new System.Drawing.Size(220, 400);
             Controls.Add(treeView);
@@ -64,6 +64,14 @@ namespace GsdmlComposer.Gui.DummyForms
                     treeView.Nodes.Add(node);
             treeView.ExpandAll();
             treeView.EndUpdate();
+        }
+
+        // the node keeps the text its binding gives (e.g. "name, (node id)"), not the text typed in
+        private void OnAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+            if (_viewModel != null && e.Label != null)
+                _viewModel.OnNodeLabelEdit(e);
+            e.CancelEdit = true;
         }
 
         private void OnViewModelManagerPropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -223,8 +223,10 @@ namespace GsdmlComposer.Gui.ViewModels
         public void RenameGroup(string name)
         {
             Group group = SelectedGroup;
-            if (group != null && !string.IsNullOrEmpty(name))
-                PerformUndoRedo("Rename group", () => group.Name = name);
+            if (group == null || string.IsNullOrEmpty(name))
+                return;
+            PerformUndoRedo("Rename group", () => group.Name = name);
+            MainForm.ProjectChanged = true;
         }
 
         public void RenameDevice(string name)
