@@ -70,12 +70,12 @@ namespace GsdmlComposer.Tests
 
         private static void Hold()
         {
-            var until = DateTime.Now.AddSeconds(double.Parse(Environment.GetEnvironmentVariable("GUI11_HOLD") ?? "0"));
-            while (DateTime.Now < until)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
+            double seconds = double.Parse(Environment.GetEnvironmentVariable("GUI11_HOLD") ?? "0");
+            if (seconds <= 0) return;
+            var t = new Timer { Interval = (int)(seconds * 1000) };
+            t.Tick += (s, e) => { t.Stop(); System.Windows.Forms.Application.ExitThread(); };
+            t.Start();
+            System.Windows.Forms.Application.Run();
         }
 
         private static T Invoke<T>(object target, string method, params object[] args)
@@ -211,6 +211,35 @@ namespace GsdmlComposer.Tests
             Assert.True(File.Exists(saved.EdsFullFilename));
             ListView toolbox = Window<DummyToolbox>().Controls.OfType<CanComponentLibrary>().Single().Controls.OfType<ListView>().Single();
             Assert.Equal(new[] { "Valve Block 2" }, toolbox.Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
+        [Fact]
+        public void SolutionTree_ShowsTheSelectionsProperties_RenamesByLabelEdit_OpensTheConfigurationByDoubleClick()
+        {
+            OpenLibraryManager().ImportEdsFile(WriteEds("Valve Block"));
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(5, 5));
+            Invoke<object>(_form, "MenuItemSolutionExplorer_Click", null, EventArgs.Empty);
+            Pump();
+            TreeView tree = Window<DummySolutionExplorer>().Controls.OfType<TreeView>().Single();
+            PropertyGrid properties = Window<DummyPropertyWindow>().Controls.OfType<PropertyGrid>().Single();
+            GroupItemViewModel device = ViewModelManager.GetInstance().SolutionViewModel.Devices.Single();
+            TreeNode node = tree.Nodes[0].Nodes[0];
+
+            tree.SelectedNode = node;
+            Assert.Same(device, properties.SelectedObject);
+            _form.ProjectChanged = false;
+            node.BeginEdit();
+            tree.Controls.OfType<TextBox>().Single().Text = "Drive A";
+            node.EndEdit(false);
+            Assert.Equal(new[] { "Drive A", "Drive A, (1)" }, new[] { device.DeviceName, node.Text });
+            Assert.True(_form.ProjectChanged);
+
+            Invoke<object>(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            Pump();
+            Assert.Same(device, Window<DummyDeviceConfig>().GroupItemViewModel);
+
+            tree.SelectedNode = tree.Nodes[0];
+            Assert.IsType<GsdmlComposer.ProfinetLibrary.Gsdml.CanOpenManagerParameter>(properties.SelectedObject);
         }
 
         private const string Eds = @"[FileInfo]
