@@ -242,6 +242,27 @@ namespace GsdmlComposer.Tests
             Assert.IsType<GsdmlComposer.ProfinetLibrary.Gsdml.CanOpenManagerParameter>(properties.SelectedObject);
         }
 
+        [Fact]
+        public void NetworkEditor_ZoomAndAutoPosition_AreStoredInTheProject()
+        {
+            OpenLibraryManager().ImportEdsFile(WriteEds("Valve Block"));
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(5, 5));
+            var editor = Window<DummyNetworkEditor>().Controls.OfType<NetworkEditorControl>().Single();
+            var zoom = (TrackBar)editor.Controls.Find("trackBarZoom", true).Single();
+            var autoPosition = (CheckBox)editor.Controls["cbAutoLayout"];
+            zoom.Value = 150;
+            autoPosition.Checked = false;
+            string project = Path.Combine(_dir, "project.xml");
+            ViewModelManager.GetInstance().SaveProject(project);
+
+            ViewModelManager.GetInstance().NewProject();
+            Assert.Equal(new object[] { 100, true }, new object[] { zoom.Value, autoPosition.Checked });
+            ViewModelManager.GetInstance().LoadProject(project);
+            Pump();
+            Assert.Equal(new object[] { 150, false }, new object[] { zoom.Value, autoPosition.Checked });
+            Assert.Equal(new System.Drawing.Size(150, 225), editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Single().Size);
+        }
+
         private const string Eds = @"[FileInfo]
 FileName={0}
 FileVersion=1

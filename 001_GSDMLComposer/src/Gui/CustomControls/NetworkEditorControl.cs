@@ -95,8 +95,11 @@ namespace GsdmlComposer.Gui.CustomControls
             labelNoNodesHint.Text = "Drag devices from the device library here.";
 
             _settings = ViewModelManager.GetInstance().Workspace.OtherSettings;
-            cbAutoLayout.DataBindings.Add("Checked", _settings, "NetworkEditorAutoPosition", false, DataSourceUpdateMode.OnPropertyChanged);
-            trackBarZoom.DataBindings.Add("Value", _settings, "NetworkEditorZoomlevel", false, DataSourceUpdateMode.OnPropertyChanged);
+            // bound so that they also follow the settings of a project being opened
+            GsdmlComposer.Utilities.Miscellaneous.BindingHelper.AddBinding(cbAutoLayout, () => cbAutoLayout.Checked, _settings,
+                () => _settings.NetworkEditorAutoPosition, false, DataSourceUpdateMode.OnPropertyChanged);
+            GsdmlComposer.Utilities.Miscellaneous.BindingHelper.AddBinding(trackBarZoom, () => trackBarZoom.Value, _settings,
+                () => _settings.NetworkEditorZoomlevel, false, DataSourceUpdateMode.OnPropertyChanged);
             SetZoom(Math.Max(trackBarZoom.Minimum, Math.Min(trackBarZoom.Maximum, _settings.NetworkEditorZoomlevel)));
         }
 
