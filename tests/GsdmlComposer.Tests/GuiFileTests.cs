@@ -77,6 +77,8 @@ namespace GsdmlComposer.Tests
                         return;
                     try
                     {
+                        if (next == answers.Length)
+                            throw new InvalidOperationException("Unexpected dialog: " + dialog.Text);
                         answers[next++](dialog);
                     }
                     catch (Exception ex)
@@ -238,6 +240,46 @@ namespace GsdmlComposer.Tests
                 {
                     System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
                 }
+            }
+        }
+
+        [Fact]
+        public void ResultDirectoryManualAndWebPageAreHandedToTheSystemsPrograms()
+        {
+            // the stand-ins of stubs/bin (explorer.exe, xdg-open) report each call into the file GSDML_STUB_CALLS names
+            string stubs = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs", "bin")))
+                stubs = Path.GetDirectoryName(stubs);
+            string path = Environment.GetEnvironmentVariable("PATH"), calls = Path.Combine(_dir, "calls.txt");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs", "bin") + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("GSDML_STUB_CALLS", calls);
+            try
+            {
+                using (MainForm form = Start())
+                {
+                    ViewModelManager.GetInstance().Workspace.CurrentProjectsSettings.ExportDirectory = _dir;
+                    // a failed call shows an error message: no dialog is expected
+                    Answering(() =>
+                    {
+                        Click(form, "MenuItemOpenExportDir");
+                        Click(form, "MenuItemHelp");
+                        Click(form, "MenuItemShowPage");
+                    });
+                }
+                for (int i = 0; i < 50 && (!File.Exists(calls) || File.ReadAllLines(calls).Length < 3); i++)
+                    System.Threading.Thread.Sleep(100);
+                string[] lines = File.ReadAllLines(calls);
+                Assert.Contains("explorer.exe " + _dir, lines);
+                // the manual under the program's folder: the placeholder ships there under the name the code opens
+                string manual = lines.Single(l => l.EndsWith(".chm"));
+                manual = manual.Substring(manual.IndexOf(Path.DirectorySeparatorChar + "Manuals" + Path.DirectorySeparatorChar) + 1);
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, manual)), manual);
+                Assert.Contains(lines, l => l.StartsWith("xdg-open https://"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("GSDML_STUB_CALLS", null);
             }
         }
 
