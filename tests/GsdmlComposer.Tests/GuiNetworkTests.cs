@@ -183,6 +183,12 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new[] { "Valve Block", "Servo Drive" }, network.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
             Assert.Equal(devices.Select(d => d.TreeNodeText), tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(2, editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Count());
+
+            // a node moved one position to the right changes places in the tree too
+            menu = ((CanDeviceControl)devices[0].Tag).Controls.OfType<PictureBox>().Single().ContextMenuStrip;
+            ((ToolStripMenuItem)menu.Items["mtmBtnMove"]).DropDownItems["moveRightToolStripMenuItem"].PerformClick();
+            Pump();
+            Assert.Equal(new[] { devices[1].TreeNodeText, devices[0].TreeNodeText }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Hold();
         }
 

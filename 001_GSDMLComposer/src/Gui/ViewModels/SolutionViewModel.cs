@@ -260,6 +260,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 foreach (GroupItemViewModel item in _devices.OrderBy(d => d.NodeId).ToList())
                     item.Index = index++;
             });
+            RaisePropertyChanged(() => Devices);
             MainForm.ProjectChanged = true;
         }
 
@@ -308,6 +309,7 @@ namespace GsdmlComposer.Gui.ViewModels
             });
             // the network editor redraws its nodes and arrows on this notification
             RaisePropertyChanged(() => SelectedObject);
+            RaisePropertyChanged(() => Devices);
             MainForm.ProjectChanged = true;
         }
 

@@ -26,6 +26,8 @@ namespace GsdmlComposer.Gui.ViewModels
             _solutionViewModel.DeviceRemoved += OnGroupItemRemoved;
             _solutionViewModel.DeviceAdded += (s, e) => RaisePropertyChanged(() => TreeContent);
             _solutionViewModel.DeviceRemoved += (s, e) => RaisePropertyChanged(() => TreeContent);
+            // the order of the devices changed (moved, undone, redone)
+            _solutionViewModel.PropertyChanged += (s, e) => { if (e.PropertyName == "Devices") RaisePropertyChanged(() => TreeContent); };
         }
 
         private void InitializeTreeDictionary()
