@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
+using GsdmlComposer.DeviceConfiguration.EDSDocument.Validation;
 using GsdmlComposer.Utilities.StringConversion;
 using Localization = GsdmlComposer.Utilities.Localization;
 
@@ -25,8 +26,17 @@ namespace GsdmlComposer.Gui.CustomControls
             openFileDialog1.Filter = "EDS files (*.eds)|*.eds|All files (*.*)|*.*";
             openFileDialog1.FileName = "";
             openFileDialog1.Multiselect = false;
-            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            try
+            {
                 ImportEdsFile(openFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                // not readable or not an EDS file
+                MessageBox.Show(ex.Message, Localization.Main.errorMessage_Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -44,6 +54,7 @@ namespace GsdmlComposer.Gui.CustomControls
                 return;
             }
             var eds = EdsDeviceConfig.CreateFromFile(edsFile);
+            DcfValidator.ValidateDeviceConfigStructure(eds); // illegal values are logged
             string name = eds.DeviceInfo.ProductName;
             if (string.IsNullOrEmpty(name))
                 name = Path.GetFileNameWithoutExtension(edsFile);
