@@ -246,6 +246,11 @@ namespace GsdmlComposer.Tests
 
             tree.SelectedNode = tree.Nodes[0];
             Assert.IsType<GsdmlComposer.ProfinetLibrary.Gsdml.CanOpenManagerParameter>(properties.SelectedObject);
+
+            // a drag that enters the canvas over the first node inserts the device before it
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), ((Control)device.Tag).Location + new System.Drawing.Size(5, 140));
+            Assert.Equal(new[] { "Valve Block", "Drive A" }, ViewModelManager.GetInstance().SolutionViewModel.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
+            Assert.Equal(new[] { "Valve Block, (2)", "Drive A, (1)" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
         [Fact]

@@ -173,7 +173,7 @@ namespace GsdmlComposer.Gui.ViewModels
         private bool canIMove()
         {
             return _destinationIndex < GroupItem.Group.Count
-                && _destinationIndex >= 0
+                && _destinationIndex > 0
                 && _destinationIndex != GroupItem.Index;
         }
 
