@@ -68,24 +68,9 @@ namespace GsdmlComposer.Tests
                 System.Windows.Forms.Application.DoEvents();
         }
 
-        private static void Hold()
-        {
-            double seconds = double.Parse(Environment.GetEnvironmentVariable("GUI11_HOLD") ?? "0");
-            if (seconds <= 0) return;
-            var t = new Timer { Interval = (int)(seconds * 1000) };
-            t.Tick += (s, e) => { t.Stop(); System.Windows.Forms.Application.ExitThread(); };
-            t.Start();
-            System.Windows.Forms.Application.Run();
-        }
-
         private static T Invoke<T>(object target, string method, params object[] args)
         {
             return (T)target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private T Window<T>() where T : class
@@ -189,7 +174,6 @@ namespace GsdmlComposer.Tests
             ((ToolStripMenuItem)menu.Items["mtmBtnMove"]).DropDownItems["moveRightToolStripMenuItem"].PerformClick();
             Pump();
             Assert.Equal(new[] { devices[1].TreeNodeText, devices[0].TreeNodeText }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Hold();
         }
 
         [Fact]
