@@ -100,6 +100,7 @@ namespace GsdmlComposer.Application.DeviceLibrary
 
       //write the device data as a xml document
       XDocument doc = new XDocument(new XElement("device-library", _entries.Select(e => e.ToXml())));
+      Directory.CreateDirectory(_folderPath);
       doc.Save(PathOfLibraryFile());
 
       //Right now the deleted devices should be physically deleted
