@@ -68,24 +68,9 @@ namespace GsdmlComposer.Tests
                 System.Windows.Forms.Application.DoEvents();
         }
 
-        private static void Hold()
-        {
-            var until = DateTime.Now.AddSeconds(double.Parse(Environment.GetEnvironmentVariable("GUI11_HOLD") ?? "0"));
-            while (DateTime.Now < until)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         private static T Invoke<T>(object target, string method, params object[] args)
         {
             return (T)target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private T Window<T>() where T : class
@@ -183,7 +168,94 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new[] { "Valve Block", "Servo Drive" }, network.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
             Assert.Equal(devices.Select(d => d.TreeNodeText), tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(2, editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Count());
-            Hold();
+
+            // a node moved one position to the right changes places in the tree too
+            menu = ((CanDeviceControl)devices[0].Tag).Controls.OfType<PictureBox>().Single().ContextMenuStrip;
+            ((ToolStripMenuItem)menu.Items["mtmBtnMove"]).DropDownItems["moveRightToolStripMenuItem"].PerformClick();
+            Pump();
+            Assert.Equal(new[] { devices[1].TreeNodeText, devices[0].TreeNodeText }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void LibraryManager_RemovesAnEntry_AndSavesTheLibraryWhenClosed()
+        {
+            DeviceLibraryManagerControl manager = OpenLibraryManager();
+            manager.ImportEdsFile(WriteEds("Valve Block"));
+            manager.ImportEdsFile(WriteEds("Servo Drive"));
+            manager.ImportEdsFile(WriteEds("Valve Block"));
+            Assert.Equal("ValveBlock.eds", Assert.Single(_messages)); // the same file twice is refused
+            Pump();
+            ListView list = manager.Controls.Find("canComponentLibrary", true).Single().Controls.OfType<ListView>().Single();
+            list.Items[0].Selected = true;
+            TextBox name = (TextBox)manager.Controls.Find("SlaveModelAddResult", true).Single();
+            Assert.Equal("Valve Block", name.Text);
+            name.Text = "Valve Block 2";
+            list.Items[1].Selected = true;
+            Assert.Equal("Servo Drive", name.Text);
+            ((Button)manager.Controls.Find("removeSlaveButton", true).Single()).PerformClick();
+
+            Window<DummyDeviceLibraryManager>().Close();
+            Pump();
+            var saved = new DeviceLibraryManager(Path.Combine(_dir, "library")).GetDevices().Single();
+            Assert.Equal(new object[] { "Valve Block 2", 0xABu, 401u }, new object[] { saved.DeviceName, saved.VendorId, saved.ProfileNo });
+            Assert.True(File.Exists(saved.EdsFullFilename));
+            ListView toolbox = Window<DummyToolbox>().Controls.OfType<CanComponentLibrary>().Single().Controls.OfType<ListView>().Single();
+            Assert.Equal(new[] { "Valve Block 2" }, toolbox.Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
+        [Fact]
+        public void SolutionTree_ShowsTheSelectionsProperties_RenamesByLabelEdit_OpensTheConfigurationByDoubleClick()
+        {
+            OpenLibraryManager().ImportEdsFile(WriteEds("Valve Block"));
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(5, 5));
+            Invoke<object>(_form, "MenuItemSolutionExplorer_Click", null, EventArgs.Empty);
+            Pump();
+            TreeView tree = Window<DummySolutionExplorer>().Controls.OfType<TreeView>().Single();
+            PropertyGrid properties = Window<DummyPropertyWindow>().Controls.OfType<PropertyGrid>().Single();
+            GroupItemViewModel device = ViewModelManager.GetInstance().SolutionViewModel.Devices.Single();
+            TreeNode node = tree.Nodes[0].Nodes[0];
+
+            tree.SelectedNode = node;
+            Assert.Same(device, properties.SelectedObject);
+            _form.ProjectChanged = false;
+            node.BeginEdit();
+            tree.Controls.OfType<TextBox>().Single().Text = "Drive A";
+            node.EndEdit(false);
+            Assert.Equal(new[] { "Drive A", "Drive A, (1)" }, new[] { device.DeviceName, node.Text });
+            Assert.True(_form.ProjectChanged);
+
+            Invoke<object>(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+            Pump();
+            Assert.Same(device, Window<DummyDeviceConfig>().GroupItemViewModel);
+
+            tree.SelectedNode = tree.Nodes[0];
+            Assert.IsType<GsdmlComposer.ProfinetLibrary.Gsdml.CanOpenManagerParameter>(properties.SelectedObject);
+
+            // a drag that enters the canvas over the first node inserts the device before it
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), ((Control)device.Tag).Location + new System.Drawing.Size(5, 140));
+            Assert.Equal(new[] { "Valve Block", "Drive A" }, ViewModelManager.GetInstance().SolutionViewModel.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
+            Assert.Equal(new[] { "Valve Block, (2)", "Drive A, (1)" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void NetworkEditor_ZoomAndAutoPosition_AreStoredInTheProject()
+        {
+            OpenLibraryManager().ImportEdsFile(WriteEds("Valve Block"));
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(5, 5));
+            var editor = Window<DummyNetworkEditor>().Controls.OfType<NetworkEditorControl>().Single();
+            var zoom = (TrackBar)editor.Controls.Find("trackBarZoom", true).Single();
+            var autoPosition = (CheckBox)editor.Controls["cbAutoLayout"];
+            zoom.Value = 150;
+            autoPosition.Checked = false;
+            string project = Path.Combine(_dir, "project.xml");
+            ViewModelManager.GetInstance().SaveProject(project);
+
+            ViewModelManager.GetInstance().NewProject();
+            Assert.Equal(new object[] { 100, true }, new object[] { zoom.Value, autoPosition.Checked });
+            ViewModelManager.GetInstance().LoadProject(project);
+            Pump();
+            Assert.Equal(new object[] { 150, false }, new object[] { zoom.Value, autoPosition.Checked });
+            Assert.Equal(new System.Drawing.Size(150, 225), editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Single().Size);
         }
 
         private const string Eds = @"[FileInfo]

@@ -95,8 +95,11 @@ namespace GsdmlComposer.Gui.CustomControls
             labelNoNodesHint.Text = "Drag devices from the device library here.";
 
             _settings = ViewModelManager.GetInstance().Workspace.OtherSettings;
-            cbAutoLayout.DataBindings.Add("Checked", _settings, "NetworkEditorAutoPosition", false, DataSourceUpdateMode.OnPropertyChanged);
-            trackBarZoom.DataBindings.Add("Value", _settings, "NetworkEditorZoomlevel", false, DataSourceUpdateMode.OnPropertyChanged);
+            // bound so that they also follow the settings of a project being opened
+            GsdmlComposer.Utilities.Miscellaneous.BindingHelper.AddBinding(cbAutoLayout, () => cbAutoLayout.Checked, _settings,
+                () => _settings.NetworkEditorAutoPosition, false, DataSourceUpdateMode.OnPropertyChanged);
+            GsdmlComposer.Utilities.Miscellaneous.BindingHelper.AddBinding(trackBarZoom, () => trackBarZoom.Value, _settings,
+                () => _settings.NetworkEditorZoomlevel, false, DataSourceUpdateMode.OnPropertyChanged);
             SetZoom(Math.Max(trackBarZoom.Minimum, Math.Min(trackBarZoom.Maximum, _settings.NetworkEditorZoomlevel)));
         }
 
@@ -566,6 +569,7 @@ namespace GsdmlComposer.Gui.CustomControls
 
         private void panelDesignerCanvas_DragEnter(object sender, DragEventArgs e)
         {
+            panelDesignerCanvas_DragOver(sender, e); // the dragged item, not the one of the drag before
             CanDeviceControl ctrlAByPoint = this.panelDesignerCanvas.GetChildAtPoint(this.panelDesignerCanvas.PointToClient(new Point(e.X, e.Y))) as CanDeviceControl;
             viewModel.DropDestinationIndex = ctrlAByPoint == null ? int.MaxValue : ctrlAByPoint.ViewModel.Index;
             if (ctrlAByPoint == null)

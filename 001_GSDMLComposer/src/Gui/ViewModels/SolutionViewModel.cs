@@ -223,8 +223,10 @@ namespace GsdmlComposer.Gui.ViewModels
         public void RenameGroup(string name)
         {
             Group group = SelectedGroup;
-            if (group != null && !string.IsNullOrEmpty(name))
-                PerformUndoRedo("Rename group", () => group.Name = name);
+            if (group == null || string.IsNullOrEmpty(name))
+                return;
+            PerformUndoRedo("Rename group", () => group.Name = name);
+            MainForm.ProjectChanged = true;
         }
 
         public void RenameDevice(string name)
@@ -258,6 +260,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 foreach (GroupItemViewModel item in _devices.OrderBy(d => d.NodeId).ToList())
                     item.Index = index++;
             });
+            RaisePropertyChanged(() => Devices);
             MainForm.ProjectChanged = true;
         }
 
@@ -306,6 +309,7 @@ namespace GsdmlComposer.Gui.ViewModels
             });
             // the network editor redraws its nodes and arrows on this notification
             RaisePropertyChanged(() => SelectedObject);
+            RaisePropertyChanged(() => Devices);
             MainForm.ProjectChanged = true;
         }
 
