@@ -18,7 +18,7 @@ namespace GsdmlComposer.Tests
     [Collection("GlobalState")]
     public sealed class DeviceConfigurationEdsTests : IDisposable
     {
-        private const string DeviceInfo401 = @"[FileInfo]
+        internal const string DeviceInfo401 = @"[FileInfo]
 FileName=io401.eds
 FileVersion=1
 EDSVersion=4.0
@@ -38,7 +38,7 @@ NrOfRXPDO=1
 NrOfTXPDO=1
 ";
 
-        private const string Objects401 = @"
+        internal const string Objects401 = @"
 [DummyUsage]
 Dummy0001=0
 Dummy0005=1

@@ -33,6 +33,14 @@ namespace GsdmlComposer.Gui.CustomControls
             return _textOrientation == Orientation.Vertical ? new Size(size.Height, size.Width) : size;
         }
 
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // Mono sizes an auto-size label from its text without asking GetPreferredSize
+            if (AutoSize && _textOrientation == Orientation.Vertical)
+                height = TextRenderer.MeasureText(Text, Font).Width;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             if (_textOrientation == Orientation.Horizontal)

@@ -1,14 +1,17 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GsdmlComposer.Application.Project;
 using GsdmlComposer.Application.ViewModelBase;
 using GsdmlComposer.DeviceConfiguration.Configuration.PdoMapping;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
+using GsdmlComposer.DeviceConfiguration.Util;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
     /// <summary>
-    /// View model of the object linking matrix: receive PDO entries of the consumer (columns) against the
-    /// transmit PDO mappings of the producer (rows).
+    /// View model of the object linking matrix: the objects the consumer's receive PDOs map (columns) against the
+    /// transmit PDO mappings of the producer and the objects they map (rows).
     /// </summary>
     public class ObjectLinkingViewModel : ViewModelBase
     {
@@ -48,7 +51,7 @@ namespace GsdmlComposer.Gui.ViewModels
         public IObjectEntity SelectedReceivePdo
         {
             get { return _selectedReceivePdo; }
-            set { _selectedReceivePdo = value; RaisePropertyChanged(() => SelectedReceivePdo); }
+            set { _selectedReceivePdo = value; RaisePropertyChanged(() => SelectedReceivePdo); RaisePropertyChanged(() => ActiceReceivePdoMapping); }
         }
 
         public IObjectEntity SelectedTransmitPdoEntry
@@ -63,8 +66,32 @@ namespace GsdmlComposer.Gui.ViewModels
             set { _selectedTransmitPdoMapping = value; RaisePropertyChanged(() => SelectedTransmitPdoMapping); }
         }
 
+        /// <summary>The devices of the network with receive PDOs.</summary>
+        public List<GroupItem> AvailableConsumers
+        {
+            get { return _networkManager.Devices.Where(d => d.PdoConfiguration.RxPdoMapping.Any()).ToList(); }
+        }
+
+        /// <summary>The devices of the network with transmit PDOs.</summary>
+        public List<GroupItem> AvailableProducers
+        {
+            get { return _networkManager.Devices.Where(d => d.PdoConfiguration.TxPdoMapping.Any()).ToList(); }
+        }
+
+        /// <summary>The objects the receive PDOs of the selected consumer map.</summary>
+        public List<IObjectEntity> ReceivePdos
+        {
+            get { return _selectedConsumer == null ? new List<IObjectEntity>() : _selectedConsumer.PdoConfiguration.RxPdoMapping.SelectMany(m => m.MappedObjects).ToList(); }
+        }
+
+        /// <summary>The transmit PDO mappings of the selected producer.</summary>
+        public List<PdoMapping> TransmitPdos
+        {
+            get { return _selectedProducer == null ? new List<PdoMapping>() : _selectedProducer.PdoConfiguration.TxPdoMapping.ToList(); }
+        }
+
         /// <summary>
-        /// The receive PDO mapping of the consumer the selected receive entry belongs to.
+        /// The receive PDO mapping of the consumer that maps the selected receive object.
         /// </summary>
         public PdoMapping ActiceReceivePdoMapping
         {
@@ -72,36 +99,31 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_selectedConsumer == null || _selectedReceivePdo == null)
                     return null;
-                foreach (PdoMapping mapping in _selectedConsumer.PdoConfiguration.RxPdoMapping)
-                    foreach (IObjectEntity slot in mapping.Slots)
-                        if (ReferenceEquals(slot, _selectedReceivePdo))
-                            return mapping;
-                return null;
+                return _selectedConsumer.PdoConfiguration.RxPdoMapping.FirstOrDefault(m => m.MappedObjects.Contains(_selectedReceivePdo));
             }
         }
 
         public GroupItem SelectedConsumer
         {
-            set { _selectedConsumer = value; RaisePropertyChanged(() => ActiceReceivePdoMapping); }
+            set { _selectedConsumer = value; RaisePropertyChanged(() => ReceivePdos); RaisePropertyChanged(() => ActiceReceivePdoMapping); }
         }
 
         public GroupItem SelectedProducer
         {
-            set { _selectedProducer = value; RaisePropertyChanged(() => SelectedTransmitPdoMapping); }
+            set { _selectedProducer = value; RaisePropertyChanged(() => TransmitPdos); }
         }
 
         /// <summary>
-        /// The transmit PDO mapping of the selected producer that carries the object of the given receive slot, or null.
+        /// The object of the selected producer that a slot of one of its transmit PDO mappings maps (0xIIIISSLL), or null.
         /// </summary>
         public object GetMappedTpdo(IObjectEntity slot)
         {
-            if (_selectedProducer == null || slot == null)
-                return null;
-            foreach (PdoMapping mapping in _selectedProducer.PdoConfiguration.TxPdoMapping)
-                foreach (IObjectEntity transmitSlot in mapping.Slots)
-                    if (transmitSlot != null && transmitSlot.ObjectIndex == slot.ObjectIndex && transmitSlot.SubIndex == slot.SubIndex)
-                        return mapping;
-            return null;
+            uint value = slot.GetUInt32();
+            IObjectEntity mapped = value == 0 ? null : _selectedProducer.DeviceConfig[(ushort)(value >> 16)];
+            int subIndex = (int)((value >> 8) & 0xFF);
+            if (mapped == null || !mapped.HasSubObjects)
+                return subIndex == 0 ? mapped : null;
+            return mapped.SubObjects.FirstOrDefault(s => s.SubIndex == subIndex);
         }
     }
 }

@@ -233,9 +233,9 @@ namespace GsdmlComposer.Gui.CustomControls
             DataBindings.Add("GridHeight", ViewModel, "GridHeight");
             DataBindings.Add("GridWidth", ViewModel, "GridWidth");
             DataBindings.Add("GridMargin", ViewModel, "GridMargin");
-            DataBindings.Add("SelectedReceivePdo", ViewModel, "SelectedReceivePdo");
-            DataBindings.Add("SelectedTransmitPdoMapping", _gridViewModel, "HorizontalItem", true);
-            DataBindings.Add("SelectedTransmitPdo", _gridViewModel, "VerticalItem", true);
+            BindingHelper.AddBinding(this, () => SelectedReceivePdo, _gridViewModel, () => _gridViewModel.HorizontalItem);
+            BindingHelper.AddBinding(this, () => SelectedTransmitPdoMapping, _gridViewModel, () => _gridViewModel.SelectedTransmitPdoMapping);
+            BindingHelper.AddBinding(this, () => SelectedTransmitPdo, _gridViewModel, () => _gridViewModel.SelectedTransmitPdo);
 
             cbConsumers.SelectedIndexChanged += cbConsumers_SelectedIndexChanged;
             cbProducers.SelectedIndexChanged += cbProducers_SelectedIndexChanged;
@@ -249,6 +249,22 @@ namespace GsdmlComposer.Gui.CustomControls
                 DataSourceUpdateMode.OnPropertyChanged,
                 null,
                 null);
+
+            BindingHelper.AddBinding(this, () => ReceivePdos, ViewModel, () => ViewModel.ReceivePdos);
+            BindingHelper.AddBinding(this, () => TransmitPdos, ViewModel, () => ViewModel.TransmitPdos);
+            ReadAvailableDevices();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && ViewModel != null) ReadAvailableDevices();
+        }
+
+        private void ReadAvailableDevices()
+        {
+            AvailableConsumers = ViewModel.AvailableConsumers;
+            AvailableProducers = ViewModel.AvailableProducers;
         }
 
         private void BindViewModelManager()
