@@ -263,7 +263,7 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new[] { true, true, true, true }, vm.UpdateWhenDone);
         }
 
-        private const string Eds = @"[FileInfo]
+        internal const string Eds = @"[FileInfo]
 FileName={0}
 FileVersion=1
 EDSVersion=4.0

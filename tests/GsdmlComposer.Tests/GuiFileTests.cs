@@ -124,7 +124,7 @@ namespace GsdmlComposer.Tests
         private void AddDevices(MainForm form)
         {
             string eds = Path.Combine(_dir, "io.eds");
-            File.WriteAllText(eds, Eds);
+            File.WriteAllText(eds, ApplicationTests.Eds.Replace("{0}", "io.eds").Replace("{1}", "IO device").Replace("BaudRate_125", "BaudRate_250"));
             Group group = ViewModelManager.GetInstance().NetworkManager.Groups.First();
             for (byte nodeId = 1; nodeId <= 2; nodeId++)
             {
@@ -282,55 +282,5 @@ namespace GsdmlComposer.Tests
                 Environment.SetEnvironmentVariable("GSDML_STUB_CALLS", null);
             }
         }
-
-        private const string Eds = @"[FileInfo]
-FileName=io.eds
-FileVersion=1
-EDSVersion=4.0
-
-[DeviceInfo]
-VendorName=Test
-VendorNumber=0xAB
-ProductName=IO device
-ProductNumber=0x10
-RevisionNumber=0x1
-BaudRate_250=1
-SimpleBootUpSlave=1
-NrOfRXPDO=0
-NrOfTXPDO=0
-
-[MandatoryObjects]
-SupportedObjects=2
-1=0x1000
-2=0x1001
-
-[1000]
-ParameterName=Device type
-DataType=0x0007
-AccessType=ro
-DefaultValue=0x00000191
-PDOMapping=0
-
-[1001]
-ParameterName=Error register
-DataType=0x0005
-AccessType=ro
-DefaultValue=0
-PDOMapping=0
-
-[OptionalObjects]
-SupportedObjects=1
-1=0x1017
-
-[1017]
-ParameterName=Producer heartbeat time
-DataType=0x0006
-AccessType=rw
-DefaultValue=0
-PDOMapping=0
-
-[ManufacturerObjects]
-SupportedObjects=0
-";
     }
 }

@@ -81,7 +81,7 @@ namespace GsdmlComposer.Tests
         private string WriteEds(string name)
         {
             string path = Path.Combine(_dir, name.Replace(" ", "") + ".eds");
-            File.WriteAllText(path, Eds.Replace("{0}", Path.GetFileName(path)).Replace("{1}", name));
+            File.WriteAllText(path, ApplicationTests.Eds.Replace("{0}", Path.GetFileName(path)).Replace("{1}", name));
             return path;
         }
 
@@ -257,55 +257,5 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new object[] { 150, false }, new object[] { zoom.Value, autoPosition.Checked });
             Assert.Equal(new System.Drawing.Size(150, 225), editor.Controls["panelDesignerCanvas"].Controls.OfType<CanDeviceControl>().Single().Size);
         }
-
-        private const string Eds = @"[FileInfo]
-FileName={0}
-FileVersion=1
-EDSVersion=4.0
-
-[DeviceInfo]
-VendorName=Test
-VendorNumber=0xAB
-ProductName={1}
-ProductNumber=0x10
-RevisionNumber=0x1
-BaudRate_125=1
-SimpleBootUpSlave=1
-NrOfRXPDO=0
-NrOfTXPDO=0
-
-[MandatoryObjects]
-SupportedObjects=2
-1=0x1000
-2=0x1001
-
-[1000]
-ParameterName=Device type
-DataType=0x0007
-AccessType=ro
-DefaultValue=0x00000191
-PDOMapping=0
-
-[1001]
-ParameterName=Error register
-DataType=0x0005
-AccessType=ro
-DefaultValue=0
-PDOMapping=0
-
-[OptionalObjects]
-SupportedObjects=1
-1=0x1017
-
-[1017]
-ParameterName=Producer heartbeat time
-DataType=0x0006
-AccessType=rw
-DefaultValue=0
-PDOMapping=0
-
-[ManufacturerObjects]
-SupportedObjects=0
-";
     }
 }
