@@ -141,6 +141,18 @@ namespace GsdmlComposer.Utilities.Localization
             get { return ResourceManager.GetString("menuItemDeviceLibManager", resourceCulture); }
         }
 
+        /// <summary>Text: "Object linking matrix"</summary>
+        public static string menuItemObjectLinkingMatrix
+        {
+            get { return ResourceManager.GetString("menuItemObjectLinkingMatrix", resourceCulture); }
+        }
+
+        /// <summary>Text: "Consumer/producer"</summary>
+        public static string menuItemConsumerProducer
+        {
+            get { return ResourceManager.GetString("menuItemConsumerProducer", resourceCulture); }
+        }
+
         /// <summary>Text: "Close all tabs"</summary>
         public static string menuItemCloseAllTabs
         {

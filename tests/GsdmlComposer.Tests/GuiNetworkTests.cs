@@ -73,6 +73,15 @@ namespace GsdmlComposer.Tests
             return (T)target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        /// <summary>Clicks a (visible) item of the View menu, as a user does.</summary>
+        private void ClickMenuItem(string name)
+        {
+            var item = (ToolStripMenuItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+            Assert.True(item.Available);
+            item.PerformClick();
+            Pump();
+        }
+
         private T Window<T>() where T : class
         {
             return _form.MainFormDockPanel.Contents.OfType<T>().Single();
@@ -87,8 +96,7 @@ namespace GsdmlComposer.Tests
 
         private DeviceLibraryManagerControl OpenLibraryManager()
         {
-            Invoke<object>(_form, "toolBarButtonDeviceLibraryManager_Click", null, EventArgs.Empty);
-            Pump();
+            ClickMenuItem("MenuItemDeviceLibraryManager");
             return Window<DummyDeviceLibraryManager>().Controls.OfType<DeviceLibraryManagerControl>().Single();
         }
 
@@ -126,8 +134,7 @@ namespace GsdmlComposer.Tests
             Assert.Equal(new[] { "Valve Block", "Servo Drive" }, devices.Select(d => d.DeviceName));
             Assert.Equal(2, devices.Select(d => d.NodeId).Distinct().Count());
 
-            Invoke<object>(_form, "MenuItemSolutionExplorer_Click", null, EventArgs.Empty);
-            Pump();
+            ClickMenuItem("MenuItemSolutionExplorer");
             TreeView tree = Window<DummySolutionExplorer>().Controls.OfType<TreeView>().Single();
             Assert.Equal(devices.Select(d => d.TreeNodeText), tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Empty(_messages);
@@ -208,8 +215,7 @@ namespace GsdmlComposer.Tests
         {
             OpenLibraryManager().ImportEdsFile(WriteEds("Valve Block"));
             Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(5, 5));
-            Invoke<object>(_form, "MenuItemSolutionExplorer_Click", null, EventArgs.Empty);
-            Pump();
+            ClickMenuItem("MenuItemSolutionExplorer");
             TreeView tree = Window<DummySolutionExplorer>().Controls.OfType<TreeView>().Single();
             PropertyGrid properties = Window<DummyPropertyWindow>().Controls.OfType<PropertyGrid>().Single();
             GroupItemViewModel device = ViewModelManager.GetInstance().SolutionViewModel.Devices.Single();

@@ -2171,7 +2171,7 @@ namespace GsdmlComposer.Gui
         {
             return new DummyConsumerProducer
             {
-                TabText = "Consumer/producer",
+                TabText = Main.menuItemConsumerProducer,
                 HideOnClose = true,
                 ViewModelManager = _viewModelManager
             };

@@ -3,6 +3,7 @@ namespace GsdmlComposer.Gui
     using DummyForms;
     using GsdmlComposer.Application.Project;
     using GsdmlComposer.Gui.ViewModels;
+    using GsdmlComposer.Utilities.Localization;
     using GsdmlComposer.Utilities.Miscellaneous;
 
     public partial class MainForm
@@ -15,8 +16,10 @@ namespace GsdmlComposer.Gui
         internal MainForm(string[] parms, Workspace ws)
         {
             InitializeComponent();
-            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 1, new System.Windows.Forms.ToolStripMenuItem("Object linking matrix", null, menuItemObjectLinkingMatrix_Click));
-            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 2, new System.Windows.Forms.ToolStripMenuItem("Consumer/producer", null, menuItemConsumerProducer_Click));
+            // importing EDS files (device library manager) and the solution tree are reached from the View menu
+            MenuItemDeviceLibraryManager.Visible = MenuItemSolutionExplorer.Visible = true;
+            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 1, new System.Windows.Forms.ToolStripMenuItem(Main.menuItemObjectLinkingMatrix, null, menuItemObjectLinkingMatrix_Click));
+            MenuItemView.DropDownItems.Insert(MenuItemView.DropDownItems.IndexOf(MenuItemOutputWindow) + 2, new System.Windows.Forms.ToolStripMenuItem(Main.menuItemConsumerProducer, null, menuItemConsumerProducer_Click));
 
             // The workspace must be known before any window is created.
             _viewModelManager = new ViewModelManager(this) { Workspace = ws };
