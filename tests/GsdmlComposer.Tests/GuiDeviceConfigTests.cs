@@ -99,8 +99,6 @@ namespace GsdmlComposer.Tests
 
             ToolStripSplitButton undo = Field<ToolStripSplitButton>("debugRedoButton"), redo = Field<ToolStripSplitButton>("debugUndoButton");
             undo.PerformButtonClick();
-            Assert.NotEqual(250, device.DeviceConfig.SdoTimeout);
-            undo.PerformButtonClick();
             IDeviceObject(device, 0x1017, null, "");
             undo.PerformButtonClick();
             IDeviceObject(device, 0x1600, 1, "");

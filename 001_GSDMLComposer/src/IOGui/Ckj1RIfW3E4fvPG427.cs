@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using GsdmlComposer.Application.ViewModelBase;
 using GsdmlComposer.DeviceConfiguration.Configuration;
 using GsdmlComposer.DeviceConfiguration.Util;
-using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
@@ -49,7 +48,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.SlaveIsMandatory != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SlaveIsMandatory = value);
+                    _dataModel.SlaveIsMandatory = value;
                     RaisePropertyChanged(() => IsMandatory);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -63,7 +62,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.BootDelay != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.BootDelay = value);
+                    _dataModel.BootDelay = value;
                     RaisePropertyChanged(() => BootDelay);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -77,7 +76,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.SdoTimeout != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SdoTimeout = value);
+                    _dataModel.SdoTimeout = value;
                     RaisePropertyChanged(() => SdoTimeout);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -91,7 +90,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyDeviceType != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyDeviceType = value);
+                    _dataModel.VerifyDeviceType = value;
                     RaisePropertyChanged(() => VerifyDeviceType);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -105,7 +104,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyVendorId != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyVendorId = value);
+                    _dataModel.VerifyVendorId = value;
                     RaisePropertyChanged(() => VerifyVendorId);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -119,7 +118,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyProdCode != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyProdCode = value);
+                    _dataModel.VerifyProdCode = value;
                     RaisePropertyChanged(() => VerifyProdCode);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -133,7 +132,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifyRevNo != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifyRevNo = value);
+                    _dataModel.VerifyRevNo = value;
                     RaisePropertyChanged(() => VerifyRevNo);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -147,7 +146,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.VerifySerial != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.VerifySerial = value);
+                    _dataModel.VerifySerial = value;
                     RaisePropertyChanged(() => VerifySerial);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -164,7 +163,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 {
                     if (_dataModel.SerialToVerify != serialToVerify)
                     {
-                        _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.SerialToVerify = serialToVerify);
+                        _dataModel.SerialToVerify = serialToVerify;
                         RaisePropertyChanged(() => SerialToVerify);
                         ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                     }
@@ -179,7 +178,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.AlarmDisabled != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.AlarmDisabled = value);
+                    _dataModel.AlarmDisabled = value;
                     RaisePropertyChanged(() => AlarmDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -193,7 +192,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.EmcyDisabled != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.EmcyDisabled = value);
+                    _dataModel.EmcyDisabled = value;
                     RaisePropertyChanged(() => EmcyDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -207,7 +206,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.NodeStateValidationDisabled != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.NodeStateValidationDisabled = value);
+                    _dataModel.NodeStateValidationDisabled = value;
                     RaisePropertyChanged(() => NodeStateValidationDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -221,7 +220,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.RxPdoValidationDisabled != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.RxPdoValidationDisabled = value);
+                    _dataModel.RxPdoValidationDisabled = value;
                     RaisePropertyChanged(() => RxPdoValidationDisabled);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
@@ -235,7 +234,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_dataModel.EmergencyReturnTime != value)
                 {
-                    _group.PerformUndoRedo(Main.ActionParameterChange, () => _dataModel.EmergencyReturnTime = value);
+                    _dataModel.EmergencyReturnTime = value;
                     RaisePropertyChanged(() => EmergencyReturnTime);
                     ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
                 }
