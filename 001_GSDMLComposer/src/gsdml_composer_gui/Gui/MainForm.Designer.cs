@@ -1354,6 +1354,7 @@ namespace GsdmlComposer.Gui
                     {
                     }
                     MessageBox.Show("Layout corrupt. Use default.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Application.Exit();
                 }
             }
             dockPanel.AllowEndUserDocking = !MySettings.LockDockLayout;
