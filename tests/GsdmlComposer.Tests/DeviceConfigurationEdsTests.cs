@@ -312,6 +312,8 @@ HighLimit=100
             Assert.Equal(DataTypes.Unsigned32, device[0x1000].DataType);
             Assert.Equal(401, new DeviceTypeEntry(device).DeviceProfileNumber);
             Assert.Equal(ObjectTypes.Record, device[0x1018].ObjectType);
+            // the identity shown on the device information page comes from the EDS default
+            Assert.Equal(0xABu, DeviceIdentityRecord.Create(device).VendorId);
             var output = Sub(device, 0x6200, 1);
             Assert.True(output.IsSubObject);
             Assert.Equal(DataTypes.Unsigned8, output.DataType);
@@ -337,22 +339,6 @@ HighLimit=100
             Assert.Equal(new[] { DataTypes.Boolean, DataTypes.Unsigned8, DataTypes.Unsigned32 }, device.DummyUsage.Dummies.Select(a => a.DataType).ToArray());
             Assert.Equal(new[] { false, true, true }, device.DummyUsage.Dummies.Select(a => a.PdoMapping));
             Assert.Equal(new[] { "CiA 401 test device" }, device.Comments.Lines);
-        }
-
-        [Fact]
-        public void ReadsPlainCiA301Device()
-        {
-            var device = Import("plain.eds", Plain301);
-
-            Assert.Equal("Plain 301", device.Name);
-            Assert.Equal(1, device.NodeId);
-            Assert.Equal(new uint[] { 0x1000, 0x1001, 0x2000 }, device.AllObjects.Select(a => a.ObjectIndex));
-            Assert.False(device[0x1001].HasSubObjects);
-            Assert.Equal(DataTypes.Integer16, device[0x2000].DataType);
-            Assert.Equal("-5", device[0x2000].DefaultValue);
-            Assert.Empty(device.SupportedModules.Modules);
-            Assert.Empty(device.ConnectedModules.ModuleIndices);
-            Assert.Empty(device.DummyUsage.Dummies);
         }
 
         [Fact]

@@ -161,8 +161,8 @@ namespace GsdmlComposer.Tests
 
                 Click(form, "contextMenu_New_NW");
                 Assert.Empty(Network());
-                // the saved project (PN compatibility attribute present) opened on PN 1.0 asks whether to go on
-                Answering(() => Click(form, "menuItemOpenProject"), Enter(file), Press(DialogResult.Yes));
+                // a project saved on PN 1.0 opens there without the compatibility question
+                Answering(() => Click(form, "menuItemOpenProject"), Enter(file));
 
                 Assert.Equal(network, Network());
                 Assert.Equal(file, form.ProjectFileName);
@@ -195,6 +195,7 @@ namespace GsdmlComposer.Tests
             using (MainForm form = Start())
             {
                 AddDevices(form);
+                ViewModelManager.GetInstance().Workspace.CanOpenManager.Bitrate = GsdmlComposer.DeviceConfiguration.Enums.CanBaudrates.bps500;
                 Click(form, "menuItemGSDMLFilenameTime");
 
                 // no export folder yet: the project settings ask for it, then the finished message shows
@@ -205,7 +206,10 @@ namespace GsdmlComposer.Tests
                 string gsdml = Path.GetFileName(Directory.GetFiles(export, "*.xml").Single());
                 Assert.Matches(@"^GSDML-V2\.2-MyDevice_New project-\d{8}-\d{6}\.xml$", gsdml);
                 string dcfFolder = Directory.GetDirectories(export, "DCF-Export_*").Single();
-                Assert.Equal(2, Directory.GetFiles(dcfFolder, "*.dcf").Length);
+                string[] dcfs = Directory.GetFiles(dcfFolder, "*.dcf");
+                Assert.Equal(2, dcfs.Length);
+                // the network's bit rate is the commissioning bit rate of each device
+                Assert.All(dcfs, dcf => Assert.Contains("Baudrate=500", File.ReadAllLines(dcf)));
             }
         }
 

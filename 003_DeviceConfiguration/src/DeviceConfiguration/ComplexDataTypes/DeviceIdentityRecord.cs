@@ -159,7 +159,7 @@ private void SetSerialNumber(uint value)
 private string GetValue(SubIndex si)
 {
 	Contract.Ensures(Contract.Result<string>() != null);
-	return GetParameterValue((byte)si);
+	return GetParameterValueOrDefault((byte)si);
 }
 
 private void SetValue(SubIndex si, ulong value)

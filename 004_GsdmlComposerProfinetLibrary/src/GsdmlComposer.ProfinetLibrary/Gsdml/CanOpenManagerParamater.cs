@@ -26,7 +26,8 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
         public CanOpenManagerParameter(ParameterRecordDataT record, bool isPn2) : base(record)
         {
             _isPn2 = isPn2;
-            _userData = record.UserData ?? (record.UserData = new CanOpenManagerParameterUserData());
+            // a new project of the CANopen-PN (PN 1.0) is compatible with it; one of the CANopen-PN/2 is not, until the user says so
+            _userData = record.UserData ?? (record.UserData = new CanOpenManagerParameterUserData { PNCompatibilityMode = !isPn2 });
             _bitrate = new RefEntryUnsigned8(GetRefFromTextId(RecordStructure + "Bitrate"), ConstData);
             _canOpenManager = new RefEntryBit(GetRefFromTextId(RecordStructure + "CanOpenManager"), ConstData);
             _configureHeartbeat = new RefEntryBit(GetRefFromTextId(RecordStructure + "ConfigureHeartbeat"), ConstData);

@@ -110,6 +110,7 @@ namespace GsdmlComposer.Application.Project
             foreach (var device in devices)
             {
                 var document = new DeviceConfiguration.EDSDocument.EdsDeviceConfig(device);
+                document.DeviceComissioning.Baudrate = (int)(CanOpenManager.BitrateHz / 1000);
                 document.SaveToFile(path, out fileName);
                 filenames.Add(fileName);
             }
