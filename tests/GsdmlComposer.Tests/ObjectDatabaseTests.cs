@@ -18,13 +18,13 @@ namespace GsdmlComposer.Tests
         [Fact]
         public void CiA301_ReturnsDeviceTypeAndIdentityRecordApartFromItsSubIndex0()
         {
-            var deviceType = Get(CiA301, 0x1000);
+            var deviceType = Get(CiA301, 0x1000 << 8);
             Assert.Equal(DataTypes.Unsigned32, deviceType.DefaultDataType);
             Assert.Equal(AccessTypes.Ro, deviceType.DefaultAccessType);
             Assert.Equal("", deviceType.DefaultDefaultValue);
             Assert.Equal(Presence.Mandatory, deviceType.Presence);
 
-            // 0x1018 (record) and 0x1018 sub 0 both have SubIndex 0: the record keeps the index.
+            // a VAR is keyed by index << 8 | sub-index, a record by its index: 0x1018 and its sub 0 apart.
             Assert.Equal(ObjectTypes.Record, Get(CiA301, 0x1018).DefaultObjectType);
             var sub0 = Get(CiA301, 0x1018 << 8);
             Assert.Equal(ObjectTypes.Var, sub0.DefaultObjectType);

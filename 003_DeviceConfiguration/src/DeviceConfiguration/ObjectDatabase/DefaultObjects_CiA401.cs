@@ -289,11 +289,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
                 InitObject6450Sub1
             };
             foreach (System.Func<ValidationObject> factory in factories)
-            {
-                ValidationObject validationObject = factory.Invoke();
-                uint id = validationObject.GetIdenditfication();
-                objectFactories.Add(objectFactories.ContainsKey(id) ? validationObject.Index << 8 : id, factory);
-            }
+                objectFactories.Add(factory.Invoke().GetIdenditfication(), factory);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 	internal partial class DefaultObjectsCiA301
 	{
 		/// <summary>
-		/// Registers the factory of each object in index order; an ARRAY/RECORD comes before its sub-objects.
+		/// Registers the factory of each object under <see cref="ValidationObject.GetIdenditfication"/>.
 		/// </summary>
 		static DefaultObjectsCiA301()
 		{
@@ -199,9 +199,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 			};
 			foreach (Func<ValidationObject> factory in factories)
 			{
-				ValidationObject validationObject = factory();
-				uint id = validationObject.GetIdenditfication();
-				VOProvider.Add(VOProvider.ContainsKey(id) ? validationObject.Index << 8 : id, factory);
+				VOProvider.Add(factory().GetIdenditfication(), factory);
 			}
 		}
 	}

@@ -126,9 +126,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 			};
 			foreach (Func<EDSDocument.Validation.ValidationObject> func in array)
 			{
-				EDSDocument.Validation.ValidationObject validationObject = func();
-				uint id = validationObject.GetIdenditfication();
-				DefaultObjectsCiA302.objects.Add(DefaultObjectsCiA302.objects.ContainsKey(id) ? validationObject.Index << 8 : id, func);
+				DefaultObjectsCiA302.objects.Add(func().GetIdenditfication(), func);
 			}
 		}
 	}

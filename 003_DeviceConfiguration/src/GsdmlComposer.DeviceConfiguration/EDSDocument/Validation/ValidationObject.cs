@@ -63,15 +63,14 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument.Validation
 		public ValueVariants<bool> MapableVariants { get; set; }
 
 		/// <summary>
-		/// Key of this object in an object database: the object index for an object, and
-		/// index &lt;&lt; 8 | sub-index for a sub-object (as DcfDevice keys its entities).
-		/// A sub-object 0 can't be told from a VAR object by itself; the registration keys it
-		/// as index &lt;&lt; 8 when its ARRAY/RECORD is already registered under the index.
+		/// Key of this object in an object database: the index for an ARRAY/RECORD, which holds no value
+		/// of its own, and index &lt;&lt; 8 | sub-index (the SDO address) for any other object or sub-object,
+		/// so an ARRAY/RECORD and its sub-object 0 get different keys.
 		/// </summary>
 		/// <returns>the key of this object</returns>
 		public uint GetIdenditfication()
 		{
-			return this.SubIndex == 0 ? this.Index : this.Index << 8 | this.SubIndex;
+			return this.DefaultObjectType == ObjectTypes.Array || this.DefaultObjectType == ObjectTypes.Record ? this.Index : this.Index << 8 | this.SubIndex;
 		}
 	}
 }
