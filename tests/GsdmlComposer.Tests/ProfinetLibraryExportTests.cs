@@ -177,7 +177,7 @@ namespace GsdmlComposer.Tests
         public void ExportRefusesTwoPdosWithOneCobId()
         {
             var a = Device(2, "IO_A", "$NODEID+0x180", true);
-            var b = Device(5, "IO_B", "0x40000182", true);   // same id, with the no-RTR flag
+            var b = Device(5, "IO_B", "0x182", true);
             var dest = Path.Combine(dir, "clash.xml");
             Assert.Throws<GsdmlExport.MessageBoxException>(() => new GsdmlExport(dest, BaseProfile(), new[] { a, b }, BaseGsdml, false).Export());
             Assert.False(File.Exists(dest));

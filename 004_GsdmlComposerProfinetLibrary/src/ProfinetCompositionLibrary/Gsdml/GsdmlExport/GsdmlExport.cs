@@ -266,7 +266,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                         {
                             if (hasContent)
                             {
-                                var id = pdo.ParseCommunicationObjectId(device.NodeId) & 0x1FFFFFFF;
+                                var id = pdo.ParseCommunicationObjectId(device.NodeId);
                                 if (idents_sdo.Contains(id))
                                 {
                                     pdo_error = true;
@@ -295,7 +295,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                         {
                             if (hasContent)
                             {
-                                var id = pdo.ParseCommunicationObjectId(device.NodeId) & 0x1FFFFFFF;
+                                var id = pdo.ParseCommunicationObjectId(device.NodeId);
                                 idents_nmt.Add(id);
                                 if (id == 0x0)
                                 {
