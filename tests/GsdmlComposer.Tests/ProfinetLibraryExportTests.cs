@@ -189,8 +189,8 @@ namespace GsdmlComposer.Tests
             var devices = new[] { Device(2, "IO_A", "$NODEID+0x180", true, "1"), Device(5, "IO_B", "$NODEID+0x180", false) };
             var profile = BaseProfile();
             bool recommendations = false;
-            // 250 kbit/s: heartbeat 55 bit / 10 ms = 2 %, TPDO 63 bit / 1 ms = 25 %, guarding 55 bit / 10 ms = 2 %
-            Assert.Equal(29, GsdmlExport.checkBusload(true, profile, devices, false, ref recommendations));
+            // 250 kbit/s: heartbeat 55 bit / 10 ms = 2 %, TPDO 63 bit / 1 ms = 25 %, guarding 55 bit / 30 ms (guard time x life time factor) = 1 %
+            Assert.Equal(28, GsdmlExport.checkBusload(true, profile, devices, false, ref recommendations));
             Assert.False(recommendations);
 
             Manager(profile).Bitrate = CanBaudrates.bps10;

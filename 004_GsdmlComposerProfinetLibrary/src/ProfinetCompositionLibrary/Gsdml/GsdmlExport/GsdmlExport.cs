@@ -655,7 +655,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                                 payload += ObjectSize.GetBits(o.DataType);
                             }
                             var cobid = pdo.ParseCommunicationObjectId(device.NodeId);
-                            var rtrBit = (cobid & 0x40000000) != 0;
+                            var rtrBit = (cobid & 0x10000000) != 0;
                             if (sync_time != 0 && pdo.TransmissionType > 0 && pdo.TransmissionType <= 240)
                             {
                                 busload_pdo_sync += getTelegramtimeInUs(sync_time * pdo.TransmissionType, rtrBit, payload / 8);
@@ -684,7 +684,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                                 payload += ObjectSize.GetBits(o.DataType);
                             }
                             var cobid = pdo.ParseCommunicationObjectId(device.NodeId);
-                            var rtrBit = (cobid & 0x40000000) != 0;
+                            var rtrBit = (cobid & 0x10000000) != 0;
                             if (sync_time != 0 && pdo.TransmissionType > 0 && pdo.TransmissionType <= 240)
                             {
                                 busload_pdo_sync += getTelegramtimeInUs(sync_time * pdo.TransmissionType, rtrBit, payload / 8);
@@ -699,7 +699,7 @@ namespace GsdmlComposer.ProfinetLibrary.Gsdml
                 }
                 if (device.MonitoringParameter.Guarding.Available && device.MonitoringParameter.Guarding.GuardTime != 0 && device.MonitoringParameter.Guarding.LifeTimeFactor != 0)
                 {
-                    busload_guard += getTelegramtimeInUs(device.MonitoringParameter.Guarding.GuardTime / 1000.0, false, 1);
+                    busload_guard += getTelegramtimeInUs(device.MonitoringParameter.Guarding.GuardTime * device.MonitoringParameter.Guarding.LifeTimeFactor / 1000.0, false, 1);
                 }
                 if (device.MonitoringParameter.ProducerHeartbeat.Available && device.MonitoringParameter.ProducerHeartbeat.HeartbeatTime != 0)
                 {
