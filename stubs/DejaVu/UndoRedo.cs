@@ -7,10 +7,6 @@ namespace DejaVu
     {
         private T value;
 
-        public UndoRedo()
-        {
-        }
-
         public UndoRedo(T value)
         {
             this.value = value;
