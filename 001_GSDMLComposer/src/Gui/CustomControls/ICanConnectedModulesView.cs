@@ -1,5 +1,3 @@
-using GsdmlComposer.Gui.ViewModels;
-
 namespace GsdmlComposer.Gui.CustomControls
 {
     /// <summary>
@@ -7,6 +5,5 @@ namespace GsdmlComposer.Gui.CustomControls
     /// </summary>
     public interface ICanConnectedModulesView
     {
-        ModuleConfigurationViewModel ViewModel { get; set; }
     }
 }

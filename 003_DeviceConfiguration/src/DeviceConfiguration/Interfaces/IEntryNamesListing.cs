@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace GsdmlComposer.DeviceConfiguration.Interfaces
 {
     /// <summary>
@@ -7,6 +5,5 @@ namespace GsdmlComposer.DeviceConfiguration.Interfaces
     /// </summary>
     public interface IEntryNamesListing : IEntryListing
     {
-        IEnumerable<string> Names { get; }
     }
 }

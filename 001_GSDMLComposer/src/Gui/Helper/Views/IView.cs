@@ -22,7 +22,5 @@ namespace GsdmlComposer.Gui.Helper.Views
     public interface IDataSourceView : IView
     {
         object DataSource { get; set; }
-
-        string DataMember { get; set; }
     }
 }
