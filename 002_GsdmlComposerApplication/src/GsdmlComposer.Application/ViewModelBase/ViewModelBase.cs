@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
+using GsdmlComposer.Utilities.Miscellaneous;
 
 namespace GsdmlComposer.Application.ViewModelBase
 {
@@ -18,10 +19,7 @@ namespace GsdmlComposer.Application.ViewModelBase
         {
             var handler = PropertyChanged;
             if (handler == null) return;
-
-            Expression body = property.Body;
-            if (body is UnaryExpression unary) body = unary.Operand;
-            handler(this, new PropertyChangedEventArgs(((MemberExpression)body).Member.Name));
+            handler(this, new PropertyChangedEventArgs(MemberHelper.Name(property)));
         }
     }
 }
