@@ -1,3 +1,4 @@
+using GsdmlComposer.DeviceConfiguration.EDSDocument.Resources;
 using GsdmlComposer.DeviceConfiguration.Interfaces;
 using GsdmlComposer.DeviceConfiguration.Util;
 
@@ -34,7 +35,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
 
         private static string SectionName(string moduleName)
         {
-            return string.IsNullOrEmpty(moduleName) ? "DeviceInfo" : EdsValueFormatter.ModuleSectionName(moduleName, "ModuleInfo");
+            return string.IsNullOrEmpty(moduleName) ? EdsSectionNames.ConfigSectionName_DeviceInfo : EdsValueFormatter.ModuleSectionName(moduleName, EdsSectionNames.ConfigSectionName_ModuleInfo);
         }
 
         public bool BaudRate10
