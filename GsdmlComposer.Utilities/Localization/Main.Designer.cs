@@ -339,6 +339,12 @@ namespace GsdmlComposer.Utilities.Localization
             get { return ResourceManager.GetString("winTitle_Output", resourceCulture); }
         }
 
+        /// <summary>Text: "Object linking"</summary>
+        public static string winTitle_ObjectLinking
+        {
+            get { return ResourceManager.GetString("winTitle_ObjectLinking", resourceCulture); }
+        }
+
         /// <summary>Text: "Bus load:"</summary>
         public static string statusbar_BusloadLabel
         {
@@ -465,6 +471,36 @@ namespace GsdmlComposer.Utilities.Localization
             get { return ResourceManager.GetString("FormProjectSettings_exportFolderNotFoundErrorText", resourceCulture); }
         }
 
+        /// <summary>Text: "Gateway selection"</summary>
+        public static string DeviceSelectionDlgFrm_Text
+        {
+            get { return ResourceManager.GetString("DeviceSelectionDlgFrm_Text", resourceCulture); }
+        }
+
+        /// <summary>Text: "Gateway PN 1.0"</summary>
+        public static string DeviceSelectionDlgFrm_radioButtonPN1
+        {
+            get { return ResourceManager.GetString("DeviceSelectionDlgFrm_radioButtonPN1", resourceCulture); }
+        }
+
+        /// <summary>Text: "Gateway PN 2.0"</summary>
+        public static string DeviceSelectionDlgFrm_radioButtonPN2
+        {
+            get { return ResourceManager.GetString("DeviceSelectionDlgFrm_radioButtonPN2", resourceCulture); }
+        }
+
+        /// <summary>Text: "OK"</summary>
+        public static string DeviceSelectionDlgFrm_buttonOK
+        {
+            get { return ResourceManager.GetString("DeviceSelectionDlgFrm_buttonOK", resourceCulture); }
+        }
+
+        /// <summary>Text: "Cancel"</summary>
+        public static string DeviceSelectionDlgFrm_buttonCancel
+        {
+            get { return ResourceManager.GetString("DeviceSelectionDlgFrm_buttonCancel", resourceCulture); }
+        }
+
         /// <summary>Text: "Image files (*.png;*.jpg;*.jpeg;*.bmp;*.gif)|*.png;*.jpg;*.jpeg;*.bmp;*.gif|All files (*.*)|*.*"</summary>
         public static string fileDialog_Images_Filter
         {
@@ -511,6 +547,12 @@ namespace GsdmlComposer.Utilities.Localization
         public static string NetworkEditorControl_labelDragInfo_MoveNode
         {
             get { return ResourceManager.GetString("NetworkEditorControl_labelDragInfo_MoveNode", resourceCulture); }
+        }
+
+        /// <summary>Text: "Drag devices from the device library here."</summary>
+        public static string NetworkEditorControl_labelNoNodesHint
+        {
+            get { return ResourceManager.GetString("NetworkEditorControl_labelNoNodesHint", resourceCulture); }
         }
 
         /// <summary>Text: "Node ID: "</summary>
@@ -633,6 +675,36 @@ namespace GsdmlComposer.Utilities.Localization
             get { return ResourceManager.GetString("DeviceTypeControl_AdditionalInformation_Caption", resourceCulture); }
         }
 
+        /// <summary>Text: "Identity (0x{0:X4})"</summary>
+        public static string DeviceIdentityControl_Caption
+        {
+            get { return ResourceManager.GetString("DeviceIdentityControl_Caption", resourceCulture); }
+        }
+
+        /// <summary>Text: "Vendor ID"</summary>
+        public static string DeviceIdentityControl_VendorId_Caption
+        {
+            get { return ResourceManager.GetString("DeviceIdentityControl_VendorId_Caption", resourceCulture); }
+        }
+
+        /// <summary>Text: "Product code"</summary>
+        public static string DeviceIdentityControl_ProductCode_Caption
+        {
+            get { return ResourceManager.GetString("DeviceIdentityControl_ProductCode_Caption", resourceCulture); }
+        }
+
+        /// <summary>Text: "Revision number"</summary>
+        public static string DeviceIdentityControl_RevisionNumber_Caption
+        {
+            get { return ResourceManager.GetString("DeviceIdentityControl_RevisionNumber_Caption", resourceCulture); }
+        }
+
+        /// <summary>Text: "Serial number"</summary>
+        public static string DeviceIdentityControl_SerialNumber_Caption
+        {
+            get { return ResourceManager.GetString("DeviceIdentityControl_SerialNumber_Caption", resourceCulture); }
+        }
+
         /// <summary>Text: "Emergency (objects {0:X4}h, {1:X4}h)"</summary>
         public static string EmcyObjects_Caption
         {
@@ -697,6 +769,24 @@ namespace GsdmlComposer.Utilities.Localization
         public static string HeartbeatProd_Control_RowFooter
         {
             get { return ResourceManager.GetString("HeartbeatProd_Control_RowFooter", resourceCulture); }
+        }
+
+        /// <summary>Text: "Heartbeat consumer"</summary>
+        public static string HeartbeatCons_Control_EnableCheckBox
+        {
+            get { return ResourceManager.GetString("HeartbeatCons_Control_EnableCheckBox", resourceCulture); }
+        }
+
+        /// <summary>Text: "Guard time"</summary>
+        public static string GuardTime_RowHeader
+        {
+            get { return ResourceManager.GetString("GuardTime_RowHeader", resourceCulture); }
+        }
+
+        /// <summary>Text: "ms"</summary>
+        public static string GuardTime_RowFooter
+        {
+            get { return ResourceManager.GetString("GuardTime_RowFooter", resourceCulture); }
         }
 
         /// <summary>Text: "Life time factor"</summary>
@@ -787,6 +877,12 @@ namespace GsdmlComposer.Utilities.Localization
         public static string ActionLifeTimeFactor
         {
             get { return ResourceManager.GetString("ActionLifeTimeFactor", resourceCulture); }
+        }
+
+        /// <summary>Text: "Guard time"</summary>
+        public static string ActionGuardTime
+        {
+            get { return ResourceManager.GetString("ActionGuardTime", resourceCulture); }
         }
 
         /// <summary>Text: "Change producer heartbeat time"</summary>

@@ -92,7 +92,7 @@ namespace GsdmlComposer.Gui.CustomControls
                 panelDesignerCanvas_DragDrop, panelDesignerCanvas_DragLeave);
             KeyDown += NetworkEditorControl_KeyDown;
             labelDragInfo.Text = "";
-            labelNoNodesHint.Text = "Drag devices from the device library here.";
+            labelNoNodesHint.Text = Main.NetworkEditorControl_labelNoNodesHint;
 
             _settings = ViewModelManager.GetInstance().Workspace.OtherSettings;
             // bound so that they also follow the settings of a project being opened

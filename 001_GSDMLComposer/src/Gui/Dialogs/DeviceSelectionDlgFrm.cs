@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GsdmlComposer.Application;
+using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui
 {
@@ -40,21 +41,21 @@ namespace GsdmlComposer.Gui
             radioButtonPN1.Location = new Point(20, 20);
             radioButtonPN1.Name = "radioButtonPN1";
             radioButtonPN1.Size = new Size(260, 24);
-            radioButtonPN1.Text = "Gateway PN 1.0";
+            radioButtonPN1.Text = Main.DeviceSelectionDlgFrm_radioButtonPN1;
             radioButtonPN2.Location = new Point(20, 50);
             radioButtonPN2.Name = "radioButtonPN2";
             radioButtonPN2.Size = new Size(260, 24);
-            radioButtonPN2.Text = "Gateway PN 2.0";
+            radioButtonPN2.Text = Main.DeviceSelectionDlgFrm_radioButtonPN2;
             buttonOK.DialogResult = DialogResult.OK;
             buttonOK.Location = new Point(110, 90);
             buttonOK.Name = "buttonOK";
             buttonOK.Size = new Size(80, 26);
-            buttonOK.Text = "OK";
+            buttonOK.Text = Main.DeviceSelectionDlgFrm_buttonOK;
             buttonCancel.DialogResult = DialogResult.Cancel;
             buttonCancel.Location = new Point(200, 90);
             buttonCancel.Name = "buttonCancel";
             buttonCancel.Size = new Size(80, 26);
-            buttonCancel.Text = "Cancel";
+            buttonCancel.Text = Main.DeviceSelectionDlgFrm_buttonCancel;
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
             ClientSize = new Size(300, 130);
@@ -68,7 +69,7 @@ namespace GsdmlComposer.Gui
             Name = "DeviceSelectionDlgFrm";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Gateway selection";
+            Text = Main.DeviceSelectionDlgFrm_Text;
             ResumeLayout(false);
         }
     }

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using GsdmlComposer.Gui.CustomControls;
 using GsdmlComposer.Gui.ViewModels;
+using GsdmlComposer.Utilities.Localization;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace GsdmlComposer.Gui.DummyForms
@@ -19,7 +20,7 @@ namespace GsdmlComposer.Gui.DummyForms
             ClientSize = new System.Drawing.Size(600, 400);
             Controls.Add(objectLinkingControl);
             Name = "DummyObjectLinkingMatrix";
-            TabText = Text = "Object linking";
+            TabText = Text = Main.winTitle_ObjectLinking;
             ShowHint = DockState.Document;
             ResumeLayout(false);
         }

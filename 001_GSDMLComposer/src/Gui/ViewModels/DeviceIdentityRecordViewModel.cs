@@ -1,5 +1,6 @@
 using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
 using GsdmlComposer.DeviceConfiguration.Util;
+using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
@@ -17,16 +18,16 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public string ControlCaption
         {
-            get { return string.Format("Identity (0x{0:X4})", DeviceIdentityRecord.ObjectIndex); }
+            get { return string.Format(Main.DeviceIdentityControl_Caption, DeviceIdentityRecord.ObjectIndex); }
         }
 
-        public string VendorIdCaption { get { return "Vendor ID"; } }
+        public string VendorIdCaption { get { return Main.DeviceIdentityControl_VendorId_Caption; } }
 
-        public string ProductCodeCaption { get { return "Product code"; } }
+        public string ProductCodeCaption { get { return Main.DeviceIdentityControl_ProductCode_Caption; } }
 
-        public string RevisionNumberCaption { get { return "Revision number"; } }
+        public string RevisionNumberCaption { get { return Main.DeviceIdentityControl_RevisionNumber_Caption; } }
 
-        public string SerialNumberCaption { get { return "Serial number"; } }
+        public string SerialNumberCaption { get { return Main.DeviceIdentityControl_SerialNumber_Caption; } }
 
         public string VendorId { get { return EdsValueFormatter.IntToString(_identityRecordModel.VendorId); } }
 

@@ -2,6 +2,7 @@ using System;
 using DejaVu;
 using GsdmlComposer.DeviceConfiguration.ConfigurationParameter;
 using GsdmlComposer.DeviceConfiguration.Util;
+using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
@@ -25,12 +26,12 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public override string RowHeader
         {
-            get { return "Guard time"; }
+            get { return Main.GuardTime_RowHeader; }
         }
 
         public override string RowFooter
         {
-            get { return "ms"; }
+            get { return Main.GuardTime_RowFooter; }
         }
 
         public override int Mininmum
@@ -50,7 +51,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (value == Value)
                     return;
-                PerformUndoRedo("Guard time", () => guardingParameter.GuardTime = (ushort)value, this);
+                PerformUndoRedo(Main.ActionGuardTime, () => guardingParameter.GuardTime = (ushort)value, this);
                 RaisePropertyChanged(() => Value);
                 RaisePropertyChanged(() => TextValue);
                 ViewModelManager.GetInstance().MainForm.ProjectChanged = true;

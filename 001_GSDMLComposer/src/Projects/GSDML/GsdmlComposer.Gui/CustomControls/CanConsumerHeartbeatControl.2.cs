@@ -14,7 +14,7 @@ namespace GsdmlComposer.Gui.CustomControls
             InitializeDataGridView();
             cNodeIdLabel.Text = Main.DataGridView_ColumnHeader_NodeId;
             cHeartbeatTimeValueLabel.Text = Main.DataGridView_ColumnHeader_HeartbeatTime;
-            consumerHeartbeatEnableCheckBox.Text = "Heartbeat consumer";
+            consumerHeartbeatEnableCheckBox.Text = Main.HeartbeatCons_Control_EnableCheckBox;
         }
     }
 }
