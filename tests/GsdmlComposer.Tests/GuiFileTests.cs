@@ -234,6 +234,7 @@ namespace GsdmlComposer.Tests
                         Assert.Equal(locked, restarted.MainFormDockPanel.AllowEndUserDocking);
                         Assert.Equal(GsdmlComposer.Utilities.Localization.Main.ResourceManager.GetString("menuItemFile", new System.Globalization.CultureInfo("de")),
                             Item(restarted, "MenuItemFile").Text);
+                        Assert.Equal("Ziehen Sie Geräte aus der Gerätebibliothek hierher.", Controls(restarted).Single(c => c.Name == "labelNoNodesHint").Text);
                     }
                 }
                 finally
