@@ -789,6 +789,12 @@ namespace GsdmlComposer.Utilities.Localization
             get { return ResourceManager.GetString("HeartbeatCons_Control_EnableCheckBox", resourceCulture); }
         }
 
+        /// <summary>Text: "Consumer heartbeat (0x{0:X4})"</summary>
+        public static string HeartbeatCons_Caption
+        {
+            get { return ResourceManager.GetString("HeartbeatCons_Caption", resourceCulture); }
+        }
+
         /// <summary>Text: "Guard time"</summary>
         public static string GuardTime_RowHeader
         {
@@ -901,6 +907,12 @@ namespace GsdmlComposer.Utilities.Localization
         public static string ActionHeartbeatProducer
         {
             get { return ResourceManager.GetString("ActionHeartbeatProducer", resourceCulture); }
+        }
+
+        /// <summary>Text: "Enable heartbeat consumer"</summary>
+        public static string ActionHeartbeatConsumer
+        {
+            get { return ResourceManager.GetString("ActionHeartbeatConsumer", resourceCulture); }
         }
 
         /// <summary>Text: "Illegal value of attribute {0}: "{1}""</summary>

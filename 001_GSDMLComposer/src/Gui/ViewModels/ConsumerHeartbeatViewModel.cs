@@ -3,6 +3,7 @@ using System.Linq;
 using DejaVu;
 using GsdmlComposer.DeviceConfiguration.ComplexDataTypes;
 using GsdmlComposer.DeviceConfiguration.Configuration;
+using GsdmlComposer.Utilities.Localization;
 
 namespace GsdmlComposer.Gui.ViewModels
 {
@@ -25,7 +26,7 @@ namespace GsdmlComposer.Gui.ViewModels
 
         public string Caption
         {
-            get { return string.Format("Consumer heartbeat (0x{0:X4})", ConsumerHeartbeatRecord.ObjectIndex); }
+            get { return string.Format(Main.HeartbeatCons_Caption, ConsumerHeartbeatRecord.ObjectIndex); }
         }
 
         public IEnumerable<ConsumerHeartbeat> Consumer
@@ -50,7 +51,7 @@ namespace GsdmlComposer.Gui.ViewModels
             {
                 if (_masterSettings.EnableHeartbeatConsumer == value)
                     return;
-                PerformUndoRedo("Enable heartbeat consumer", () => _masterSettings.EnableHeartbeatConsumer = value, this);
+                PerformUndoRedo(Main.ActionHeartbeatConsumer, () => _masterSettings.EnableHeartbeatConsumer = value, this);
                 RaisePropertyChanged(() => EnableHeartbeatConsumer);
                 ViewModelManager.GetInstance().MainForm.ProjectChanged = true;
             }
