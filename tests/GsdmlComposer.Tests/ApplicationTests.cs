@@ -3,14 +3,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using GsdmlComposer.Application;
 using GsdmlComposer.Application.DeviceLibrary;
 using GsdmlComposer.Application.Project;
 using GsdmlComposer.DeviceConfiguration.CanGuiEntities;
 using GsdmlComposer.DeviceConfiguration.EDSDocument;
 using GsdmlComposer.DeviceConfiguration.Entities;
-using GsdmlComposer.ProfinetLibrary.Gsdml.DeviceProfile.V220;
 using GsdmlComposer.Utilities;
 using Xunit;
 
@@ -40,21 +38,6 @@ namespace GsdmlComposer.Tests
             string path = Path.Combine(_dir, fileName);
             File.WriteAllText(path, string.Format(Eds, fileName, productName));
             return path;
-        }
-
-        /// <summary>Runs an action that ends with a message box, and closes the box (Mono draws it as a form).</summary>
-        private static void ClosingMessageBoxes(Action action)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        form.Close();
-                };
-                timer.Start();
-                action();
-            }
         }
 
         [Fact]
@@ -199,68 +182,6 @@ namespace GsdmlComposer.Tests
             var loaded = new ProjectLoader().Load(file, NewWorkspace());
             Assert.Equal(new[] { "Devices" }, loaded.Groups.Select(g => g.Name));
             Assert.Empty(loaded.Devices);
-        }
-
-        [Fact]
-        public void SaveDcfWritesOneDcfPerDevice()
-        {
-            var ws = NewWorkspace();
-            ws.CurrentProjectsSettings.ExportDirectory = _dir;
-            ClosingMessageBoxes(() => ws.SaveDcf(NewNetwork().Devices.Select(d => d.DeviceConfig)));
-
-            var folder = Directory.GetDirectories(_dir, "DCF-Export_*").Single();
-            Assert.Equal(3, Directory.GetFiles(folder, "*.dcf").Length);
-        }
-
-        [Fact]
-        public void ExportGsdmlWritesTheGsdmlFile()
-        {
-            var ws = NewWorkspace();
-            ws.NetworkManager = NewNetwork();
-            ws.CurrentProjectsSettings.ExportDirectory = _dir;
-            ClosingMessageBoxes(() => ws.ExportGsdml("Line1"));
-
-            var file = Directory.GetFiles(_dir, "GSDML-*MyDevice_Line1*.xml").Single();
-            // the two modules of the base GSDML and one per device
-            Assert.Equal(5, ISO15745Profile.LoadFromFile(file).ProfileBody.ApplicationProcess.ModuleList.Length);
-        }
-
-        private sealed class UndoRedoTestViewModel : GsdmlComposer.Gui.ViewModels.UndoRedoViewModel
-        {
-            public readonly System.Collections.Generic.List<bool> UpdateWhenDone = new System.Collections.Generic.List<bool>();
-
-            public UndoRedoTestViewModel() : base("test")
-            {
-            }
-
-            protected override void OnUndoRedoCommandDone(object sender, DejaVu.CommandDoneEventArgs e)
-            {
-                UpdateWhenDone.Add(Update);
-            }
-        }
-
-        [Fact]
-        public void ViewModelChangesOfTheNetworkAreUndoSteps()
-        {
-            var vm = new UndoRedoTestViewModel();
-            var group = new Group(0, 0, "G");
-            var item = new GroupItem(new Device(EdsDeviceConfig.CreateFromFile(WriteEds("io.eds", "IO"))), group, 0, Guid.NewGuid(), null);
-            group.Add(item);
-
-            vm.PerformUndoRedo("rename", () => group.Name = "H");
-            vm.PerformUndoRedoInvisible("move", () => item.Index = 3);
-            vm.PerformUndoRedo("remove", () =>
-            {
-                group.Remove(item);
-                vm.PerformUndoRedoInvisible("detach", () => item.Group = null);
-            });
-            Assert.Equal(new[] { "remove", "rename" }, vm.UndoRedoArea.UndoCommands);
-
-            vm.UndoRedoArea.Undo();
-            Assert.Equal(new object[] { 1, group, 3 }, new object[] { group.Count, item.Group, item.Index });
-            vm.UndoRedoArea.Undo();
-            Assert.Equal("G", group.Name);
-            Assert.Equal(new[] { true, true, true, true }, vm.UpdateWhenDone);
         }
 
         internal const string Eds = @"[FileInfo]

@@ -78,7 +78,7 @@ AccessType=ro
 DefaultValue=0xAB
 
 [OptionalObjects]
-SupportedObjects=7
+SupportedObjects=8
 1=0x1017
 2=0x1400
 3=0x1600
@@ -86,6 +86,22 @@ SupportedObjects=7
 5=0x1A00
 6=0x6000
 7=0x6200
+8=0x1016
+
+[1016]
+ParameterName=Consumer heartbeat time
+ObjectType=0x8
+SubNumber=2
+[1016sub0]
+ParameterName=Number of entries
+DataType=0x0005
+AccessType=ro
+DefaultValue=1
+[1016sub1]
+ParameterName=Consumer heartbeat time
+DataType=0x0007
+AccessType=rw
+DefaultValue=0
 
 [1017]
 ParameterName=Producer heartbeat time
@@ -181,12 +197,12 @@ PDOMapping=1
 [6200]
 ParameterName=Write output 8 bit
 ObjectType=0x8
-SubNumber=2
+SubNumber=3
 [6200sub0]
 ParameterName=Number of output 8 bit
 DataType=0x0005
 AccessType=ro
-DefaultValue=1
+DefaultValue=2
 [6200sub1]
 ParameterName=Write output 1h to 8h
 DataType=0x0005
@@ -194,6 +210,11 @@ AccessType=rww
 DefaultValue=0
 LowLimit=0x00
 HighLimit=0x7F
+PDOMapping=1
+[6200sub2]
+ParameterName=Write output 9h to 10h
+DataType=0x0005
+AccessType=rww
 PDOMapping=1
 
 [SupportedModules]
@@ -306,7 +327,7 @@ HighLimit=100
             Assert.Equal("0x00010002", device.DeviceInfo.ProductRevision);
             Assert.True(device.DeviceInfo.BaudRate800);
             Assert.Equal(8, device.DeviceInfo.Granularity);
-            Assert.Equal(new ushort[] { 0x1000, 0x1017, 0x1018, 0x1400, 0x1600, 0x1800, 0x1A00, 0x6000, 0x6200 }, device.AllObjects.Select(a => (ushort)a.ObjectIndex).OrderBy(a => a));
+            Assert.Equal(new ushort[] { 0x1000, 0x1016, 0x1017, 0x1018, 0x1400, 0x1600, 0x1800, 0x1A00, 0x6000, 0x6200 }, device.AllObjects.Select(a => (ushort)a.ObjectIndex).OrderBy(a => a));
 
             Assert.Equal(ObjectTypes.Var, device[0x1000].ObjectType);
             Assert.Equal(DataTypes.Unsigned32, device[0x1000].DataType);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GsdmlComposer.Application;
 using GsdmlComposer.Application.DeviceLibrary;
@@ -16,7 +17,7 @@ using Xunit;
 
 namespace GsdmlComposer.Tests
 {
-    /// <summary>Program start: the /C switch, the main window and its default docking windows, the gateway switch.</summary>
+    /// <summary>Program start: the /C switch, the main window and its default docking windows, the gateway switch and its swap.</summary>
     [Collection("GlobalState")]
     public class Gui001StartTests
     {
@@ -76,6 +77,21 @@ namespace GsdmlComposer.Tests
                 Assert.All(contents.Cast<WeifenLuo.WinFormsUI.Docking.DockContent>(), c => Assert.False(c.IsHidden));
                 Assert.Equal(WorkspaceBase.WorkspaceModes.wmProfinetIO_IOLinkDevice, workspace.WorkspaceMode);
             }
+        }
+
+        [Fact]
+        public void SwapGateway_ClosesTheWindow_AndRestartsOnTheOtherGatewayWithTheProject()
+        {
+            var workspace = new Workspace();
+            workspace.Open();
+            var form = new MainForm(new[] { "-1" }, workspace);
+            form.Show();
+            form.ProjectFileName = Path.Combine(Path.GetTempPath(), "line 1.xml");
+
+            ((ToolStripItem)typeof(MainForm).GetField("menuItemSwapGateway", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+
+            Assert.True(form.IsDisposed);
+            Assert.Equal("-2 \"" + form.ProjectFileName + "\"", typeof(MainForm).GetField("newProcessArgs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
         }
     }
 }

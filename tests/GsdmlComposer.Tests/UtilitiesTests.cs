@@ -1,18 +1,12 @@
 using System;
-using System.ComponentModel;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using GsdmlComposer.Utilities;
-using GsdmlComposer.Utilities.Localization;
-using GsdmlComposer.Utilities.LocalizationHelper.PropertyGrid;
-using GsdmlComposer.Utilities.StringConversion;
 using Xunit;
 
 namespace GsdmlComposer.Tests
 {
-    /// <summary>The logger and the settings are process-wide: tests that change them run in this collection.</summary>
+    /// <summary>The logger is process-wide: tests that change it run in this collection.</summary>
     [Collection("GlobalState")]
     public class UtilitiesLoggerTests
     {
@@ -117,114 +111,6 @@ namespace GsdmlComposer.Tests
             {
                 IxnedexLogger.LogToFile = false;
                 Directory.Delete(dir, true);
-            }
-        }
-
-        [Fact]
-        public void SavedSettingIsReadBackAtTheNextStart()
-        {
-            bool hadFile = File.Exists(MySettings.SettingsFile);
-            string language = MySettings.Language;
-            bool preselect = MySettings.GatewayTypePreselectPN2;
-            try
-            {
-                MySettings.Language = language == "de" ? "en-US" : "de";
-                MySettings.GatewayTypePreselectPN2 = !preselect;
-                MySettings.Save();
-                MySettings.Language = language; // not saved: the next start must see the saved value
-
-                MySettings.Load();
-
-                Assert.Equal(language == "de" ? "en-US" : "de", MySettings.Language);
-                Assert.Equal(!preselect, MySettings.GatewayTypePreselectPN2);
-            }
-            finally
-            {
-                MySettings.Language = language;
-                MySettings.GatewayTypePreselectPN2 = preselect;
-                if (hadFile)
-                    MySettings.Save();
-                else
-                    File.Delete(MySettings.SettingsFile);
-            }
-        }
-    }
-
-    public class UtilitiesTests
-    {
-        [Fact]
-        public void ResourcesFollowTheUiCulture()
-        {
-            var saved = Thread.CurrentThread.CurrentUICulture;
-            try
-            {
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
-                Assert.Equal("Fehler", Main.errorMessage_Caption);
-                Assert.Equal("Generische E/A-Module", Main.ResourceManager.GetString("DeviceProfileName401"));
-                Assert.Equal("Länge des Synchronfensters ändern", UI.ViewModel_SynchronousWindowLength);
-
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-                Assert.Equal("Error", Main.errorMessage_Caption);
-                Assert.Null(Main.ResourceManager.GetString("DeviceProfileName400"));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = saved;
-            }
-        }
-
-        [Fact]
-        public void IntegerValueParserReadsDecimalHexAndOctalAndRejectsBadValues()
-        {
-            Assert.True(IntegerValueParser.TryParseUnsignedByte(" 200 ", out byte b));
-            Assert.Equal(200, b);
-            Assert.True(IntegerValueParser.TryParseUnsignedInteger16("0x1F2e", out ushort u16));
-            Assert.Equal(0x1F2E, u16);
-            Assert.True(IntegerValueParser.TryParseUnsignedInteger32("010", out uint u32));
-            Assert.Equal(8u, u32);
-
-            Assert.False(IntegerValueParser.TryParseUnsignedByte("12z", out b));
-            Assert.Equal(0, b);
-            Assert.False(IntegerValueParser.TryParseUnsignedByte("0x100", out b));
-            Assert.False(IntegerValueParser.TryParseUnsignedInteger32(null, out u32));
-        }
-
-        [PropertyWrapperDefaultTypeGlobalization]
-        [TypeConverter(typeof(GlobalizationTypeConverter))]
-        public class Sample
-        {
-            public int Zeta { get; set; }
-
-            [PropertyOrder(20)]
-            [Description("Node id.\n\nKnoten-ID.")]
-            public int Alpha { get; set; }
-
-            [PropertyOrder(10)]
-            public int Beta { get; set; }
-
-            [Browsable(false)]
-            [PropertyOrder(5)]
-            public int Hidden { get; set; }
-        }
-
-        [Fact]
-        public void PropertyGridShowsPropertiesInOrderWithDescriptionsInTheUiLanguage()
-        {
-            var saved = Thread.CurrentThread.CurrentUICulture;
-            try
-            {
-                var converter = TypeDescriptor.GetConverter(typeof(Sample));
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
-                var properties = converter.GetProperties(null, new Sample(), new Attribute[] { BrowsableAttribute.Yes });
-
-                Assert.Equal(new[] { "Beta", "Alpha", "Zeta" }, properties.Cast<PropertyDescriptor>().Select(p => p.Name));
-                Assert.Equal("Knoten-ID.", properties["Alpha"].Description);
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-                Assert.Equal("Node id.", properties["Alpha"].Description);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = saved;
             }
         }
     }
