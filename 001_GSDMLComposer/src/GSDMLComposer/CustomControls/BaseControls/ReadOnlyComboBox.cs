@@ -4,7 +4,7 @@ namespace GsdmlComposer.Gui.CustomControls.BaseControls
 {
     public class ReadOnlyComboBox: ComboBox
     {
-        private bool enabled;
+        private bool enabled = true;
 
         private bool readOnly;
 
