@@ -43,6 +43,7 @@ namespace GsdmlComposer.Gui.CustomControls
         {
             if (ViewModel != null)
             {
+                BindingHelper.DeepClearDatabindings(this);
                 BindingHelper.AddBinding(this, () => ConnectedModulesCaption, ViewModel, () => ViewModel.ConnectedModulesCaption);
                 BindingHelper.AddBinding(this, () => SupportedModulesCaption, ViewModel, () => ViewModel.SupportedModulesCaption);
 
@@ -50,13 +51,17 @@ namespace GsdmlComposer.Gui.CustomControls
                 BindingHelper.AddBinding(this, () => ConnectedModules, ViewModel, () => ViewModel.ConnectedModules, true, DataSourceUpdateMode.Never);
 
 
+                lbSupportedModules.SelectedIndexChanged -= SelectedAvailableModulesChanged;
                 lbSupportedModules.SelectedIndexChanged += SelectedAvailableModulesChanged;
+                lbConnectedModules.SelectedIndexChanged -= SelectedSupportedModulesChanged;
                 lbConnectedModules.SelectedIndexChanged += SelectedSupportedModulesChanged;
 
                 BindingHelper.AddBinding(bAddModule, () => bAddModule.Enabled, ViewModel, () => ViewModel.CanAdd);
+                bAddModule.Click -= AddModulesOnClick;
                 bAddModule.Click += AddModulesOnClick;
 
                 BindingHelper.AddBinding(bRemoveModule, () => bRemoveModule.Enabled, ViewModel, () => ViewModel.CanRemove);
+                bRemoveModule.Click -= RemoveModulesOnClick;
                 bRemoveModule.Click += RemoveModulesOnClick;
 
                 BindingHelper.AddBinding(this, () => SelectedSupportedModules, ViewModel, () => ViewModel.SelectedSupportedModules, true, ControlUpdateMode.OnPropertyChanged, DataSourceUpdateMode.Never);
