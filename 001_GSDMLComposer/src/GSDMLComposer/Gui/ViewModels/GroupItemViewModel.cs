@@ -163,18 +163,18 @@ namespace GsdmlComposer.Gui.ViewModels
         {
             while (canIMove())
             {
-                if (GroupItem.Index < _destinationIndex)
+                if (GroupItem.Index < _destinationIndex - 1)
                     MoveRight();
-                else if (GroupItem.Index > _destinationIndex)
+                else if (GroupItem.Index > _destinationIndex - 1)
                     MoveLeft();
             }
         }
 
         private bool canIMove()
         {
-            return _destinationIndex < GroupItem.Group.Count
+            return _destinationIndex <= GroupItem.Group.Count
                 && _destinationIndex > 0
-                && _destinationIndex != GroupItem.Index;
+                && _destinationIndex - 1 != GroupItem.Index;
         }
 
         /// <summary>
