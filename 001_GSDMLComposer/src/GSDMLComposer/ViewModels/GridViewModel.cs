@@ -149,6 +149,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 }
                 start--;
             }
+            SelectedTransmitPdoMapping = null;
         }
 
         public object VerticalItem
@@ -191,6 +192,8 @@ namespace GsdmlComposer.Gui.ViewModels
                 }
 
                 _verticalItems = value;
+                _verticalPos = 0;
+                _verticalScrollBar.Value = _verticalScrollBar.Minimum;
 
                 UpdateVerticalControls();
             }
@@ -215,6 +218,8 @@ namespace GsdmlComposer.Gui.ViewModels
                 }
 
                 _horizontalItems = value;
+                _horizontalPos = 0;
+                _horizontalScrollBar.Value = _horizontalScrollBar.Minimum;
 
                 UpdateHorizontalControls();
             }
