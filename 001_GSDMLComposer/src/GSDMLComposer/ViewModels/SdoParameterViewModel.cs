@@ -67,6 +67,7 @@ namespace GsdmlComposer.Gui.ViewModels
                 }
                 parameterRecord = value;
                 RaisePropertyChanged(() => SelectedParameterRecord);
+                RaisePropertyChanged(() => ParameterName);
                 RaisePropertyValues();
             }
         }
@@ -195,7 +196,7 @@ namespace GsdmlComposer.Gui.ViewModels
         {
             if (e.CommandDoneType != CommandDoneType.Commit)
             {
-                RaisePropertyChanged(() => IsAvailable);
+                RaisePropertyValues();
             } /* No else */
         }
 
