@@ -230,6 +230,9 @@ namespace GsdmlComposer.Gui.CustomControls
         private void BindViewModel()
         {
             if (DesignMode) return;
+            foreach (var binding in DataBindings.Cast<Binding>().Where(b => b.PropertyName != "ViewModel").ToList())
+                DataBindings.Remove(binding);
+            lblActiveReceivePdoMapping.DataBindings.Clear();
             DataBindings.Add("GridHeight", ViewModel, "GridHeight");
             DataBindings.Add("GridWidth", ViewModel, "GridWidth");
             DataBindings.Add("GridMargin", ViewModel, "GridMargin");
@@ -237,6 +240,8 @@ namespace GsdmlComposer.Gui.CustomControls
             BindingHelper.AddBinding(this, () => SelectedTransmitPdoMapping, _gridViewModel, () => _gridViewModel.SelectedTransmitPdoMapping);
             BindingHelper.AddBinding(this, () => SelectedTransmitPdo, _gridViewModel, () => _gridViewModel.SelectedTransmitPdo);
 
+            cbConsumers.SelectedIndexChanged -= cbConsumers_SelectedIndexChanged;
+            cbProducers.SelectedIndexChanged -= cbProducers_SelectedIndexChanged;
             cbConsumers.SelectedIndexChanged += cbConsumers_SelectedIndexChanged;
             cbProducers.SelectedIndexChanged += cbProducers_SelectedIndexChanged;
 
