@@ -263,6 +263,7 @@ namespace GsdmlComposer.Gui.CustomControls
                     return;
 
 				_viewModel = value;
+			    UnbindAllControls();
 			    BindViewModel();
 			}
 		}
