@@ -152,7 +152,13 @@ namespace GsdmlComposer.Gui.ViewModels
         protected override void OnUndoRedoCommandDone(object sender, CommandDoneEventArgs e)
         {
             if (e.CommandDoneType != CommandDoneType.Commit)
+            {
                 RaisePropertyChanged<string>(() => this.InhibitTime);
+                RaisePropertyChanged<string>(() => this.TextValue);
+                RaisePropertyChanged<int>(() => this.Value);
+                RaisePropertyChanged<string>(() => this.CobId);
+                RaisePropertyChanged<bool>(() => this.IsValid);
+            }
         }
     }
 }
