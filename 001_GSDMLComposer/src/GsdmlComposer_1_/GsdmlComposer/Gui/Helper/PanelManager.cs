@@ -76,6 +76,7 @@ namespace GsdmlComposer.Gui.Helper
         {
             if (_pmPanelDictionary.ContainsKey(index))
             {
+                this[index].Visible = true;
                 if (_pmActive == this[index])
                     return;
 
