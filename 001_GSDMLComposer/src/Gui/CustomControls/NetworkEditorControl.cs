@@ -507,6 +507,10 @@ namespace GsdmlComposer.Gui.CustomControls
             viewModel.DropDestinationGroup = null;
             viewModel.DropGroupItem = null;
 
+            // destination follows the device currently under the cursor
+            CanDeviceControl ctrlOverPoint = this.panelDesignerCanvas.GetChildAtPoint(this.panelDesignerCanvas.PointToClient(new Point(e.X, e.Y)), GetChildAtPointSkip.Invisible) as CanDeviceControl;
+            viewModel.DropDestinationIndex = ctrlOverPoint == null ? int.MaxValue : ctrlOverPoint.ViewModel.Index;
+
             // Check if the Dataformat of the data can be accepted
             // and tell the DoDragDrop Method which Dragging Action will be done
             DeviceLibraryEntry dle = GetDataPresent<DeviceLibraryEntry>(e);
