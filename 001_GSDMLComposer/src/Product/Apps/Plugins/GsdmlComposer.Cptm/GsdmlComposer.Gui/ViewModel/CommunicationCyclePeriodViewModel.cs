@@ -161,6 +161,8 @@ namespace GsdmlComposer.Gui.ViewModels
             if (e.CommandDoneType != CommandDoneType.Commit)
             {
                 this.RaisePropertyChanged(() => this.CommunicationCyclePeriod);
+                this.RaisePropertyChanged(() => this.Value);
+                this.RaisePropertyChanged(() => this.TextValue);
             }
         }
     }
