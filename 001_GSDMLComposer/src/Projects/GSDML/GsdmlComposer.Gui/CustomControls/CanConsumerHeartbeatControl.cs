@@ -367,6 +367,7 @@ namespace GsdmlComposer.Gui.CustomControls
             {
                 ViewModel.PerformUndoRedo(string.Empty, () => consumer.HeartbeatTime = 0);
                 cHeartbeatTextBox.Text = "0";
+                cHeartbeatTextBox.SelectAll();
             }
         }
 
