@@ -1987,9 +1987,9 @@ namespace GsdmlComposer.Gui
                 const string dataElement = "Const";
                 foreach (XmlNode recordItem in document.GetElementsByTagName("RecordDataItem", namespaceUri))
                 {
-                    string caption = recordItem.SelectSingleNode("Name").Attributes["TextId"].Value;
-                    string recordId = recordItem["Ident"].Attributes[idAttribute].Value;
-                    string dataText = recordItem[dataElement].Attributes["Data"].Value;
+                    string caption = recordItem["Name", namespaceUri].Attributes["TextId"].Value;
+                    string recordId = recordItem["Ident", namespaceUri].Attributes[idAttribute].Value;
+                    string dataText = recordItem[dataElement, namespaceUri].Attributes["Data"].Value;
                     string lengthText = recordItem.Attributes["Length"].Value;
                     string[] byteTexts = dataText.Split(new char[] { ',' });
                     if (byteTexts.Length != int.Parse(lengthText))
@@ -2005,7 +2005,7 @@ namespace GsdmlComposer.Gui
 
                     foreach (XmlNode reference in recordItem.SelectNodes("*"))
                     {
-                        if (reference.Name == dataElement)
+                        if (reference.LocalName == dataElement || reference.LocalName == "Name" || reference.LocalName == "Ident")
                             continue;
                         string referenceId = reference.Attributes[idAttribute].Value;
                         string dataType = reference.Attributes["DataType"].Value;
