@@ -186,10 +186,9 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 
 		internal const string NumberOfRealTimePorts = "Number of real-time ports";
 
-		// 0x1404 sub 0 reads MinPortNumber as its high limit and MaxPortNumber as its low limit.
-		internal const string MinPortNumber = "5";
+		internal const string MinPortNumber = "2";
 
-		internal const string MaxPortNumber = "2";
+		internal const string MaxPortNumber = "5";
 
 		internal const string IdentityObjectNumberOfDiagnosticObjects = "Number of diagnostic objects";
 	}
