@@ -244,7 +244,8 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         public static bool IsWithinRange(ulong value, DataTypes dataType)
         {
             var max = Convert.ToUInt64(Maximum(dataType));
-            var min = Convert.ToUInt64(Minimum(dataType));
+            var minObj = Minimum(dataType);
+            var min = Convert.ToDouble(minObj) < 0 ? 0UL : Convert.ToUInt64(minObj);
 
             return (min <= value) && (value <= max);
         }
@@ -255,8 +256,10 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         /// <param name="dataType">DataType whos range should be applied</param>
         public static bool IsWithinRange(long value, DataTypes dataType)
         {
-            var max = Convert.ToInt64(Maximum(dataType));
-            var min = Convert.ToInt64(Minimum(dataType));
+            var maxObj = Maximum(dataType);
+            var max = Convert.ToDouble(maxObj) > long.MaxValue ? long.MaxValue : Convert.ToInt64(maxObj);
+            var minObj = Minimum(dataType);
+            var min = Convert.ToDouble(minObj) < long.MinValue ? long.MinValue : Convert.ToInt64(minObj);
 
             return (min <= value) && (value <= max);
         }
