@@ -45,7 +45,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             retVal.DefaultAccessType = AccessTypes.Ro;
             retVal.DefaultDataType = DataTypes.Unsigned8;
             retVal.DefaultObjectType = ObjectTypes.Var;
-            retVal.DefaultDefaultValue = "32";
+            retVal.DefaultDefaultValue = "2";
             retVal.DefaultHighLimit = "";
             retVal.DefaultLowLimit = "";
             retVal.DefaultMapable = false;
