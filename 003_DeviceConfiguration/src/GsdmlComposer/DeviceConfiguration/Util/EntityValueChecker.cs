@@ -206,7 +206,7 @@ namespace GsdmlComposer.DeviceConfiguration.Util
         private static bool TryParseAnyOtherString( string text, out IConvertible result)
         {
             result = text;
-            return ErrorHandling.LineLength.ParameterValue >= text.Length;
+            return text != null && ErrorHandling.LineLength.ParameterValue >= text.Length;
         }
 
         private static bool TryParseInteger8( string text, out IConvertible result )
