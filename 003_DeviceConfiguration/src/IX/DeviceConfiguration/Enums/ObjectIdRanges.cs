@@ -15,8 +15,8 @@ namespace GsdmlComposer.DeviceConfiguration.Enums
         public static readonly ObjectIdRanges[] RestrictedCobIds =
         {
             new ObjectIdRanges(0x0000u),
-            new ObjectIdRanges(0x0001),
-            new ObjectIdRanges(0x06E0),
+            new ObjectIdRanges(0x0001, 0x007F),
+            new ObjectIdRanges(0x06E0, 0x06FF),
             new ObjectIdRanges(0x101, 0x180),
             new ObjectIdRanges(0x780, 0x07FF),
             new ObjectIdRanges(0x581, 0x5FF),
