@@ -26,14 +26,14 @@ namespace GsdmlComposer.DeviceConfiguration.Util
         #region Private Static Fields
         private static readonly Regex regexCotainsIndex = new Regex("^(?:0x|\\$)[0-9a-fA-F]{4}$", OPTIONS);
         private static readonly Regex regexContainsObjectId = new Regex("^[0-9a-fA-F]{4}$", OPTIONS);
-        private static readonly Regex regexParamValue = new Regex("(?:(?:(?<o>[0-9a-fA-F]{4})(?:[sS](?<s>[0-9a-fA-F]{2}))?)(?:,(?<l>[0-9]+))?)?", OPTIONS);
+        private static readonly Regex regexParamValue = new Regex("(?:(?:(?<o>[0-9a-fA-F]{4})(?:[sS](?<s>[0-9a-fA-F]{2}))?)(?:,(?<l>[0-9]+))?)", OPTIONS);
         private static readonly Regex regexStartsWithObjectId = new Regex("^[0-9a-fA-F]{4}", OPTIONS);
         private static readonly Regex regexDummyDataType2 = new Regex("^Dummy(?<type>[0-9a-fA-F]{4})$", OPTIONS | RegexOptions.IgnoreCase);
-        private static readonly Regex regexIsObject = new Regex(@"^\[(OBJECT|obj)ECT (?<oid>[0-9A-F]{4})\]$", OPTIONS);
-        private static readonly Regex regexIsSubObject = new Regex(@"^\[(SUB|sub)ECT ([0-9A-F]{4})sub([0-9A-F]{1,2})(?:/[0-9]{2})?\]$", OPTIONS);
+        private static readonly Regex regexIsObject = new Regex(@"^\[(OBJ|obj)ECT (?<oid>[0-9A-F]{4})\]$", OPTIONS);
+        private static readonly Regex regexIsSubObject = new Regex(@"^\[(SUBOBJ|subobj)ECT ([0-9A-F]{4})sub([0-9A-F]{1,2})(?:/[0-9]{2})?\]$", OPTIONS);
         private static readonly Regex regexIsModuleSubextends = new Regex(@"^\[(MODULE|module) ([0-9A-F]{1,5})\ssubextends\s(?<oid>[0-9A-Fa-f]{4})\]$", OPTIONS | RegexOptions.IgnoreCase);
-        private static readonly Regex regexIsModuleFixedObject = new Regex(@"^\[(MODULE|module) ([0-9A-F]{1,5})\s(objectECT|OBJECTECT) ([0-9A-F]{4})\]$", OPTIONS | RegexOptions.IgnoreCase);
-        private static readonly Regex regexIsModuleFixedObjectSubObject = new Regex(@"^\[(MODULE|module) ([0-9A-F]{1,5})\s(subECT|SUBECT) ([0-9A-F]{4})sub([0-9A-F]{1,2})\]$", OPTIONS | RegexOptions.IgnoreCase);
+        private static readonly Regex regexIsModuleFixedObject = new Regex(@"^\[(MODULE|module) ([0-9A-F]{1,5})\s(objECT|OBJECT) ([0-9A-F]{4})\]$", OPTIONS | RegexOptions.IgnoreCase);
+        private static readonly Regex regexIsModuleFixedObjectSubObject = new Regex(@"^\[(MODULE|module) ([0-9A-F]{1,5})\s(subobjECT|SUBOBJECT) ([0-9A-F]{4})sub([0-9A-F]{1,2})\]$", OPTIONS | RegexOptions.IgnoreCase);
         private static readonly Regex regexModuleObjectIndex = new Regex(@"^(?:Module|module)\s(?<index>\d+)$");
         private static readonly Regex regexCountLabelEntry = new Regex("^(?<count>\\d+)(?:,(?<lcl>\\d+))?$");
         #endregion
