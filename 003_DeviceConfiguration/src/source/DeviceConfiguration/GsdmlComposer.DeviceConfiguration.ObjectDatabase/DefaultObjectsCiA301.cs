@@ -68,9 +68,9 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
       result.DefaultAccessType = Enums.AccessTypes.Ro;
       result.DefaultDataType = Enums.DataTypes.Unsigned8;
       result.DefaultObjectType = Enums.ObjectTypes.Var;
-      result.DefaultDefaultValue = "0";
-      result.DefaultHighLimit = "255";
-      result.DefaultLowLimit = "0";
+      result.DefaultDefaultValue = "3";
+      result.DefaultHighLimit = "";
+      result.DefaultLowLimit = "";
       result.DefaultMapable = false;
       result.DefaultMaxElements = "";
       result.DefaultMinElements = "";
