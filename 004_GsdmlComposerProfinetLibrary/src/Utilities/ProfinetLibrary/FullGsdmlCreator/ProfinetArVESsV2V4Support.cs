@@ -29,8 +29,8 @@ namespace XmlDocumentTools
                     item.Attributes.Append(document.CreateAttribute("ID")).Value = "v2dot4";
                     item.Attributes.Append(document.CreateAttribute("PNIO_Version")).Value = "V2.4";
                     XmlElement moduleInfo = document.CreateElement("pnio:ModuleInfo", namespaceManager.LookupNamespace("pnio"));
-                    moduleInfo.AppendChild(item);
-                    accessPointList.AppendChild(moduleInfo);
+                    item.AppendChild(moduleInfo);
+                    accessPointList.AppendChild(item);
                 }
             }
         }
@@ -42,7 +42,7 @@ namespace XmlDocumentTools
             for (int index = 1; index < templateLines.Length; index++)
             {
                 string line = templateLines[index];
-                if (line.StartsWith("<DeviceIdentity"))
+                if (line.TrimStart().StartsWith("<DeviceIdentity"))
                 {
                     while (!lines[index].TrimStart().StartsWith("<DeviceIdentity")) lines.RemoveAt(index);
                     found = 1;
