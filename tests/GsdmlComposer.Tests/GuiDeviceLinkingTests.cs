@@ -89,6 +89,13 @@ namespace GsdmlComposer.Tests
             viewModels.SolutionViewModel.AddDropLibraryDevice();
             ShowMatrix(form);
             Assert.All(boxes, b => Assert.Equal(3, b.Items.Count));
+
+            // a new project hands the window a new linking view model (the binding does it on .NET; Mono follows no PropertyChanged)
+            form.ProjectChanged = false;
+            ((ToolStripItem)typeof(MainForm).GetField("contextMenu_New_NW", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+            control.ViewModel = viewModels.ObjectLinkingViewModel;
+            ShowMatrix(form);
+            Assert.All(boxes, b => Assert.Empty(b.Items));
         }
 
         [Fact]
