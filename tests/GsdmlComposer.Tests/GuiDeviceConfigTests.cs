@@ -88,6 +88,13 @@ namespace GsdmlComposer.Tests
             Enter(producer, "1500");
             IDeviceObject(device, 0x1017, null, "0x5DC");
 
+            // consumer heartbeat time: the text box cleared to type a new value holds "0", and the typed digits replace it
+            var consumer = Find<CanConsumerHeartbeatControl>(window).Single();
+            TextBox consumerTime = Find<TextBox>(consumer).Single(b => b.Name == "cHeartbeatTextBox");
+            consumerTime.Text = "";
+            consumerTime.SelectedText = "150";
+            Assert.Equal(150, consumer.ViewModel.Consumer.First().HeartbeatTime);
+
             // SDO timeout in the master settings grid
             Select(tree, "Master settings");
             var grid = Find<PropertyGrid>(window).Single(g => g.SelectedObject is MasterSettingsViewModel);
