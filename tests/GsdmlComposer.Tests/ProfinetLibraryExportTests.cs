@@ -127,7 +127,8 @@ namespace GsdmlComposer.Tests
             // the fixer merged the template's header (with its comment) and, for the PN/2, added the V2.4 access point
             Assert.Single(doc.Root.Nodes().OfType<XComment>());
             Assert.Single(doc.Root.Elements(Ns + "ProfileHeader"));
-            Assert.Equal(pn2, doc.Descendants(Ns + "DeviceAccessPointItem").Any(d => (string)d.Attribute("ID") == "v2dot4"));
+            Assert.Equal(pn2, doc.Descendants(Ns + "DeviceAccessPointList").Elements(Ns + "DeviceAccessPointItem")
+                .Any(d => (string)d.Attribute("ID") == "v2dot4" && d.Element(Ns + "ModuleInfo") != null));
             Assert.True(File.Exists(Path.Combine(dir, "out", "GSDML-CANopen-PN.png")));
             var ap = doc.Root.Element(Ns + "ProfileBody").Element(Ns + "ApplicationProcess");
 
