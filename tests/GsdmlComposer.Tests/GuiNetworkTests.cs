@@ -100,16 +100,21 @@ namespace GsdmlComposer.Tests
             return Window<DummyDeviceLibraryManager>().Controls.OfType<DeviceLibraryManagerControl>().Single();
         }
 
-        /// <summary>Drags the entry from the toolbox onto the canvas of the network editor, entering it at <paramref name="at"/>.</summary>
-        private void Drop(DeviceLibraryEntry entry, System.Drawing.Point at)
+        /// <summary>
+        /// Drags the entry from the toolbox onto the canvas of the network editor, entering it at <paramref name="at"/> and
+        /// dropping it there or at <paramref name="dropAt"/>.
+        /// </summary>
+        private void Drop(DeviceLibraryEntry entry, System.Drawing.Point at, System.Drawing.Point? dropAt = null)
         {
             var editor = Window<DummyNetworkEditor>().Controls.OfType<NetworkEditorControl>().Single();
             Control canvas = editor.Controls["panelDesignerCanvas"];
-            System.Drawing.Point screen = canvas.PointToScreen(at);
+            System.Drawing.Point screen = canvas.PointToScreen(at), drop = canvas.PointToScreen(dropAt ?? at);
             var data = new DataObject(typeof(DeviceLibraryEntry).FullName, entry);
             // as in Windows Forms, the effect chosen while dragging over is the one of the drop
             var e = new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
-            foreach (string step in new[] { "OnDragEnter", "OnDragOver", "OnDragDrop" })
+            Invoke<object>(canvas, "OnDragEnter", e);
+            e = new DragEventArgs(data, 0, drop.X, drop.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            foreach (string step in new[] { "OnDragOver", "OnDragDrop" })
                 Invoke<object>(canvas, step, e);
             Pump();
         }
@@ -237,10 +242,17 @@ namespace GsdmlComposer.Tests
             tree.SelectedNode = tree.Nodes[0];
             Assert.IsType<GsdmlComposer.ProfinetLibrary.Gsdml.CanOpenManagerParameter>(properties.SelectedObject);
 
-            // a drag that enters the canvas over the first node inserts the device before it
+            // a drag that enters the canvas (its tab in front again) over the first node inserts the device before it
+            Invoke<object>(_form, "menuItemNetworkEditor_Click", null, EventArgs.Empty);
             Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), ((Control)device.Tag).Location + new System.Drawing.Size(5, 140));
             Assert.Equal(new[] { "Valve Block", "Drive A" }, ViewModelManager.GetInstance().SolutionViewModel.Devices.OrderBy(d => d.Index).Select(d => d.DeviceName));
             Assert.Equal(new[] { "Valve Block, (2)", "Drive A, (1)" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // one that enters the empty canvas and is dropped over "Drive A" inserts the device before that one
+            Control canvas = ((Control)device.Tag).Parent;
+            Drop(ViewModelManager.GetInstance().DeviceLibraryViewModel.Devices.Single(), new System.Drawing.Point(canvas.Width - 30, canvas.Height - 30),
+                 ((Control)device.Tag).Location + new System.Drawing.Size(5, 140));
+            Assert.Equal(new[] { "Valve Block, (2)", "Valve Block, (3)", "Drive A, (1)" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
         [Fact]
