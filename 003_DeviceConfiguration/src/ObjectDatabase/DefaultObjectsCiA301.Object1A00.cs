@@ -7,7 +7,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 {
     internal partial class DefaultObjectsCiA301 : IDefaultObjectDataBase
     {
-        private static ValidationObject KvtNh2dFdX()
+        private static ValidationObject CreateObject1A00Sub1()
         {
             ValidationObject vo = new ValidationObject();
             vo.DefaultAccessType = AccessTypes.Rw;

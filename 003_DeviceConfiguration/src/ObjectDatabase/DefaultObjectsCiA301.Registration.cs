@@ -195,7 +195,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 				GetObject6148_6,
 				GetObject6656_0,
 				GetObject6656_1,
-				KvtNh2dFdX
+				CreateObject1A00Sub1
 			};
 			foreach (Func<ValidationObject> factory in factories)
 			{
