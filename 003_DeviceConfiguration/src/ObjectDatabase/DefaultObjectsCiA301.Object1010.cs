@@ -16,7 +16,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {
       ValidationObject oValObj = null;
 
-      if (C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1748))
+      if (ObjectDatabaseStrings.IsSkipped(1748))
 
       { 
       } 
@@ -32,9 +32,9 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         oValObj.DefaultHighLimit   = "";
         oValObj.DefaultLowLimit    = "";
         oValObj.DefaultMapable     = false;
-        oValObj.DefaultMaxElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(11478);
-        oValObj.DefaultMinElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12390);
-        oValObj.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15542);
+        oValObj.DefaultMaxElements = ObjectDatabaseStrings.Get(11478);
+        oValObj.DefaultMinElements = ObjectDatabaseStrings.Get(12390);
+        oValObj.DefaultParameterName = ObjectDatabaseStrings.Get(15542);
 
         oValObj.Index              = 0x1000+0x10;
         oValObj.SubIndex           = 0x0; 
@@ -61,7 +61,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {
       ValidationObject oValObj = null;
 
-      if (C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1752))
+      if (ObjectDatabaseStrings.IsSkipped(1752))
 
       { 
       } 
@@ -74,12 +74,12 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         oValObj.DefaultDataType    = DataTypes.Unsigned8;
         oValObj.DefaultObjectType  = ObjectTypes.Var;
         oValObj.DefaultDefaultValue= "";
-        oValObj.DefaultHighLimit   = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15588);
-        oValObj.DefaultLowLimit    = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15600);
+        oValObj.DefaultHighLimit   = ObjectDatabaseStrings.Get(15588);
+        oValObj.DefaultLowLimit    = ObjectDatabaseStrings.Get(15600);
         oValObj.DefaultMapable     = false;
         oValObj.DefaultMaxElements = "";
         oValObj.DefaultMinElements = "";
-        oValObj.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(10978);
+        oValObj.DefaultParameterName = ObjectDatabaseStrings.Get(10978);
         
         
         oValObj.Index              = 0x1000+0x10;
@@ -106,7 +106,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {
       ValidationObject oValObj = null;
 
-      if (C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1756))
+      if (ObjectDatabaseStrings.IsSkipped(1756))
 
       { 
       } 
@@ -124,7 +124,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         oValObj.DefaultMapable     = false;
         oValObj.DefaultMaxElements = "";
         oValObj.DefaultMinElements = "";
-        oValObj.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15610);
+        oValObj.DefaultParameterName = ObjectDatabaseStrings.Get(15610);
 
 
         oValObj.Index              = 0x1000+0x10;
@@ -153,7 +153,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {
       ValidationObject oValObj = null;
 
-      if (C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1760))
+      if (ObjectDatabaseStrings.IsSkipped(1760))
 
       { 
       } 
@@ -170,7 +170,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         oValObj.DefaultMapable     = false;
         oValObj.DefaultMaxElements = "";
         oValObj.DefaultMinElements = "";
-        oValObj.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15652);
+        oValObj.DefaultParameterName = ObjectDatabaseStrings.Get(15652);
 
         oValObj.Index              = 0x1000+0x10;
         oValObj.SubIndex           = 0x2; 
@@ -198,7 +198,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
     {
       ValidationObject oValObj = null;
 
-      if (C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1764))
+      if (ObjectDatabaseStrings.IsSkipped(1764))
 
       { 
       } 
@@ -215,7 +215,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
         oValObj.DefaultMapable     = false;
         oValObj.DefaultMaxElements = "";
         oValObj.DefaultMinElements = "";
-        oValObj.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(15714);
+        oValObj.DefaultParameterName = ObjectDatabaseStrings.Get(15714);
 
         oValObj.Index              = 0x1000+0x10;
         oValObj.SubIndex           = 0x3; 

@@ -15,13 +15,13 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultAccessType = AccessTypes.Ro;
             result.DefaultDataType = DataTypes.Unsigned8;
             result.DefaultObjectType = ObjectTypes.Var;
-            result.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16658);
-            result.DefaultHighLimit = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16658);
-            result.DefaultLowLimit = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1298);
+            result.DefaultDefaultValue = ObjectDatabaseStrings.Get(16658);
+            result.DefaultHighLimit = ObjectDatabaseStrings.Get(16658);
+            result.DefaultLowLimit = ObjectDatabaseStrings.Get(1298);
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(10978);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(10978);
             result.Index = Convert.ToUInt16("1018", 16);
             result.SubIndex = Convert.ToUInt16("00", 16);
 
@@ -58,7 +58,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16664);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16664);
             result.Index = Convert.ToUInt16("1018", 16);
             result.SubIndex = Convert.ToUInt16("01", 16);
 
@@ -95,7 +95,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16686);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16686);
             result.Index = Convert.ToUInt16("1018", 16);
             result.SubIndex = Convert.ToUInt16("02", 16);
 
@@ -132,7 +132,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16714);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16714);
             result.Index = Convert.ToUInt16("1018", 16);
             result.SubIndex = Convert.ToUInt16("03", 16);
 
@@ -169,7 +169,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16748);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16748);
             result.Index = Convert.ToUInt16("1018", 16);
             result.SubIndex = Convert.ToUInt16("04", 16);
 
@@ -206,7 +206,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16778);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16778);
             result.Index = Convert.ToUInt16("1019", 16);
             result.SubIndex = Convert.ToUInt16("00", 16);
 
@@ -243,7 +243,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16850);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(16850);
             result.Index = Convert.ToUInt16("1020", 16);
             result.SubIndex = Convert.ToUInt16("00", 16);
 

@@ -12,20 +12,20 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1860))
+			if(!ObjectDatabaseStrings.IsSkipped(1860))
 			{
 				result = new ValidationObject();
 
 				result.DefaultAccessType = AccessTypes.Ro;
 				result.DefaultDataType = DataTypes.Unsigned8;
 				result.DefaultObjectType = ObjectTypes.Var;
-				result.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12390);
+				result.DefaultDefaultValue = ObjectDatabaseStrings.Get(12390);
 				result.DefaultHighLimit = "";
 				result.DefaultLowLimit = "";
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(10978);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(10978);
 				result.Index = 4128;
 				result.SubIndex = 0;
 			}
@@ -49,7 +49,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1864))
+			if(!ObjectDatabaseStrings.IsSkipped(1864))
 			{
 				result = new ValidationObject();
 
@@ -62,7 +62,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16894);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(16894);
 				result.Index = 4128;
 				result.SubIndex = 1;
 			}
@@ -86,7 +86,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1868))
+			if(!ObjectDatabaseStrings.IsSkipped(1868))
 			{
 				result = new ValidationObject();
 
@@ -99,7 +99,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16934);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(16934);
 				result.Index = 4128;
 				result.SubIndex = 2;
 			}
@@ -123,7 +123,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1872))
+			if(!ObjectDatabaseStrings.IsSkipped(1872))
 			{
 				result = new ValidationObject();
 
@@ -136,7 +136,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16974);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(16974);
 				result.Index = 4129;
 				result.SubIndex = 0;
 			}
@@ -160,20 +160,20 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1876))
+			if(!ObjectDatabaseStrings.IsSkipped(1876))
 			{
 				result = new ValidationObject();
 
 				result.DefaultAccessType = AccessTypes.Rw;
 				result.DefaultDataType = DataTypes.Unsigned8;
 				result.DefaultObjectType = ObjectTypes.Var;
-				result.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(0);
+				result.DefaultDefaultValue = ObjectDatabaseStrings.Get(0);
 				result.DefaultHighLimit = "";
 				result.DefaultLowLimit = "";
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(11558);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(11558);
 				result.Index = 4130;
 				result.SubIndex = 0;
 			}
@@ -204,7 +204,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1880))
+			if(!ObjectDatabaseStrings.IsSkipped(1880))
 			{
 				result = new ValidationObject();
 
@@ -217,7 +217,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(16996);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(16996);
 				result.Index = 4131;
 				result.SubIndex = 0;
 			}
@@ -243,20 +243,20 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		{
 			ValidationObject result = null;
 
-			if(!C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.SMkk1XcWd(1884))
+			if(!ObjectDatabaseStrings.IsSkipped(1884))
 			{
 				result = new ValidationObject();
 
 				result.DefaultAccessType = AccessTypes.Ro;
 				result.DefaultDataType = DataTypes.Unsigned8;
 				result.DefaultObjectType = ObjectTypes.Var;
-				result.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12408);
-				result.DefaultHighLimit = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12408);
-				result.DefaultLowLimit = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1298);
+				result.DefaultDefaultValue = ObjectDatabaseStrings.Get(12408);
+				result.DefaultHighLimit = ObjectDatabaseStrings.Get(12408);
+				result.DefaultLowLimit = ObjectDatabaseStrings.Get(1298);
 				result.DefaultMapable = false;
 				result.DefaultMaxElements = "";
 				result.DefaultMinElements = "";
-				result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(10978);
+				result.DefaultParameterName = ObjectDatabaseStrings.Get(10978);
 				result.Index = 4131;
 				result.SubIndex = 0;
 			}

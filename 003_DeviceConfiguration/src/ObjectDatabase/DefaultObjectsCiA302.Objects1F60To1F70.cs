@@ -21,7 +21,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12914);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(12914);
             result.Index = 8032;
             result.SubIndex = 1;
             result.Unit = "";
@@ -51,7 +51,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(12960);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(12960);
             result.Index = 8032;
             result.SubIndex = 2;
             result.Unit = "";
@@ -81,7 +81,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(13032);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(13032);
             result.Index = 8032;
             result.SubIndex = 3;
             result.Unit = "";
@@ -111,7 +111,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(13108);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(13108);
             result.Index = 8032;
             result.SubIndex = 4;
             result.Unit = "";
@@ -141,7 +141,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(13174);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(13174);
             result.Index = 8032;
             result.SubIndex = 5;
             result.Unit = "";
@@ -171,7 +171,7 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(13232);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(13232);
             result.Index = 8048;
             result.SubIndex = 0;
             result.Unit = "";
@@ -195,13 +195,13 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             result.DefaultAccessType = AccessTypes.Ro;
             result.DefaultDataType = DataTypes.Unsigned8;
             result.DefaultObjectType = ObjectTypes.Var;
-            result.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(13266);
+            result.DefaultDefaultValue = ObjectDatabaseStrings.Get(13266);
             result.DefaultHighLimit = "";
             result.DefaultLowLimit = "";
             result.DefaultMapable = false;
             result.DefaultMaxElements = "";
             result.DefaultMinElements = "";
-            result.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(10978);
+            result.DefaultParameterName = ObjectDatabaseStrings.Get(10978);
             result.Index = 8048;
             result.SubIndex = 0;
             result.Unit = "";

@@ -14,9 +14,9 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             a.DefaultHighLimit = "";
             a.DefaultLowLimit = "";
             a.DefaultMapable = false;
-            a.DefaultMaxElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1960);
-            a.DefaultMinElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1298);
-            a.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(2322);
+            a.DefaultMaxElements = ObjectDatabaseStrings.Get(1960);
+            a.DefaultMinElements = ObjectDatabaseStrings.Get(1298);
+            a.DefaultParameterName = ObjectDatabaseStrings.Get(2322);
             a.Index = 24672;
             a.SubIndex = 0;
 
@@ -68,13 +68,13 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             a.DefaultAccessType = AccessTypes.Rw;
             a.DefaultDataType = DataTypes.Boolean;
             a.DefaultObjectType = ObjectTypes.Var;
-            a.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(0);
+            a.DefaultDefaultValue = ObjectDatabaseStrings.Get(0);
             a.DefaultHighLimit = "";
             a.DefaultLowLimit = "";
             a.DefaultMapable = false;
             a.DefaultMaxElements = "";
             a.DefaultMinElements = "";
-            a.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(2402);
+            a.DefaultParameterName = ObjectDatabaseStrings.Get(2402);
             a.Index = 24672;
             a.SubIndex = 1;
 
@@ -106,9 +106,9 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             a.DefaultHighLimit = "";
             a.DefaultLowLimit = "";
             a.DefaultMapable = false;
-            a.DefaultMaxElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1960);
-            a.DefaultMinElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1298);
-            a.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(2452);
+            a.DefaultMaxElements = ObjectDatabaseStrings.Get(1960);
+            a.DefaultMinElements = ObjectDatabaseStrings.Get(1298);
+            a.DefaultParameterName = ObjectDatabaseStrings.Get(2452);
             a.Index = 24688;
             a.SubIndex = 0;
 
@@ -162,13 +162,13 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             a.DefaultAccessType = AccessTypes.Rw;
             a.DefaultDataType = DataTypes.Boolean;
             a.DefaultObjectType = ObjectTypes.Var;
-            a.DefaultDefaultValue = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(0);
+            a.DefaultDefaultValue = ObjectDatabaseStrings.Get(0);
             a.DefaultHighLimit = "";
             a.DefaultLowLimit = "";
             a.DefaultMapable = false;
             a.DefaultMaxElements = "";
             a.DefaultMinElements = "";
-            a.DefaultParameterName = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(2532);
+            a.DefaultParameterName = ObjectDatabaseStrings.Get(2532);
             a.Index = 24688;
             a.SubIndex = 1;
 
@@ -195,8 +195,8 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
             a.DefaultHighLimit = "";
             a.DefaultLowLimit = "";
             a.DefaultMapable = false;
-            a.DefaultMaxElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(252);
-            a.DefaultMinElements = C9RtixBWIwCGTgUcFU.GEKBduWQ7nbAFsttWg.XMDoiTjwl(1298);
+            a.DefaultMaxElements = ObjectDatabaseStrings.Get(252);
+            a.DefaultMinElements = ObjectDatabaseStrings.Get(1298);
             a.DefaultParameterName = "reaktive Leistung Standard Parameter";
             a.Index = 24832;
             a.SubIndex = 0;

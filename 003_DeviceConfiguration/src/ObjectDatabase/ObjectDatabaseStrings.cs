@@ -193,13 +193,3 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
 		internal const string IdentityObjectNumberOfDiagnosticObjects = "Number of diagnostic objects";
 	}
 }
-
-namespace C9RtixBWIwCGTgUcFU
-{
-	internal static class GEKBduWQ7nbAFsttWg
-	{
-		internal static string XMDoiTjwl(int offset) { return GsdmlComposer.DeviceConfiguration.ObjectDatabase.ObjectDatabaseStrings.Get(offset); }
-
-		internal static bool SMkk1XcWd(int flag) { return GsdmlComposer.DeviceConfiguration.ObjectDatabase.ObjectDatabaseStrings.IsSkipped(flag); }
-	}
-}
