@@ -87,7 +87,7 @@ namespace DeviceConfigMapping
                 case DataTypes.UInt64:
                 case DataTypes.CategoryBasedUint8:
                 case DataTypes.Unsigned8Array:
-                    throw new InvalidCastException(WnyiIYvf2T7GKb9NGE.MessageTable.wAZbG1Fwgm(1834) + pDeviceConfDataType.ToString());
+                    throw new InvalidCastException(GsdmlComposer.ProfinetLibrary.Resources.MessageTable.Get(1834) + pDeviceConfDataType.ToString());
                 default:
                     throw new ArgumentOutOfRangeException(nameof(pDeviceConfDataType));
             }

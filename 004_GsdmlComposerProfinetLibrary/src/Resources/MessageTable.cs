@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace WnyiIYvf2T7GKb9NGE
+namespace GsdmlComposer.ProfinetLibrary.Resources
 {
     /// <summary>
     /// String table of the parameter records: default values, TextIds and the const data pattern
@@ -46,7 +46,7 @@ namespace WnyiIYvf2T7GKb9NGE
             { 1834, "No GSDML data item type for the data type " },
         };
 
-        internal static string wAZbG1Fwgm(int id)
+        internal static string Get(int id)
         {
             return Strings[id];
         }
