@@ -9,7 +9,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         public EdsComments(SectionCollection sectionCollection, IComments comments, string moduleName)
             : base(SectionName(moduleName), sectionCollection, comments)
         {
-            CanEntityCopier.CopyValues(comments, (IComments)this);
+            CanEntityCopier.CopyValues(comments, this);
         }
 
         public EdsComments(SectionCollection sectionCollection, string moduleName)

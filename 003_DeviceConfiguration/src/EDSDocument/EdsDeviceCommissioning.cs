@@ -20,7 +20,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         public EdsDeviceCommissioning(string sectionName, SectionCollection sectionCollection, IDeviceComissioning deviceComissioning)
             : base(sectionName, sectionCollection, deviceComissioning)
         {
-            CanEntityCopier.CopyValues(deviceComissioning, (IDeviceComissioning)this);
+            CanEntityCopier.CopyValues(deviceComissioning, this);
         }
 
         /// <summary>Gets or sets the NodeId as a string.</summary>

@@ -16,7 +16,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
             : base(SectionName(moduleName), sectionCollection, deviceInfo)
         {
             isModule = !string.IsNullOrEmpty(moduleName);
-            CanEntityCopier.CopyValues(deviceInfo, (IDeviceInfo)this);
+            CanEntityCopier.CopyValues(deviceInfo, this);
         }
 
         /// <summary>Reads the section; <paramref name="moduleName"/> is null for the device itself.</summary>
@@ -155,25 +155,25 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         public byte CompactPdo
         {
             get { return ParseByte("CompactPDO"); }
-            set { Write("CompactPDO", EdsValueFormatter.IntToStringHex((long)value)); }
+            set { Write("CompactPDO", EdsValueFormatter.IntToStringHex(value)); }
         }
 
         public int Granularity
         {
             get { return ParseByte("Granularity"); }
-            set { Write("Granularity", EdsValueFormatter.IntToString((long)value)); }
+            set { Write("Granularity", EdsValueFormatter.IntToString(value)); }
         }
 
         public ushort NrOfRxPdo
         {
             get { return ParseUint16("NrOfRXPDO"); }
-            set { Write("NrOfRXPDO", EdsValueFormatter.IntToString((long)value)); }
+            set { Write("NrOfRXPDO", EdsValueFormatter.IntToString(value)); }
         }
 
         public ushort NrOfTxPdo
         {
             get { return ParseUint16("NrOfTXPDO"); }
-            set { Write("NrOfTXPDO", EdsValueFormatter.IntToString((long)value)); }
+            set { Write("NrOfTXPDO", EdsValueFormatter.IntToString(value)); }
         }
     }
 }

@@ -52,7 +52,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
                 foreach (var entry in value)
                     SetValue((++i).ToString(NumberFormatInfo.InvariantInfo), entry);
                 if (i > 0)
-                    SetValue(NrOfEntriesKey, EdsValueFormatter.IntToString((long)i));
+                    SetValue(NrOfEntriesKey, EdsValueFormatter.IntToString(i));
             }
         }
     }

@@ -16,7 +16,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         public EdsFileInfo(string sectionName, SectionCollection sectionCollection, IFileInfo fileInfo)
             : base(sectionName, sectionCollection, fileInfo)
         {
-            CanEntityCopier.CopyValues(fileInfo, (IFileInfo)this);
+            CanEntityCopier.CopyValues(fileInfo, this);
         }
 
         public string CreatedBy

@@ -15,7 +15,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         public EdsModuleSubExtends(SectionCollection sectionCollection, IModuleSubExtends moduleSubExtends)
             : base(EdsValueFormatter.ModuleSectionName(moduleSubExtends.ModuleNumber, "SubExtends"), sectionCollection, moduleSubExtends)
         {
-            CanEntityCopier.CopyValues(moduleSubExtends, (IModuleSubExtends)this);
+            CanEntityCopier.CopyValues(moduleSubExtends, this);
         }
 
         public EdsModuleSubExtends(string moduleName, SectionCollection sectionCollection)
@@ -34,7 +34,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
         {
             get
             {
-                return Entries.Select(a => { ushort i; return EdsValueParser.TryParseUnsignedInteger16(a, out i) ? (int)i : -1; })
+                return Entries.Select(a => { ushort i; return EdsValueParser.TryParseUnsignedInteger16(a, out i) ? i : -1; })
                               .Where(a => a >= 0)
                               .Select(a => (IObjectEntity)new EdsObjectEntity(SectionCollection, SubExtSectionName((ushort)a)))
                               .ToList();

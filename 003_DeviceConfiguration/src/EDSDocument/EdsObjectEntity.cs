@@ -194,7 +194,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
                 byte value;
                 return EdsValueParser.TryParseUnsignedByte(CompactSubObj, out value) ? value : (byte)0;
             }
-            set { SetValue(EdsSectionNames.ConfigSection_AttributeName_CompactSubObj, value == 0 ? string.Empty : EdsValueFormatter.IntToString((long)value)); }
+            set { SetValue(EdsSectionNames.ConfigSection_AttributeName_CompactSubObj, value == 0 ? string.Empty : EdsValueFormatter.IntToString(value)); }
         }
 
         byte IObjectEntity.ObjExtend
@@ -204,7 +204,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
                 byte value;
                 return EdsValueParser.TryParseUnsignedByte(GetValue("ObjExtend"), out value) ? value : (byte)0;
             }
-            set { SetValue("ObjExtend", value == 0 ? string.Empty : EdsValueFormatter.IntToString((long)value)); }
+            set { SetValue("ObjExtend", value == 0 ? string.Empty : EdsValueFormatter.IntToString(value)); }
         }
 
         int IObjectEntity.SubNumber
@@ -291,7 +291,7 @@ namespace GsdmlComposer.DeviceConfiguration.EDSDocument
             set
             {
                 subObjects = value.Select(a => (IObjectEntity)new EdsObjectEntity(SectionCollection, a, Name + "sub" + (a.SubIndex ?? 0).ToString("X", CultureInfo.InvariantCulture))).ToList();
-                SetValue(EdsSectionNames.ConfigSection_AttributeName_SubNumber, subObjects.Count == 0 ? string.Empty : EdsValueFormatter.IntToStringHex((long)subObjects.Count));
+                SetValue(EdsSectionNames.ConfigSection_AttributeName_SubNumber, subObjects.Count == 0 ? string.Empty : EdsValueFormatter.IntToStringHex(subObjects.Count));
             }
         }
 

@@ -30,12 +30,12 @@ namespace GsdmlComposer.DeviceConfiguration.Util
 
         public static void SetValue(this IObjectEntity entity, uint value)
         {
-            entity.ParameterValue = EdsValueFormatter.IntToStringHex((long)value);
+            entity.ParameterValue = EdsValueFormatter.IntToStringHex(value);
         }
 
         public static void SetValue(this IObjectEntity entity, ushort value)
         {
-            entity.ParameterValue = EdsValueFormatter.IntToStringHex((long)value);
+            entity.ParameterValue = EdsValueFormatter.IntToStringHex(value);
         }
 
         public static void SetValue(this IObjectEntity entity, long value)

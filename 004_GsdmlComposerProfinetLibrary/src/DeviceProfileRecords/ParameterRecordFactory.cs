@@ -25,7 +25,7 @@ namespace DeviceProfileRecords {
             record.ConstSpecified = true;
             record.Index = 0;
             record.IndexSpecified = true;
-            record.Length = (uint)48;
+            record.Length = 48;
             record.LengthSpecified = true;
             record.TransferSequence = 0;
             record.TransferSequenceSpecified = false;
