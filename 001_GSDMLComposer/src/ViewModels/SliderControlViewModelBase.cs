@@ -40,6 +40,7 @@ namespace GsdmlComposer.Gui.ViewModels {
         protected override void OnUndoRedoCommandDone(object sender, DejaVu.CommandDoneEventArgs e) {
             if (e.CommandDoneType != DejaVu.CommandDoneType.Commit) {
                 RaisePropertyChanged(() => Value);
+                RaisePropertyChanged(() => TextValue);
             }
         }
     }
