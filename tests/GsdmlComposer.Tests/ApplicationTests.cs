@@ -80,7 +80,8 @@ namespace GsdmlComposer.Tests
             object defaultRoot = root.GetValue(null);
             string library = Path.Combine(_dir, "library");
             Directory.CreateDirectory(library);
-            root.SetValue(null, library);
+            // the library is kept where the manager is told, not in the default folder
+            root.SetValue(null, Path.Combine(_dir, "default"));
             try
             {
                 string edsA = WriteEds("a.eds", "Device A"), edsB = WriteEds("B.EDS", "Device B"), edsC = WriteEds("c.eds", "Device C");
@@ -111,6 +112,7 @@ namespace GsdmlComposer.Tests
                 Assert.False(Directory.Exists(Path.GetDirectoryName(a.EdsFullFilename)));
                 Assert.Equal(new[] { "B" }, new DeviceLibraryManager(library).GetDevices().Select(e => e.DeviceName));
 
+                root.SetValue(null, library);
                 DeviceLibraryManager.DeleteAll();
                 Assert.False(Directory.Exists(library));
             }

@@ -186,6 +186,14 @@ namespace GsdmlComposer.Tests
             ((ToolStripMenuItem)menu.Items["mtmBtnMove"]).DropDownItems["moveRightToolStripMenuItem"].PerformClick();
             Pump();
             Assert.Equal(new[] { devices[1].TreeNodeText, devices[0].TreeNodeText }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // the Options item "UpdateIndexByNodeIDs" puts the devices in the order of their node ids, which stay
+            devices[0].NodeId = 3;
+            devices[1].NodeId = 9;
+            var options = (ToolStripDropDownItem)editor.Controls.OfType<ToolStrip>().Single().Items["toolStripAutoLayout"];
+            options.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "UpdateIndexByNodeIDs").PerformClick();
+            Pump();
+            Assert.Equal(new[] { "Valve Block, (3)", "Servo Drive, (9)" }, network.Devices.OrderBy(d => d.Index).Select(d => d.TreeNodeText));
         }
 
         [Fact]

@@ -71,6 +71,10 @@ namespace GsdmlComposer.Tests
             Assert.Equal("Interrupt mask input 1-bit low-to-high", mask.DefaultParameterName);
             Assert.Equal("128", mask.DefaultMaxElements);
 
+            // an array's element counts leave room for some: 0x6308 takes 1 to 254
+            var analogInputs = Get(db, 0x6308);
+            Assert.Equal(new[] { "1", "254" }, new[] { analogInputs.DefaultMinElements, analogInputs.DefaultMaxElements });
+
             var input1 = Get(db, 0x6060 << 8 | 1);
             Assert.Equal(DataTypes.Boolean, input1.DefaultDataType);
             Assert.Equal(AccessTypes.Rw, input1.DefaultAccessType);

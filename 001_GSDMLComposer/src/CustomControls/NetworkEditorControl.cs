@@ -631,13 +631,13 @@ namespace GsdmlComposer.Gui.CustomControls
 
         private void tsmiImportNodeIdFromTable_Click(object sender, EventArgs e)
         {
-            viewModel.ResetNodeIDsByIndex();
+            viewModel.UpdateIndexByNodeIDs();
             refreshDrawList();
         }
 
         private void toolStripMenuItemONCHIP_Click(object sender, EventArgs e)
         {
-            viewModel.UpdateIndexByNodeIDs();
+            viewModel.ResetNodeIDsByIndex();
             refreshDrawList();
         }
 

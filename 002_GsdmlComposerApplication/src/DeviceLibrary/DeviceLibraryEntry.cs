@@ -31,9 +31,13 @@ namespace GsdmlComposer.Application.DeviceLibrary
         private DeviceLibraryEntry(DeviceLibraryManager manager, Guid guid)
         {
             Guid = guid;
+            Manager = manager;
         }
 
         public Guid Guid { get; private set; }
+
+        /// <summary>The library the entry belongs to; its EDS file is kept in that library's folder.</summary>
+        internal DeviceLibraryManager Manager { get; private set; }
 
         public string DeviceName
         {

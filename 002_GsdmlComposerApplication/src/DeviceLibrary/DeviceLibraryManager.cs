@@ -319,7 +319,7 @@ namespace GsdmlComposer.Application.DeviceLibrary
 
       public string GetFolderPath()
       {
-        return Path.Combine(DefaultLibraryFilePath, _deviceLibraryEntry.Guid.ToString());
+        return Path.Combine(_deviceLibraryEntry.Manager._folderPath, _deviceLibraryEntry.Guid.ToString());
       }
 
       public string ResolveEdsFullFilename()
@@ -374,7 +374,7 @@ namespace GsdmlComposer.Application.DeviceLibrary
 
       private string TargetFolder()
       {
-        return Path.Combine(DefaultLibraryFilePath, _deviceLibraryEntry.Guid.ToString());
+        return Path.Combine(_deviceLibraryEntry.Manager._folderPath, _deviceLibraryEntry.Guid.ToString());
       }
 
       private String TargetPath()

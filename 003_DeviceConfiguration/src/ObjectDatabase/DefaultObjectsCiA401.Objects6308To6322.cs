@@ -23,8 +23,8 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
                 DefaultHighLimit = "",
                 DefaultLowLimit = "",
                 DefaultMapable = false,
-                DefaultMaxElements = 0xfc.ToString(),
-                DefaultMinElements = 0x512.ToString(),
+                DefaultMaxElements = ObjectDatabaseStrings.Get(252),
+                DefaultMinElements = ObjectDatabaseStrings.Get(1298),
                 DefaultParameterName = "NrOfAiChannels",
                 Index = 0x6308,
                 SubIndex = 0
@@ -137,8 +137,8 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
                 DefaultHighLimit = "",
                 DefaultLowLimit = "",
                 DefaultMapable = false,
-                DefaultMaxElements = 0xfc.ToString(),
-                DefaultMinElements = 0x512.ToString(),
+                DefaultMaxElements = ObjectDatabaseStrings.Get(252),
+                DefaultMinElements = ObjectDatabaseStrings.Get(1298),
                 DefaultParameterName = "DigitalInput8Bit",
                 Index = 0x6320,
                 SubIndex = 0
@@ -253,8 +253,8 @@ namespace GsdmlComposer.DeviceConfiguration.ObjectDatabase
                 DefaultHighLimit = "",
                 DefaultLowLimit = "",
                 DefaultMapable = false,
-                DefaultMaxElements = 0xfc.ToString(),
-                DefaultMinElements = 0x512.ToString(),
+                DefaultMaxElements = ObjectDatabaseStrings.Get(252),
+                DefaultMinElements = ObjectDatabaseStrings.Get(1298),
                 DefaultParameterName = "DigitalInput1Bit",
                 Index = 0x6322,
                 SubIndex = 0
